@@ -1,0 +1,44 @@
+using System;
+using System.Security.Cryptography;
+using System.Security;
+
+namespace TeldaLor
+{
+    public class CFDIV33Complemento
+    {
+        public CFDIV33TimbreFiscalDigital TimbreFiscalDigital;
+    }
+    /// <summary>
+    /// Holds the stamp data; SelloSAT is stored but never enters the chain below.
+    /// </summary>
+    public class CFDIV33TimbreFiscalDigital
+    {
+        /// <summary>
+        /// The fields are joined in a fixed order between "||" and "||". Empty fields still add
+        /// their separator, so for example an empty Leyenda gives "...|RFC||Sello|...". Reordering
+        /// the fields changes the chain and any seal computed over it.
+        /// </summary>
+        public string cadenaOriginalTimbre()
+        {
+            string cadena = "";
+            cadena += "||";
+            cadena += Version+"|";
+            cadena += UUID + "|";
+            cadena += FechaTimbrado + "|";
+            cadena += RfcProvCertif+"|";
+            cadena += Leyenda+"|";
+            cadena += SelloCFD+"|";
+            cadena += NoCertificadoSAT+"||";
+            return cadena;
+        }
+
+        public string Version = "";
+        public string UUID = "";
+        public string FechaTimbrado = "";
+        public string RfcProvCertif = "";
+        public string Leyenda = "";
+        public string SelloCFD = "";
+        public string NoCertificadoSAT = "";
+        public string SelloSAT = "";
+    }
+}

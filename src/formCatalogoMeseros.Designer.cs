@@ -1,0 +1,111 @@
+namespace TeldaLor
+{
+    partial class formCatalogoMeseros
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.b_salir = new System.Windows.Forms.Button();
+            this.b_modificar = new System.Windows.Forms.Button();
+            this.b_agregar = new System.Windows.Forms.Button();
+            this.b_Eliminar = new System.Windows.Forms.Button();
+            this.dgv_meseros = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_meseros)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // b_salir
+            // 
+            this.b_salir.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.b_salir.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.b_salir.Location = new System.Drawing.Point(519, 368);
+            this.b_salir.Name = "b_salir";
+            this.b_salir.Size = new System.Drawing.Size(75, 32);
+            this.b_salir.TabIndex = 64;
+            this.b_salir.Text = "&Salir";
+            this.b_salir.UseVisualStyleBackColor = true;
+            this.b_salir.Click += new System.EventHandler(this.b_salir_Click);
+            // 
+            // b_modificar
+            // 
+            this.b_modificar.Enabled = false;
+            this.b_modificar.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.b_modificar.Location = new System.Drawing.Point(86, 368);
+            this.b_modificar.Name = "b_modificar";
+            this.b_modificar.Size = new System.Drawing.Size(75, 32);
+            this.b_modificar.TabIndex = 66;
+            this.b_modificar.Text = "&Modificar";
+            this.b_modificar.UseVisualStyleBackColor = true;
+            this.b_modificar.Click += new System.EventHandler(this.b_modificar_Click);
+            // 
+            // b_agregar
+            // 
+            this.b_agregar.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.b_agregar.Location = new System.Drawing.Point(12, 368);
+            this.b_agregar.Name = "b_agregar";
+            this.b_agregar.Size = new System.Drawing.Size(75, 32);
+            this.b_agregar.TabIndex = 65;
+            this.b_agregar.Text = "&Agregar";
+            this.b_agregar.UseVisualStyleBackColor = true;
+            this.b_agregar.Click += new System.EventHandler(this.b_agregar_Click);
+            // 
+            // b_Eliminar
+            // 
+            this.b_Eliminar.Enabled = false;
+            this.b_Eliminar.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.b_Eliminar.Location = new System.Drawing.Point(160, 368);
+            this.b_Eliminar.Name = "b_Eliminar";
+            this.b_Eliminar.Size = new System.Drawing.Size(75, 32);
+            this.b_Eliminar.TabIndex = 63;
+            this.b_Eliminar.Text = "&Eliminar";
+            this.b_Eliminar.UseVisualStyleBackColor = true;
+            this.b_Eliminar.Click += new System.EventHandler(this.b_Eliminar_Click);
+            // 
+            // dgv_meseros
+            // 
+            this.dgv_meseros.AllowUserToAddRows = false;
+            this.dgv_meseros.AllowUserToDeleteRows = false;
+            this.dgv_meseros.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgv_meseros.Location = new System.Drawing.Point(12, 12);
+            this.dgv_meseros.MultiSelect = false;
+            this.dgv_meseros.Name = "dgv_meseros";
+            this.dgv_meseros.ReadOnly = true;
+            this.dgv_meseros.Size = new System.Drawing.Size(582, 350);
+            this.dgv_meseros.TabIndex = 62;
+            // 
+            // formCatalogoMeseros
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.b_salir;
+            this.ClientSize = new System.Drawing.Size(613, 412);
+            this.ControlBox = false;
+            this.Controls.Add(this.b_salir);
+            this.Controls.Add(this.b_modificar);
+            this.Controls.Add(this.b_agregar);
+            this.Controls.Add(this.b_Eliminar);
+            this.Controls.Add(this.dgv_meseros);
+            this.Name = "formCatalogoMeseros";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Catálogo de meseros";
+            this.Load += new System.EventHandler(this.formCatalogoMeseros_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_meseros)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Button b_salir;
+        private System.Windows.Forms.Button b_modificar;
+        private System.Windows.Forms.Button b_agregar;
+        private System.Windows.Forms.Button b_Eliminar;
+        private System.Windows.Forms.DataGridView dgv_meseros;
+    }
+}
