@@ -113,11 +113,6 @@ namespace TeldaLor
             m_imprimiendo = false;
         }
 
-        private static string escapa_sql(string valor)
-        {
-            return valor == null ? "" : valor.Replace("'", "''");
-        }
-
         public void guardar()
         {
             Globales.mp_totalventa = t_total_pagar.Text;

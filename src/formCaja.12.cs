@@ -187,9 +187,9 @@ namespace TeldaLor
         /// Doubles single quotes for SQL string literals and turns null into an empty string, so
         /// O'Neil becomes O''Neil.
         /// </summary>
-        private static string EscapaTexto(string valor)
+        private static string EscapaTexto(object valor)
         {
-            return valor == null ? "" : valor.Replace("'", "''");
+            return valor == null ? "" : valor.ToString().Replace("'", "''");
         }
 
         /// <summary>

@@ -16,9 +16,9 @@ namespace TeldaLor
         /// Doubles single quotes so the value can sit inside a quoted SQL literal; null becomes an
         /// empty string so callers can concatenate without checks.
         /// </summary>
-        private static string sqlTexto(string valor)
+        private static string sqlTexto(object valor)
         {
-            return valor == null ? "" : valor.Replace("'", "''");
+            return valor == null ? "" : valor.ToString().Replace("'", "''");
         }
 
         /// <summary>

@@ -4,21 +4,11 @@ using System.Linq;
 using System.Net.Mail;
 using System.Text;
 using System.Windows.Forms;
-using TeldaLor.DataSetValvoRaTableAdapters;
 
 namespace TeldaLor
 {
     public partial class formCaja : Form
     {
-        /// <summary>
-        /// Doubles every single quote so a value can sit inside a quoted SQL literal, for example
-        /// O'Brien becomes O''Brien. A null value is returned as null.
-        /// </summary>
-        static String texto_sql(String valor)
-        {
-            return valor == null ? null : valor.Replace("'", "''");
-        }
-
         ////// Metodo para agregar un producto sin existencia
         void agrega_producto_sinexistencia(String m_codigo)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Printer;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
 using System.Management;

@@ -8,11 +8,8 @@ using System.Data.SqlClient;
 using System.Text;
 using ICSharpCode;
 using Microsoft.Win32;
-using LibLsFacturaElectClases;
-using LibLsFacturaElectClases.Facturacion;
 using System.IO.Ports;
 using System.IO;
-using LibLsFacturaElectClases.CFDI33;
 namespace TeldaLor
 {
     public partial class formCaja : System.Windows.Forms.Form

@@ -1,5 +1,3 @@
-using TeldaLor.negocios;
-using TeldaLor.objetos;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Json;

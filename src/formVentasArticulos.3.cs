@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms.Internal.Soap.ReportingServices2005.Execution;
 using TeldaLor;
 using Microsoft.Reporting.WinForms;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using System.Data;
-using CapaNegocio;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using DLLFINKOK;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using CapaNegocio;
 
 namespace TeldaLor
 {

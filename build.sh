@@ -1,0 +1,40 @@
+#!/usr/bin/env bash
+# bash build.sh        build TeldaLor.exe into out/
+# bash build.sh test   build, then run every test under Mono on an Xvfb display of its own
+# bash build.sh run    build, then start TeldaLor (on $DISPLAY, or on an Xvfb display it starts)
+set -euo pipefail
+cd "$(dirname "$0")"
+export LANG=es_MX.UTF-8 MONO_IOMAP=all
+
+dotnet build src/TeldaLor.csproj -c Release -o out -nologo -v q
+
+xvfb() {
+  Xvfb :$1 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+  XVFB_PID=$!
+  trap 'kill $XVFB_PID 2>/dev/null || true' EXIT
+  export DISPLAY=:$1
+  sleep 1
+}
+
+case "${1:-}" in
+  test)
+    dotnet build tests/TeldaLor.Tests/TeldaLor.Tests.csproj -c Release -o out/tests -nologo -v q
+    xvfb 97
+    runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+    set +e
+    mono "$runner" out/tests/TeldaLor.Tests.dll -noshadow -parallel none | tee out/tests/result.txt
+    code=${PIPESTATUS[0]}
+    set -e
+    line=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' out/tests/result.txt | tail -1)
+    total=$(echo "$line" | sed -E 's/Total: ([0-9]*).*/\1/')
+    failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]*).*/\1/')
+    errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]*).*/\1/')
+    skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]*).*/\1/')
+    echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+    exit $code
+    ;;
+  run)
+    [ -n "${DISPLAY:-}" ] || xvfb 98
+    cd out && mono TeldaLor.exe
+    ;;
+esac
