@@ -30,8 +30,15 @@ namespace Microsoft.Reporting.WinForms
             Value = dataSourceValue;
         }
 
+        /// <summary>formReporteKardex hands its table over as object. A DataTable or DataView is shown row by row.</summary>
+        public ReportDataSource(string name, object dataSourceValue)
+        {
+            Name = name;
+            Value = dataSourceValue;
+        }
+
         public string Name { get; private set; }
-        public DataTable Value { get; private set; }
+        public object Value { get; private set; }
     }
 
     /// <summary>Add, Clear, Count and the indexer come from Collection.</summary>
@@ -128,7 +135,13 @@ namespace Microsoft.Reporting.WinForms
             foreach (ReportDataSource ds in dataSources)
             {
                 lines.Add("");
-                DataTable t = ds.Value;
+                DataTable t = ds.Value as DataTable;
+                if (t == null && ds.Value is DataView) t = ((DataView)ds.Value).ToTable();
+                if (t == null && ds.Value != null)
+                {
+                    lines.Add("Datos \"" + ds.Name + "\": " + ds.Value);
+                    continue;
+                }
                 int count = t == null ? 0 : t.Rows.Count;
                 lines.Add("Datos \"" + ds.Name + "\" (" + count + (count == 1 ? " fila" : " filas") + "):");
                 if (t != null) AddTable(lines, t);

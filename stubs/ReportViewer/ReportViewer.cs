@@ -38,9 +38,16 @@ namespace Microsoft.Reporting.WinForms
             view.ScrollBars = ScrollBars.Both;
             view.BackColor = SystemColors.Window;
             view.Font = new Font(FontFamily.GenericMonospace, 9F);
-            view.Dock = DockStyle.Fill;
             view.Text = "(sin informe)";
             Controls.Add(view);
+        }
+
+        // The view fills the control. (Mono does not apply Dock = Fill to a child of a plain
+        // Control, so it is sized here.)
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            view.SetBounds(0, 0, ClientSize.Width, ClientSize.Height);
         }
 
         public LocalReport LocalReport

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace TeldaLor.Tests
+{
+    /// <summary>
+    /// What the tests share: a fresh database made from the shipped schema, the state that login
+    /// leaves, and a way to answer the modal dialogs a handler opens.
+    /// </summary>
+    static class Apoyo
+    {
+        public static string RutaBd
+        {
+            get { return Path.Combine(Application.StartupPath, "TeldaLor.accdb"); }
+        }
+
+        /// <summary>
+        /// Replaces the program's database with an empty one made from the schema.
+        /// </summary>
+        public static void NuevaBd()
+        {
+            File.Delete(RutaBd);
+            function.creabd(RutaBd);
+        }
+
+        public static DataTable Sql(string sql)
+        {
+            return function.inicia(sql, "t");
+        }
+
+        public static object Valor(string sql)
+        {
+            return Sql(sql).Rows[0][0];
+        }
+
+        /// <summary>
+        /// Runs accion; each modal window that opens meanwhile is handed to responder, which fills
+        /// it and closes it (a window it leaves open is closed for it).
+        /// </summary>
+        public static void ConDialogos(Action accion, Action<Form> responder)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Modal || !f.Visible)
+                        continue;
+                    t.Stop();
+                    responder(f);
+                    if (f.Visible)
+                        f.Close();
+                    t.Start();
+                    break;
+                }
+            };
+            t.Start();
+            try { accion(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        /// <summary>
+        /// Calls a private handler or method of a form, as its button or key would.
+        /// </summary>
+        public static object Llama(object objeto, string metodo, params object[] args)
+        {
+            MethodInfo m = objeto.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            return m.Invoke(objeto, args);
+        }
+
+        public static T Campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(objeto);
+        }
+    }
+}
