@@ -22,6 +22,8 @@ namespace TeldaLor.Tests
         /// </summary>
         public static void NuevaBd()
         {
+            // function makes the database when it is first used: let it, then start over.
+            function.conecta();
             File.Delete(RutaBd);
             function.creabd(RutaBd);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.Windows.Forms;
 using Xunit;
 
@@ -53,18 +52,15 @@ namespace TeldaLor.Tests
         }
 
         [Fact]
-        public void ParametrosPorPosicion()
+        public void ParametroPorPosicion()
         {
-            using (OleDbConnection con = new OleDbConnection(function.conecta()))
-            {
-                con.Open();
-                OleDbCommand cmd = new OleDbCommand("INSERT INTO grupos (grupo, descripcion) VALUES (?, ?)", con);
-                // OleDb binds by position: the names do not matter.
-                cmd.Parameters.AddWithValue("@otro", "G1");
-                cmd.Parameters.AddWithValue("@nombre", "BEBIDAS");
-                Assert.Equal(1, cmd.ExecuteNonQuery());
-            }
-            Assert.Equal("BEBIDAS", Apoyo.Valor("SELECT descripcion FROM grupos WHERE grupo='g1'"));
+            function.ejecuta("INSERT INTO articulos (codigo, descripcion) VALUES ('A1', 'CAFE')");
+            byte[] imagen = { 1, 2, 3, 250 };
+
+            // OleDb binds by position: the one ? takes the image whatever its parameter is named.
+            function.ejecuta_imagen("UPDATE articulos SET imagen=? WHERE codigo='a1'", imagen);
+
+            Assert.Equal(imagen, (byte[])Apoyo.Valor("SELECT imagen FROM articulos WHERE codigo='A1'"));
         }
 
         [Fact]
