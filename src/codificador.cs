@@ -15,7 +15,7 @@ namespace TeldaLor
         /// and dot or apostrophe becomes "Y". Any other input, including longer strings, comes back
         /// unchanged.
         /// </summary>
-        private static string caracter(string m_cad)
+        internal static string caracter(string m_cad)
         {
             if (m_cad == " ")
                 return "Z";
@@ -28,7 +28,7 @@ namespace TeldaLor
         /// Adds each character's code plus its 1-based distance from the end of the string. For
         /// example, "AB" gives ('B' 66 + 1) + ('A' 65 + 2) = 134. An empty name returns 0.
         /// </summary>
-        private static long nombre_suma_descendente(string m_nombre)
+        internal static long nombre_suma_descendente(string m_nombre)
         {
             long lsuma = 0;
             // i counts from the end, so the last character gets the smallest offset.
@@ -45,7 +45,7 @@ namespace TeldaLor
         /// Adds each character's code minus 1 at even indexes and minus 2 at odd indexes. For
         /// example, "AB" gives (65 - 1) + (66 - 2) = 128. An empty name returns 0.
         /// </summary>
-        private static long nombre_suma_ascendente(string m_nombre)
+        internal static long nombre_suma_ascendente(string m_nombre)
         {
             long lSuma = 0;
             for (int i = 0; i < m_nombre.Length; i++)

@@ -15,7 +15,7 @@ namespace TeldaLor
     public partial class formCaja : System.Windows.Forms.Form
     {
         System.IO.DirectoryInfo m_currentdir = new System.IO.DirectoryInfo(
-        Environment.SystemDirectory);
+        Environment.SystemDirectory + "/");
 
         public System.Windows.Forms.PictureBox[] ListaFotos;
         public string[] grupos;

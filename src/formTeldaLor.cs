@@ -808,7 +808,7 @@ namespace TeldaLor
 
         public void carga_puertos()
         {
-            DirectoryInfo info = new DirectoryInfo(Environment.SystemDirectory);
+            DirectoryInfo info = new DirectoryInfo(Environment.SystemDirectory + "/");
             bool flag = false;
             DirectoryInfo info2 = new DirectoryInfo(info.Root.Name + @"TeldaLor");
             if (!info2.Exists)
@@ -1020,9 +1020,9 @@ namespace TeldaLor
                     base.Close();
                     return;
                 }
-                Globales.mp_fechaprueba1 = (Globales.mp_fechaprueba1 == "") ? ", fecha1=NULL" : (", fecha1='" + Convert.ToDateTime(Globales.mp_fechaprueba1).ToString("yyyy/MM/dd") + "'");
-                Globales.mp_fechaprueba2 = (Globales.mp_fechaprueba2 == "") ? ", fecha2=NULL" : (", fecha2='" + Convert.ToDateTime(Globales.mp_fechaprueba2).ToString("yyyy/MM/dd") + "'");
-                function.ejecuta2("UPDATE propietario SET propietario = '" + FormatoCadenaSql(Globales.mp_propietario ?? "") + "', version = '" + Globales.mp_version + "', clave = '" + Globales.mp_clave + "', serie1 = '" + Globales.mp_serie1 + "', serie2 = '" + Globales.mp_serie2 + "', serie3 = '" + Globales.mp_serie3 + "', serie4 = '" + Globales.mp_serie4 + "', empresa='" + FormatoCadenaSql(Globales.mp_empresa ?? "") + "', giro='" + FormatoCadenaSql(Globales.mp_giro ?? "") + "'" + Globales.mp_fechaprueba1 + Globales.mp_fechaprueba2);
+                string fecha1 = (Globales.mp_fechaprueba1 == "") ? ", fecha1=NULL" : (", fecha1='" + Convert.ToDateTime(Globales.mp_fechaprueba1).ToString("yyyy/MM/dd") + "'");
+                string fecha2 = (Globales.mp_fechaprueba2 == "") ? ", fecha2=NULL" : (", fecha2='" + Convert.ToDateTime(Globales.mp_fechaprueba2).ToString("yyyy/MM/dd") + "'");
+                function.ejecuta2("UPDATE propietario SET propietario = '" + FormatoCadenaSql(Globales.mp_propietario ?? "") + "', version = '" + Globales.mp_version + "', clave = '" + Globales.mp_clave + "', serie1 = '" + Globales.mp_serie1 + "', serie2 = '" + Globales.mp_serie2 + "', serie3 = '" + Globales.mp_serie3 + "', serie4 = '" + Globales.mp_serie4 + "', empresa='" + FormatoCadenaSql(Globales.mp_empresa ?? "") + "', giro='" + FormatoCadenaSql(Globales.mp_giro ?? "") + "'" + fecha1 + fecha2);
                 function.elimina_registroanterior();
             }
             if ((Globales.mp_fechaprueba1 == "") && (Globales.mp_fechaprueba2 == ""))
