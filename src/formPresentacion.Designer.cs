@@ -24,7 +24,7 @@ namespace TeldaLor
             // 
             this.l_titulo.Font = new System.Drawing.Font("Arial", 36F, System.Drawing.FontStyle.Bold);
             this.l_titulo.ForeColor = System.Drawing.Color.Navy;
-            this.l_titulo.Location = new System.Drawing.Point(12, 55);
+            this.l_titulo.Location = new System.Drawing.Point(12, 65);
             this.l_titulo.Name = "l_titulo";
             this.l_titulo.Size = new System.Drawing.Size(396, 70);
             this.l_titulo.TabIndex = 0;
