@@ -18,6 +18,7 @@ namespace System.Data.OleDb
         // 'dd/MM/yyyy[ hh:mm:ss[ a. m.]]' and 'yyyy/MM/dd' as the program writes them into SQL text.
         static readonly string[] DayFirst = { "d/M/yyyy", "d/M/yyyy H:mm", "d/M/yyyy H:mm:ss", "d/M/yyyy h:mm tt", "d/M/yyyy h:mm:ss tt",
                                               "yyyy/M/d", "yyyy/M/d H:mm:ss", Stored, "yyyy-MM-dd" };
+        static readonly string[] Meses = { "ene", "feb", "mar", "abr", "may", "jun", "jul", "ago", "sep", "oct", "nov", "dic" };
         // #MM/dd/yyyy[ hh:mm:ss]# literals (Access reads them month first).
         static readonly string[] MonthFirst = { "M/d/yyyy", "M/d/yyyy H:mm", "M/d/yyyy H:mm:ss", "M/d/yyyy h:mm tt", "M/d/yyyy h:mm:ss tt",
                                                 "yyyy/M/d", "yyyy-M-d", "yyyy-M-d H:mm:ss" };
@@ -84,6 +85,11 @@ namespace System.Data.OleDb
         {
             DateTime d;
             string v = literal.Substring(1, literal.Length - 2);
+            // 'dd/MMM/yyyy' with the Spanish month abbreviation, as es-MX writes it.
+            var n = Regex.Match(v, @"^\s*(\d{1,2})/([a-z]{3})\.?/(\d{4})\s*$", I);
+            int mes = n.Success ? Array.IndexOf(Meses, n.Groups[2].Value.ToLowerInvariant()) + 1 : 0;
+            if (mes > 0)
+                return "'" + new DateTime(int.Parse(n.Groups[3].Value, Inv), mes, int.Parse(n.Groups[1].Value, Inv)).ToString(Stored, Inv) + "'";
             return Regex.IsMatch(v, @"^\s*\d{1,4}/\d{1,2}/\d{1,4}(\s|$)") && TryDate(v, DayFirst, out d) ? "'" + d.ToString(Stored, Inv) + "'" : literal;
         }
 
