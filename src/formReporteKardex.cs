@@ -182,7 +182,7 @@ namespace TeldaLor
                             fila = tb.NewRow();
                             fila["fecha"] = dr[i]["fecha"].ToString();
                             fila["folio"] = "";
-                            fila["movimiento"] = "Entrada";
+                            fila["movimiento"] = "Salida";
                             fila["entradas"] = "";
                             fila["salidas"] = dr[i]["cantidad"].ToString();
                             fila["inventario"] = m_existencia;

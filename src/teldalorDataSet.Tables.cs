@@ -940,7 +940,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "ventasactual" (columns from: judgment).</summary>
+        /// <summary>Table "ventasactual" (columns from: report FormReporteVentasActualFiltro).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class ventasactualDataTable : global::System.Data.DataTable {
             
@@ -963,7 +963,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "utilidad" (columns from: judgment).</summary>
+        /// <summary>Table "utilidad" (columns from: report FormReporteVentasActualFiltro).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class utilidadDataTable : global::System.Data.DataTable {
             
@@ -986,7 +986,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "utilidadgrupo" (columns from: judgment).</summary>
+        /// <summary>Table "utilidadgrupo" (columns from: report FormReporteVentasActualFiltro).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class utilidadgrupoDataTable : global::System.Data.DataTable {
             
@@ -1009,7 +1009,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "articulos_corte" (columns from: report FormReporteGenerico DataSetart).</summary>
+        /// <summary>Table "articulos_corte" (columns from: report formReporteCorteCajaFiltro DataSetart).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class articulos_corteDataTable : global::System.Data.DataTable {
             
@@ -1032,7 +1032,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "comprobantesventa" (columns from: judgment).</summary>
+        /// <summary>Table "comprobantesventa" (columns from: report formReporteComprobantesVentasFiltro).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class comprobantesventaDataTable : global::System.Data.DataTable {
             
@@ -1055,7 +1055,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "reportcaducidades" (columns from: judgment).</summary>
+        /// <summary>Table "reportcaducidades" (columns from: report formReporteCaducidadFiltro).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class reportcaducidadesDataTable : global::System.Data.DataTable {
             
@@ -1078,7 +1078,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "reportesaldosproveedores" (columns from: judgment).</summary>
+        /// <summary>Table "reportesaldosproveedores" (columns from: report formReporteSaldosProveedoresFiltro).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class reportesaldosproveedoresDataTable : global::System.Data.DataTable {
             
@@ -1101,7 +1101,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "reportesaldosproveedoresdetallado" (columns from: judgment).</summary>
+        /// <summary>Table "reportesaldosproveedoresdetallado" (columns from: report formReporteSaldosProveedoresFiltro).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class reportesaldosproveedoresdetalladoDataTable : global::System.Data.DataTable {
             
@@ -1124,7 +1124,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "reporteajusteinventario" (columns from: SQL formInventarioAjustarInventario).</summary>
+        /// <summary>Table "reporteajusteinventario" (columns from: report formReporteAjusteInventarioFiltro).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class reporteajusteinventarioDataTable : global::System.Data.DataTable {
             
@@ -1147,7 +1147,7 @@ namespace TeldaLor {
             }
         }
         
-        /// <summary>Table "reportepagos" (columns from: judgment).</summary>
+        /// <summary>Table "reportepagos" (columns from: report formReportePagosFiltro; serie only for abonos).</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         public partial class reportepagosDataTable : global::System.Data.DataTable {
             
@@ -1155,7 +1155,7 @@ namespace TeldaLor {
             public reportepagosDataTable() {
                 this.TableName = "reportepagos";
                 this.BeginInit();
-                AddColumns(this, "fecha:DateTime folio clave nombre importe:Double formapago");
+                AddColumns(this, "fecha:DateTime folio serie clave nombre importe:Double formapago");
                 this.EndInit();
             }
             
