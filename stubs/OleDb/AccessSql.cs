@@ -54,6 +54,20 @@ namespace System.Data.OleDb
                 s = s.Insert(end, " LIMIT " + m.Groups[2].Value).Remove(m.Index, m.Length).Insert(m.Index, "SELECT " + m.Groups[1].Value);
             }
 
+            // SELECT t.c .. FROM (SELECT t.c ..) [AS x] GROUP BY t.c: Access lets the outer query name the inner
+            // query's columns by their inner tables; SQLite knows them by column name only.
+            var f = Regex.Match(s, @"^\s*SELECT\s(.*?)\sFROM\s*\(\s*SELECT\s", I | RegexOptions.Singleline);
+            if (f.Success)
+            {
+                int fin = Closing(s, f.Index + f.Length);
+                string resto = s.Substring(fin);
+                var fuera = new HashSet<string>(StringComparer.OrdinalIgnoreCase); // the names the outer query itself brings in
+                foreach (Match n in Regex.Matches(resto, @"^\)\s*(?:AS\s+)?(\w+)|\bJOIN\s+(\w+)(?:\s+(?:AS\s+)?(\w+))?", I))
+                    foreach (Group g in n.Groups) fuera.Add(g.Value);
+                Func<string, string> sinTabla = t => Regex.Replace(t, @"\b(\w+)\.(?=[A-Za-z_]\w*)", q => fuera.Contains(q.Groups[1].Value) ? q.Value : "");
+                s = "SELECT " + sinTabla(f.Groups[1].Value) + " FROM (SELECT " + s.Substring(f.Index + f.Length, fin - f.Index - f.Length) + sinTabla(resto);
+            }
+
             // String '+': next to a string literal, or to CStr(...).
             s = Regex.Replace(s, @"\+(?=\s*\u0001)|(?<=\u0002\s*)\+", "\u0003");
             foreach (Match m in Regex.Matches(s, @"\bCStr\s*\(", I))
