@@ -11,7 +11,7 @@ namespace TeldaLor
     {
         public static DataTable c_MetodoPagoSAT;
         public static DataTable c_RegimenFiscalSAT;
-        public static string DirectorioActual = "";
+        public static string DirectorioActual = System.Windows.Forms.Application.StartupPath;
         public static bool EsPruebadeTimbrado;
         public static string m_agregar = "";
         public static byte[] m_archivocerbytes;

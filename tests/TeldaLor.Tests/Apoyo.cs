@@ -24,6 +24,7 @@ namespace TeldaLor.Tests
         {
             // function makes the database when it is first used: let it, then start over.
             function.conecta();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
             File.Delete(RutaBd);
             function.creabd(RutaBd);
         }
