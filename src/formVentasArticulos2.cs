@@ -31,7 +31,7 @@ namespace TeldaLor
             else function.SoloDecimales(sender, e);
         }
 
-        private void t_porcentajerisa_KeyPress(object sender, KeyPressEventArgs e)
+        private void t_porcentajeisr_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == (char)13) t_observaciones.Focus();
             else function.SoloDecimales(sender, e);
@@ -42,7 +42,7 @@ namespace TeldaLor
             if (e.KeyChar == (char)13) t_observaciones2.Focus();
         }
 
-        private void t_observaiones2_KeyPress(object sender, KeyPressEventArgs e)
+        private void t_observaciones2_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == (char)13) b_salir.Focus();
         }
@@ -63,7 +63,7 @@ namespace TeldaLor
             CalculaTotales();
         }
 
-        private void t_porcentajerisa_Leave(object sender, EventArgs e)
+        private void t_porcentajeisr_Leave(object sender, EventArgs e)
         {
             if (t_porcentajeisr.Text.Trim() == "") t_porcentajeisr.Text = "0.00";
             else t_porcentajeisr.Text = Convert.ToDouble(t_porcentajeisr.Text).ToString("#####0.0000");

@@ -39,7 +39,7 @@ namespace TeldaLor
 
         private void b_buscar_Click(object sender, EventArgs e)
         {
-            formVentasArticulosCoinciden f = new formVentasArticulosCoinciden();
+            formVentasResultadoArticuloCoincide f = new formVentasResultadoArticuloCoincide();
             f.ShowDialog();
             if (f.DialogResult == DialogResult.OK)
             {

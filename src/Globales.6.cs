@@ -1,0 +1,73 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+
+namespace TeldaLor
+{
+    /// <summary>
+    /// Facturación: los valores de las banderas de función y de tipo de documento, las rutas de
+    /// los archivos de trabajo del CFDI y las direcciones del PAC (de la configuración del
+    /// programa, TeldaLor.exe.config).
+    /// </summary>
+    public partial class Globales
+    {
+        public static string m_urlserviciopacTimbrar = "";
+        public static string m_urlserviciopacTimbrarPrueba = "";
+
+        static Globales()
+        {
+            // Las banderas se comparan entre sí, por eso cada una lleva un texto distinto.
+            m_agregar = "agregar";
+            m_modificar = "modificar";
+            m_facturas = "facturas";
+            m_notascredito = "notascredito";
+            m_cotizacion = "cotizacion";
+            m_imprimir = "imprimir";
+            m_enviar = "enviar";
+            m_guardar = "guardar";
+            m_entradas = "entradas";
+            m_salidas = "salidas";
+
+            // Archivos de trabajo del CFDI, junto al programa. Los .pem son los que escriben
+            // OpenSSLcer.ArchivoCerAPEM y OpenSSLkey.ArchivoKeyAPEMconDES3 (ruta + ".pem").
+            m_rutacer = Path.Combine(Application.StartupPath, "certificado.cer");
+            m_rutakey = Path.Combine(Application.StartupPath, "llave.key");
+            m_rutacerpem = m_rutacer + ".pem";
+            m_rutakeypemdes3 = m_rutakey + ".pem";
+            m_rutacfd33 = Path.Combine(Application.StartupPath, "cfdi33.xml");
+            m_rutacfditimbrado = Path.Combine(Application.StartupPath, "cfditimbrado.xml");
+            m_rutasoappac = Path.Combine(Application.StartupPath, "soaprespuestapac.xml");
+            m_rutasoapcancelado = Path.Combine(Application.StartupPath, "soapcancelado.xml");
+            m_rutaQRCode = Path.Combine(Application.StartupPath, "codigoqr.png");
+
+            KeyValueConfigurationCollection m_config = ConfigurationManager.OpenExeConfiguration(typeof(Globales).Assembly.Location).AppSettings.Settings;
+            m_urlserviciopacTimbrar = ValorConfiguracion(m_config, "urlserviciopacTimbrar");
+            m_urlserviciopacTimbrarPrueba = ValorConfiguracion(m_config, "urlserviciopacTimbrarPrueba");
+            m_urlserviciopacCancelar = ValorConfiguracion(m_config, "urlserviciopacCancelar");
+            m_urlserviciopacCancelarPrueba = ValorConfiguracion(m_config, "urlserviciopacCancelarPrueba");
+            m_pacusuarioFinkok = ValorConfiguracion(m_config, "usuariopac");
+            m_pacusuario = m_pacusuarioFinkok;
+        }
+
+        private static string ValorConfiguracion(KeyValueConfigurationCollection m_config, string m_nombre)
+        {
+            return m_config[m_nombre] != null ? m_config[m_nombre].Value : "";
+        }
+
+        /// <summary>
+        /// La contraseña del PAC es la que se guarda con los datos de la empresa.
+        /// </summary>
+        public void datos_pac()
+        {
+            DataTable m_tabla = function.inicia("SELECT pacpassword FROM empresa", "empresa");
+            if (m_tabla != null && m_tabla.Rows.Count > 0)
+            {
+                m_pacpasswordFinkok = m_tabla.Rows[0]["pacpassword"].ToString();
+                m_pacpassword = m_pacpasswordFinkok;
+                m_passwordFinkokpredeterminado = m_pacpasswordFinkok;
+            }
+        }
+    }
+}
