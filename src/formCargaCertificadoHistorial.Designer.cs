@@ -142,10 +142,9 @@ namespace TeldaLor
             // 
             // formCargaCertificadoHistorial
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.b_cancelar;
-            this.ClientSize = new System.Drawing.Size(532, 222);
+            this.ClientSize = new System.Drawing.Size(532, 240);
             this.Controls.Add(this.b_cancelar);
             this.Controls.Add(this.b_aceptar);
             this.Controls.Add(this.b_abrirllave);

@@ -616,8 +616,8 @@ namespace TeldaLor
 
                                     formCargaCertificadoHistorial m_historial = new formCargaCertificadoHistorial();
 
-                                    m_historial.m_certifidodecodificadoparacancelar = m_CFDI.certificado;
-                                    m_historial.m_nocertificadoparacancelar = m_CFDI.noCertificado;
+                                    m_historial.m_certifidodecodificadoparacancelar = m_cfdiActual33.Certificado;
+                                    m_historial.m_nocertificadoparacancelar = m_cfdiActual33.NoCertificado;
 
                                     m_historial.ShowDialog();
 
@@ -859,7 +859,7 @@ namespace TeldaLor
         }
 
         /// <summary>
-        /// Looks up the certificate of m_CFDI in the history and, if found, makes it the active one
+        /// Looks up the certificate of m_cfdiActual33 in the history and, if found, makes it the active one
         /// in Globales. Empty validity dates become DateTime.MinValue, and missing file bytes
         /// become null.
         /// </summary>
@@ -867,7 +867,7 @@ namespace TeldaLor
         {
             DataTable m_tabla;
 
-            m_tabla = (System.Data.DataTable)function.inicia("SELECT * FROM historialcertificados WHERE certificadodecodificado='" + TextoSql(m_CFDI.certificado) + "'",
+            m_tabla = (System.Data.DataTable)function.inicia("SELECT * FROM historialcertificados WHERE certificadodecodificado='" + TextoSql(m_cfdiActual33.Certificado) + "'",
             "historialcertificados");
 
             if (m_tabla.Rows.Count > 0)

@@ -92,11 +92,10 @@ namespace TeldaLor
             // 
             // formTimbresDisponibles
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AcceptButton = this.b_aceptar;
             this.CancelButton = this.b_aceptar;
-            this.ClientSize = new System.Drawing.Size(306, 156);
+            this.ClientSize = new System.Drawing.Size(306, 174);
             this.Controls.Add(this.b_aceptar);
             this.Controls.Add(this.t_disponibles);
             this.Controls.Add(this.l_disponibles);

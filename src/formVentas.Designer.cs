@@ -257,10 +257,9 @@ namespace TeldaLor
             // 
             // formVentas
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.b_salir;
-            this.ClientSize = new System.Drawing.Size(638, 468);
+            this.ClientSize = new System.Drawing.Size(638, 488);
             this.ControlBox = false;
             this.Controls.Add(this.l_ventas);
             this.Controls.Add(this.b_salir);

@@ -228,6 +228,7 @@ namespace TeldaLor
             f.m_folioconserie = m_folioconserie;
             if (f.BloquearVenta())
                 f.ShowDialog();
+            f.Dispose();
         }
 
         void AbrirVentaSeleccionada(DataGridView m_grid)

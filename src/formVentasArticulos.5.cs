@@ -466,7 +466,7 @@ namespace TeldaLor
 
                     string m_folio = "1", m_serie = "";
 
-                    DataTable tb_folio = m_transaction.EjecutaSelectTransaction("SELECT folioreciente  AS folio, folioserie AS serie FROM empresa ", "folios");
+                    DataTable tb_folio = m_transaction.EjecutaSelectTransaction("SELECT " + m_tipofolio + " AS folio, folioserie AS serie FROM empresa ", "folios");
 
                     if (tb_folio == null)
                         return;

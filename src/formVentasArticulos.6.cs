@@ -97,16 +97,16 @@ namespace TeldaLor
 
             try
             {
-                m_cfdiTimbradoRespuesta = ValorRespuesta(m_dscamposRespuesta, "xml", "cfdiTimbrado");
-                m_uuidRespuesta = ValorRespuesta(m_dscamposRespuesta, "UUID", "uuid");
-                m_fechaTimbradoRespuesta = ValorRespuesta(m_dscamposRespuesta, "Fecha", "fechaTimbrado");
-                m_statusRespuesta = ValorRespuesta(m_dscamposRespuesta, "CodEstatus", "status");
-                m_mensajeRespuesta = ValorRespuesta(m_dscamposRespuesta, "mensaje", "mensaje");
-                m_selloSATRespuesta = ValorRespuesta(m_dscamposRespuesta, "SatSeal", "selloSAT");
-                m_certificadoSATRespuesta = ValorRespuesta(m_dscamposRespuesta, "NoCertificadoSAT", "certificadoSAT");
-                m_cadenaOriginalRespuesta = ValorRespuesta(m_dscamposRespuesta, "cadenaOriginal", "cadenaOriginal");
-                m_qrCodeRespuesta = ValorRespuesta(m_dscamposRespuesta, "qrCode", "qrCode");
-                m_versionTFDRespuesta = ValorRespuesta(m_dscamposRespuesta, "versionTFD", "versionTFD");
+                m_cfdiTimbradoRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "xml", "cfdiTimbrado");
+                m_uuidRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "UUID", "uuid");
+                m_fechaTimbradoRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "Fecha", "fechaTimbrado");
+                m_statusRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "CodEstatus", "status");
+                m_mensajeRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "mensaje", "mensaje");
+                m_selloSATRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "SatSeal", "selloSAT");
+                m_certificadoSATRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "NoCertificadoSAT", "certificadoSAT");
+                m_cadenaOriginalRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "cadenaOriginal", "cadenaOriginal");
+                m_qrCodeRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "qrCode", "qrCode");
+                m_versionTFDRespuesta = function.ValorRespuestaSOAP(m_dscamposRespuesta, "versionTFD", "versionTFD");
 
                 // Cada incidencia trae su código y su mensaje; el código de la primera queda como
                 // estado de la respuesta.
@@ -133,19 +133,6 @@ namespace TeldaLor
                 MessageBox.Show("Error al procesar la respuesta del servicio de timbrado: " + error.Message, Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return false;
-        }
-
-        /// <summary>
-        /// El valor de la primera columna llamada m_nombre (o m_nombre2) en las tablas de la
-        /// respuesta; "" si no viene.
-        /// </summary>
-        private static string ValorRespuesta(DataSet m_ds, string m_nombre, string m_nombre2)
-        {
-            foreach (DataTable m_tabla in m_ds.Tables)
-                foreach (DataColumn m_columna in m_tabla.Columns)
-                    if ((m_columna.ColumnName == m_nombre || m_columna.ColumnName == m_nombre2) && m_tabla.Rows.Count > 0)
-                        return m_tabla.Rows[0][m_columna].ToString();
-            return "";
         }
 
         /// <summary>

@@ -732,9 +732,8 @@ namespace TeldaLor
             // 
             // formVentasArticulos
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(992, 702);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(992, 730);
             this.ControlBox = false;
             this.Controls.Add(this.b_salir);
             this.Controls.Add(this.b_cfdisimilar);

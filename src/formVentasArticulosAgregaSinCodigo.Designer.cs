@@ -248,10 +248,9 @@ namespace TeldaLor
             // 
             // formVentasArticulosAgregaSinCodigo
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.b_cancelar;
-            this.ClientSize = new System.Drawing.Size(600, 416);
+            this.ClientSize = new System.Drawing.Size(600, 436);
             this.Controls.Add(this.b_cancelar);
             this.Controls.Add(this.b_aceptar);
             this.Controls.Add(this.ch_retencionisr);

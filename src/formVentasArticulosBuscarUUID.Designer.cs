@@ -121,10 +121,9 @@ namespace TeldaLor
             // 
             // formVentasArticulosBuscarUUID
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.b_cancelar;
-            this.ClientSize = new System.Drawing.Size(396, 154);
+            this.ClientSize = new System.Drawing.Size(396, 172);
             this.Controls.Add(this.b_cancelar);
             this.Controls.Add(this.b_aceptar);
             this.Controls.Add(this.l_cliente);

@@ -153,6 +153,19 @@ namespace TeldaLor
         }
 
         /// <summary>
+        /// El valor de la primera columna llamada m_nombre (o m_nombre2) en las tablas de una
+        /// respuesta SOAP leída con DataSet.ReadXml; "" si no viene.
+        /// </summary>
+        public static string ValorRespuestaSOAP(DataSet m_ds, string m_nombre, string m_nombre2)
+        {
+            foreach (DataTable m_tabla in m_ds.Tables)
+                foreach (DataColumn m_columna in m_tabla.Columns)
+                    if ((m_columna.ColumnName == m_nombre || m_columna.ColumnName == m_nombre2) && m_tabla.Rows.Count > 0)
+                        return m_tabla.Rows[0][m_columna].ToString();
+            return "";
+        }
+
+        /// <summary>
         /// Consulta con los valores en los ? del texto, en el orden en que aparecen.
         /// </summary>
         internal static DataTable iniciaparametros(string m_sql, string m_tabla, params object[] m_valores)

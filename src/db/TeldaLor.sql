@@ -594,6 +594,8 @@ CREATE TABLE pagoscfdi (
     monto DOUBLE DEFAULT 0,
     factura TEXT COLLATE NOCASE,
     numparcialidad INTEGER,
+    fechapago DATETIME,
+    formapago TEXT COLLATE NOCASE,
     usuario TEXT COLLATE NOCASE,
     fechasistema DATETIME,
     impresa BIT DEFAULT 0,
