@@ -248,9 +248,9 @@ namespace TeldaLor
             // l_ventas
             // 
             this.l_ventas.Font = new System.Drawing.Font("Verdana", 24F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.l_ventas.Location = new System.Drawing.Point(262, 9);
+            this.l_ventas.Location = new System.Drawing.Point(262, 4);
             this.l_ventas.Name = "l_ventas";
-            this.l_ventas.Size = new System.Drawing.Size(364, 36);
+            this.l_ventas.Size = new System.Drawing.Size(364, 42);
             this.l_ventas.TabIndex = 25;
             this.l_ventas.Text = "Facturas";
             this.l_ventas.TextAlign = System.Drawing.ContentAlignment.TopRight;

@@ -99,7 +99,7 @@ namespace TeldaLor
             nombre.Name = "nombre";
             nombre.DataPropertyName = "nombre";
             nombre.HeaderText = "Cliente";
-            nombre.Width = 220;
+            nombre.Width = 180;
             nombre.SortMode = DataGridViewColumnSortMode.NotSortable;
 
             total.Name = "total";
