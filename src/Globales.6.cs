@@ -18,30 +18,6 @@ namespace TeldaLor
 
         static Globales()
         {
-            // Las banderas se comparan entre sí, por eso cada una lleva un texto distinto.
-            m_agregar = "agregar";
-            m_modificar = "modificar";
-            m_facturas = "facturas";
-            m_notascredito = "notascredito";
-            m_cotizacion = "cotizacion";
-            m_imprimir = "imprimir";
-            m_enviar = "enviar";
-            m_guardar = "guardar";
-            m_entradas = "entradas";
-            m_salidas = "salidas";
-
-            // Archivos de trabajo del CFDI, junto al programa. Los .pem son los que escriben
-            // OpenSSLcer.ArchivoCerAPEM y OpenSSLkey.ArchivoKeyAPEMconDES3 (ruta + ".pem").
-            m_rutacer = Path.Combine(Application.StartupPath, "certificado.cer");
-            m_rutakey = Path.Combine(Application.StartupPath, "llave.key");
-            m_rutacerpem = m_rutacer + ".pem";
-            m_rutakeypemdes3 = m_rutakey + ".pem";
-            m_rutacfd33 = Path.Combine(Application.StartupPath, "cfdi33.xml");
-            m_rutacfditimbrado = Path.Combine(Application.StartupPath, "cfditimbrado.xml");
-            m_rutasoappac = Path.Combine(Application.StartupPath, "soaprespuestapac.xml");
-            m_rutasoapcancelado = Path.Combine(Application.StartupPath, "soapcancelado.xml");
-            m_rutaQRCode = Path.Combine(Application.StartupPath, "codigoqr.png");
-
             KeyValueConfigurationCollection m_config = ConfigurationManager.OpenExeConfiguration(typeof(Globales).Assembly.Location).AppSettings.Settings;
             m_urlserviciopacTimbrar = ValorConfiguracion(m_config, "urlserviciopacTimbrar");
             m_urlserviciopacTimbrarPrueba = ValorConfiguracion(m_config, "urlserviciopacTimbrarPrueba");

@@ -47,7 +47,7 @@ namespace System.Data.OleDb
         public OleDbTransaction BeginTransaction(IsolationLevel level)
         {
             if (Inner == null) throw new InvalidOperationException("The connection is not open.");
-            return new OleDbTransaction(Inner.BeginTransaction()); // BEGIN IMMEDIATE: takes the write lock now
+            return new OleDbTransaction(Inner.BeginTransaction(true)); // deferred, as Jet: the write lock comes with the first write
         }
 
         static string DataSource(string cs)
@@ -56,7 +56,7 @@ namespace System.Data.OleDb
             {
                 int k = part.IndexOf('=');
                 if (k > 0 && part.Substring(0, k).Trim().Equals("Data Source", StringComparison.OrdinalIgnoreCase))
-                    return part.Substring(k + 1).Trim().Trim('"');
+                    return part.Substring(k + 1).Trim().Trim('"').Replace('\\', System.IO.Path.DirectorySeparatorChar); // a Windows path, as the program's file calls take it
             }
             throw new ArgumentException("The connection string has no Data Source.");
         }
