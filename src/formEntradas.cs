@@ -457,7 +457,8 @@ namespace TeldaLor
 
         private bool exportar(string m_fecha_inicial, string m_fecha_final, string m_ruta)
         {
-            string archivoaexportarbase = "C:\\teldalor\\"+m_nombrearchivobase+".accdb";
+            string archivoaexportarbase = Path.GetPathRoot(Environment.CurrentDirectory)+"TeldaLor/"+m_nombrearchivobase+".accdb";
+            if (!File.Exists(archivoaexportarbase)) function.creabd(archivoaexportarbase);
             if (!File.Exists(archivoaexportarbase))
             {
                 MessageBox.Show("No se encontró el archivo base.", Globales.titulo_mensaje);
