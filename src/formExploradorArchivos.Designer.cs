@@ -124,10 +124,10 @@ namespace TeldaLor
             // 
             // formExploradorArchivos
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.b_cancelar;
-            this.ClientSize = new System.Drawing.Size(594, 447);
+            this.ClientSize = new System.Drawing.Size(594, 470);
             this.ControlBox = false;
             this.Controls.Add(this.l_unidad);
             this.Controls.Add(this.cb_unidades);
@@ -139,7 +139,6 @@ namespace TeldaLor
             this.Controls.Add(this.lb_archivos);
             this.Controls.Add(this.b_aceptar);
             this.Controls.Add(this.b_cancelar);
-            this.Font = new System.Drawing.Font("Arial", 10F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "formExploradorArchivos";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

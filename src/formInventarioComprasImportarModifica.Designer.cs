@@ -218,10 +218,10 @@ namespace TeldaLor
             // 
             // formInventarioComprasImportarModifica
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.b_cancelar;
-            this.ClientSize = new System.Drawing.Size(594, 365);
+            this.ClientSize = new System.Drawing.Size(594, 380);
             this.ControlBox = false;
             this.Controls.Add(this.l_codigo);
             this.Controls.Add(this.t_codigo);
@@ -243,7 +243,6 @@ namespace TeldaLor
             this.Controls.Add(this.t_preciomayoreo);
             this.Controls.Add(this.b_aceptar);
             this.Controls.Add(this.b_cancelar);
-            this.Font = new System.Drawing.Font("Arial", 10F);
             this.Name = "formInventarioComprasImportarModifica";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Datos del artículo a importar";

@@ -83,7 +83,7 @@ namespace TeldaLor
             // formInventarioNuevaCompra
             // 
             this.AcceptButton = this.b_aceptar;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.b_cancelar;
             this.ClientSize = new System.Drawing.Size(330, 155);
@@ -94,7 +94,6 @@ namespace TeldaLor
             this.Controls.Add(this.cb_almacen);
             this.Controls.Add(this.b_aceptar);
             this.Controls.Add(this.b_cancelar);
-            this.Font = new System.Drawing.Font("Arial", 10F);
             this.Name = "formInventarioNuevaCompra";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Nueva compra";

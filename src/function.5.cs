@@ -36,9 +36,12 @@ namespace TeldaLor
             try
             {
                 DataTable m_articulo = new DataTable();
-                OleDbCommand m_comando = new OleDbCommand("SELECT existencia, existencia1, costopromedio FROM articulos WHERE codigo = ?", m_transaccion.m_conexiontransaccion, m_transaccion.m_transaccion);
+                OleDbCommand m_comando = new OleDbCommand("SELECT existencia, existencia1, costopromedio FROM articulos WHERE codigo = ?", m_transaccion.m_conexiontransaccion);
+                m_comando.Transaction = m_transaccion.m_transaccion;
                 m_comando.Parameters.AddWithValue("@codigo", m_codigo);
-                new OleDbDataAdapter(m_comando).Fill(m_articulo);
+                OleDbDataAdapter m_adaptador = new OleDbDataAdapter();
+                m_adaptador.SelectCommand = m_comando;
+                m_adaptador.Fill(m_articulo);
                 if (m_articulo.Rows.Count == 0)
                 {
                     MessageBox.Show("El artículo " + m_codigo + " no existe en el catálogo.", Globales.titulo_mensaje);
@@ -61,7 +64,8 @@ namespace TeldaLor
                 double m_valor = (m_existencia + m_existencia1) * m_promedio + m_cantidad * m_unitario;
                 double m_nuevopromedio = m_total > 0 && m_valor > 0 ? m_valor / m_total : 0;
 
-                m_comando = new OleDbCommand("UPDATE articulos SET existencia = ?, costopromedio = ? WHERE codigo = ?", m_transaccion.m_conexiontransaccion, m_transaccion.m_transaccion);
+                m_comando = new OleDbCommand("UPDATE articulos SET existencia = ?, costopromedio = ? WHERE codigo = ?", m_transaccion.m_conexiontransaccion);
+                m_comando.Transaction = m_transaccion.m_transaccion;
                 m_comando.Parameters.AddWithValue("@existencia", m_existencia + m_cantidad);
                 m_comando.Parameters.AddWithValue("@costopromedio", m_nuevopromedio);
                 m_comando.Parameters.AddWithValue("@codigo", m_codigo);
