@@ -2,17 +2,30 @@
 # bash build.sh        build TeldaLor.exe into out/
 # bash build.sh test   build, then run every test under Mono on an Xvfb display of its own
 # bash build.sh run    build, then start TeldaLor (on $DISPLAY, or on an Xvfb display it starts)
+# test and run also start the local PAC (port 8731) and SMTP receiver (port 2525) from stubs/
 set -euo pipefail
 cd "$(dirname "$0")"
 export LANG=es_MX.UTF-8 MONO_IOMAP=all
 
 dotnet build src/TeldaLor.csproj -c Release -o out -nologo -v q
+dotnet build stubs/Pac/Pac.csproj -c Release -o out/pac -nologo -v q
+dotnet build stubs/Smtp/Smtp.csproj -c Release -o out/smtp -nologo -v q
+
+PIDS=()
+trap 'kill "${PIDS[@]}" 2>/dev/null || true' EXIT
 
 xvfb() {
   Xvfb :$1 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
-  XVFB_PID=$!
-  trap 'kill $XVFB_PID 2>/dev/null || true' EXIT
+  PIDS+=($!)
   export DISPLAY=:$1
+  sleep 1
+}
+
+# The local PAC (stamps and cancels CFDI, at the URLs of src/App.config) and the local SMTP receiver.
+servicios() {
+  mkdir -p out/pac/datos out/smtp/correo
+  mono out/pac/Pac.exe 8731 out/pac/datos & PIDS+=($!)
+  mono out/smtp/Smtp.exe 2525 out/smtp/correo & PIDS+=($!)
   sleep 1
 }
 
@@ -20,6 +33,7 @@ case "${1:-}" in
   test)
     dotnet build tests/TeldaLor.Tests/TeldaLor.Tests.csproj -c Release -o out/tests -nologo -v q
     xvfb 97
+    servicios
     runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
     set +e
     mono "$runner" out/tests/TeldaLor.Tests.dll -noshadow -parallel none | tee out/tests/result.txt
@@ -35,6 +49,7 @@ case "${1:-}" in
     ;;
   run)
     [ -n "${DISPLAY:-}" ] || xvfb 98
+    servicios
     cd out && mono TeldaLor.exe
     ;;
 esac
