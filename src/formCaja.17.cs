@@ -139,7 +139,6 @@ namespace TeldaLor
                         serialPortBascula.StopBits = StopBits.None;
                         break;
                 }
-                serialPortBascula.DataReceived += new SerialDataReceivedEventHandler(serialPortBascula_DataReceived);
                 serialPortBascula.Open();
             }
             catch (Exception ex)
