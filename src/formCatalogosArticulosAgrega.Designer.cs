@@ -967,6 +967,8 @@ namespace TeldaLor
             this.t_ieps.Text = "0";
             this.t_ieps.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.t_ieps.TextChanged += new System.EventHandler(this.t_ieps_TextChanged);
+            this.t_ieps.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.t_ieps_KeyPress);
+            this.t_ieps.Leave += new System.EventHandler(this.t_ieps_Leave);
             // 
             // label10
             // 

@@ -155,7 +155,7 @@ namespace TeldaLor
             dgv_articulos_complementos.Columns.AddRange(new DataGridViewTextBoxColumn[] { col_complemento, col_descripcion, col_cantidad });
 
             #endregion
-            dgv_articulos_complementos.DataSource = (DataTable)new Globales().inicia_articulos_complementos("SELECT complemento, a.descripcion AS descripcion, cantidad FROM complementos AS c, articulos AS a WHERE c.codigo='" + t_codigo.Text.Replace("'", "''") + "' AND c.codigo = a.codigo", "complementos");
+            dgv_articulos_complementos.DataSource = (DataTable)new Globales().inicia_articulos_complementos("SELECT complemento, a.descripcion AS descripcion, cantidad FROM complementos AS c, articulos AS a WHERE c.codigo='" + t_codigo.Text.Replace("'", "''") + "' AND c.complemento = a.codigo", "complementos");
             if (dgv_articulos_complementos.Rows.Count > 0)
             {
                 b_modificar_complemento.Enabled = b_eliminar_complemento.Enabled = true;

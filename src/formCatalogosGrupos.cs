@@ -58,7 +58,7 @@ namespace TeldaLor {
 			new formCatalogosGruposAgrega().ShowDialog();
 			// An empty group after the dialog means nothing is saved.
 			if (Globales.mp_grupo != "") {
-				if (Globales.mp_grupo != dgv_grupos.Rows[dgv_grupos.CurrentRow.Index].Cells[0].Value.ToString() || Globales.mp_descripcion != dgv_grupos.Rows[dgv_grupos.CurrentRow.Index].Cells[1].Value.ToString() || Globales.mp_porcentaje != dgv_grupos.Rows[dgv_grupos.CurrentRow.Index].Cells[2].Value.ToString()) {
+				if (Globales.mp_grupo != dgv_grupos.Rows[dgv_grupos.CurrentRow.Index].Cells[0].Value.ToString() || Globales.mp_descripcion != dgv_grupos.Rows[dgv_grupos.CurrentRow.Index].Cells[1].Value.ToString() || Globales.mp_porcentaje != dgv_grupos.Rows[dgv_grupos.CurrentRow.Index].Cells[2].Value.ToString() || Globales.mp_claveproductosat != dgv_grupos.Rows[dgv_grupos.CurrentRow.Index].Cells[3].Value.ToString() || Globales.mp_claveunidadsat != dgv_grupos.Rows[dgv_grupos.CurrentRow.Index].Cells[4].Value.ToString()) {
 					function.ejecuta("UPDATE grupos SET grupo='" + sql_texto(Globales.mp_grupo.ToUpper()) + "', descripcion='" + sql_texto(Globales.mp_descripcion.ToUpper()) + "', porcentaje='" + sql_texto(Globales.mp_porcentaje.ToUpper()) + "', claveproductosat='" + sql_texto(Globales.mp_claveproductosat.ToUpper()) + "', claveunidadsat='" + sql_texto(Globales.mp_claveunidadsat.ToUpper()) + "' WHERE grupo='" + sql_texto(Globales.mp_grupo.ToUpper()) + "'");
 					// Keeps the articles' discount equal to the group percentage. It runs after
 					// the group row is written.
