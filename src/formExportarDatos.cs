@@ -149,7 +149,8 @@ namespace TeldaLor
 
         private void formExportarDatos_Load(object sender, EventArgs e)
         {
-
+            crea_columnas();
+            actualizagrilla();
         }
 
         private void b_todosherramientas_Click(object sender, EventArgs e)

@@ -244,7 +244,7 @@ namespace TeldaLor
 
         private void b_exportar_Click(object sender, EventArgs e)
         {
-            new formExportarDatosMovil().ShowDialog();
+            new formExportarDatos().ShowDialog();
         }
 
         private void b_actualizar_licencia_Click(object sender, EventArgs e)
