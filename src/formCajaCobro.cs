@@ -44,8 +44,9 @@ namespace TeldaLor
             if (Globales.mp_captura_cliente)
                 LlenaCmbClientes();
 
-            // The pre-print is the bill of a restaurant table that is not paid yet.
-            b_preimprimir.Visible = Globales.mp_giro == "RESTAURANT";
+            // The pre-print is the ticket of a restaurant table that is not paid yet; the till
+            // prints it only when it prints tickets.
+            b_preimprimir.Visible = Globales.mp_giro == "RESTAURANT" && Globales.mp_imprime_ticket;
             cb_formapago.SelectedIndex = 0;
             ActiveControl = t_efectivo;
             t_efectivo.SelectAll();
