@@ -529,7 +529,7 @@ CREATE TABLE mesasocupadas (
 );
 
 CREATE TABLE meseros (
-    mesero INTEGER,
+    mesero SMALLINT,
     nombre TEXT COLLATE NOCASE
 );
 

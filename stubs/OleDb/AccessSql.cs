@@ -140,6 +140,7 @@ namespace System.Data.OleDb
             if (t.Contains("BIT") || t.Contains("YESNO") || t.Contains("BOOL") || t.Contains("LOGICAL")) return typeof(bool);
             if (t.Contains("BLOB") || t.Contains("BINARY") || t.Contains("IMAGE") || t.Contains("OLE")) return typeof(byte[]);
             if (t.Contains("TEXT") || t.Contains("CHAR") || t.Contains("MEMO") || t.Contains("CLOB")) return typeof(string);
+            if (t.Contains("SMALLINT") || t.Contains("SHORT")) return typeof(short); // Access Integer
             if (t.Contains("INT") || t.Contains("LONG") || t.Contains("COUNTER")) return typeof(int);
             if (t.Contains("DOUB") || t.Contains("REAL") || t.Contains("FLOA") || t.Contains("CURRENCY") || t.Contains("MONEY") || t.Contains("NUMERIC") || t.Contains("DECIMAL") || t.Contains("SINGLE")) return typeof(double);
             return typeof(string);
