@@ -115,7 +115,7 @@ namespace TeldaLor
         public static string mp_abono = "";
         public static bool mp_activado;
         public static string[] mp_ajusteinventario = new string[5];
-        public static int mp_ancho_hoja_ticket;
+        public static int mp_ancho_hoja_ticket = 250;
         public static string mp_archivoopcionesbascula = "";
         public static string mp_autorizadas = "1";
         public static int mp_avance;
