@@ -82,7 +82,7 @@ namespace TeldaLor
             if (File.Exists(LSExcel))
             {
                 Cursor.Current = Cursors.WaitCursor;
-                string m_Path = @"C:\ListaDeArticulos" + cb_grupos.Text + ".xlsx";
+                string m_Path = Path.GetPathRoot(Environment.SystemDirectory + "/") + "ListaDeArticulos" + cb_grupos.Text + ".xlsx";
                 // The template is copied over the output before every export, so data from a
                 // previous run never remains.
                 File.Copy(LSExcel, m_Path, true);
@@ -146,7 +146,8 @@ namespace TeldaLor
                 p.StartInfo.RedirectStandardInput = true;
                 p.StartInfo.RedirectStandardOutput = true;
                 p.StartInfo.UseShellExecute = false;
-                p.Start();
+                // explorer.exe is there only on Windows; elsewhere the file is left where it is.
+                try { p.Start(); } catch (Exception) { }
             }
         }
 
@@ -166,7 +167,7 @@ namespace TeldaLor
             if (File.Exists(LSExcel))
             {
                 Cursor.Current = Cursors.WaitCursor;
-                string m_Path = @"C:\Compras.xlsx";
+                string m_Path = Path.GetPathRoot(Environment.SystemDirectory + "/") + "Compras.xlsx";
                 File.Copy(LSExcel, m_Path, true);
                 Thread.Sleep(500);
                 var excel = new Microsoft.Office.Interop.Excel.Application();
@@ -296,7 +297,8 @@ namespace TeldaLor
                 p.StartInfo.RedirectStandardInput = true;
                 p.StartInfo.RedirectStandardOutput = true;
                 p.StartInfo.UseShellExecute = false;
-                p.Start();
+                // explorer.exe is there only on Windows; elsewhere the file is left where it is.
+                try { p.Start(); } catch (Exception) { }
             }
         }
 

@@ -225,10 +225,10 @@ namespace TeldaLor {
         }
 
         private void b_aceptar_Click(object sender, EventArgs e) {
-            // Disabled while the handler runs so a second click cannot start another closing
-            // during the message boxes. It is re-enabled at the end even on paths that have
-            // already called Close.
-            this.Enabled = false;
+            // The button (not the form: Mono ignores Close on a disabled form) is disabled while
+            // the handler runs so a second click cannot start another closing during the message
+            // boxes. It is re-enabled at the end even on paths that have already called Close.
+            b_aceptar.Enabled = false;
 
             DataTable m_tabla_usuario = null;
 
@@ -482,7 +482,7 @@ namespace TeldaLor {
                     }
                 }
             }
-            this.Enabled = true;
+            b_aceptar.Enabled = true;
         }
 
         /// <summary>
