@@ -41,7 +41,7 @@ namespace TeldaLor
                     BinaryReader br = new BinaryReader(fs);
                     StreamWriter sw = new StreamWriter(cliente.GetStream());
 
-                    char[] caracter = { '\\' };
+                    char[] caracter = { '\\', '/' };
                     string[] nombre = fichero.Split(caracter);
                     // Wire format: the bare file name on one line, the byte count on the next,
                     // then one Base64 line per chunk read. The receiver must read lines in that
