@@ -19,7 +19,7 @@ namespace TeldaLor
         {
             foreach (string m_impresora in PrinterSettings.InstalledPrinters)
                 lb_impresoras.Items.Add(m_impresora);
-            lb_impresoras.SelectedItem = Globales.mp_impresoraticket != "" ? Globales.mp_impresoraticket : new PrinterSettings().PrinterName;
+            lb_impresoras.SelectedItem = Globales.mp_impresoraticket;
             if (lb_impresoras.Items.Count == 0)
                 MessageBox.Show("No hay impresoras instaladas.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

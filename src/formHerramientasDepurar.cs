@@ -47,19 +47,20 @@ namespace TeldaLor
                 "DELETE FROM salidas WHERE fecha < " + f,
                 "DELETE FROM resumenturno WHERE fecha < " + f
             };
-            Cursor.Current = Cursors.WaitCursor;
             TransactionGlobal tg = new TransactionGlobal();
             if (tg.BeginTransaction() == false)
                 return;
+            Cursor.Current = Cursors.WaitCursor;
             foreach (string m_orden in m_sql)
                 if (tg.EjecutaCommandTransaction(m_orden) == false)
                 {
                     Cursor.Current = Cursors.Default;
                     return;
                 }
-            if (tg.CommitTransaction() == false)
-                return;
+            bool m_exito = tg.CommitTransaction();
             Cursor.Current = Cursors.Default;
+            if (m_exito == false)
+                return;
             MessageBox.Show("La depuración se realizó con éxito.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
         }
