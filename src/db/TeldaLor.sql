@@ -301,6 +301,17 @@ CREATE TABLE consultas (
     usuario TEXT COLLATE NOCASE
 );
 
+CREATE TABLE cuentas (
+    ruta INTEGER,
+    cuenta TEXT COLLATE NOCASE,
+    medidor TEXT COLLATE NOCASE,
+    calle TEXT COLLATE NOCASE,
+    numero TEXT COLLATE NOCASE,
+    nombre1 TEXT COLLATE NOCASE,
+    nombre2 TEXT COLLATE NOCASE,
+    fechabaja DATETIME
+);
+
 CREATE TABLE cuentasabiertas (
     mesa TEXT COLLATE NOCASE,
     codigo TEXT COLLATE NOCASE,
@@ -670,6 +681,11 @@ CREATE TABLE resumenturno (
 
 CREATE TABLE resurtir (
     codigo TEXT COLLATE NOCASE
+);
+
+CREATE TABLE rutas (
+    ruta INTEGER,
+    nombre TEXT COLLATE NOCASE
 );
 
 CREATE TABLE salidaarticulos (
