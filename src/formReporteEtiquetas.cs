@@ -75,57 +75,65 @@ namespace TeldaLor
 
         private void muestra_pagina()
         {
-            Bitmap hoja = new Bitmap(ANCHO_HOJA, ALTO_HOJA);
-            hoja.SetResolution(100, 100);
-            using (Graphics g = Graphics.FromImage(hoja))
-            {
-                g.Clear(Color.White);
-                dibuja_pagina(g, m_pagina);
-            }
             if (pb_pagina.Image != null) pb_pagina.Image.Dispose();
-            pb_pagina.Image = hoja;
+            pb_pagina.Image = hoja(m_pagina, 100);
             l_pagina.Text = "Página " + (m_pagina + 1) + " de " + total_paginas();
             b_anterior.Enabled = m_pagina > 0;
             b_siguiente.Enabled = m_pagina < total_paginas() - 1;
         }
 
         /// <summary>
-        /// Draws sheet number pagina (from 0) in hundredths of an inch, the unit of both the
-        /// preview bitmap (100 dpi) and the printer page.
+        /// Sheet number pagina (from 0) as a picture of ppp dots per inch: 100 for the screen,
+        /// 300 for the printer. The sheet is drawn as a picture and the picture is printed, so the
+        /// paper shows what the screen shows (Mono's printing drops or misplaces text drawn straight
+        /// on the printer's page).
+        /// Sizes are worked out in dots, fonts too, since the picture's resolution is not applied
+        /// to fonts.
         /// </summary>
-        private void dibuja_pagina(Graphics g, int pagina)
+        private Bitmap hoja(int pagina, int ppp)
         {
+            float e = ppp / 100f;
+            Bitmap bmp = new Bitmap(ANCHO_HOJA * ppp / 100, ALTO_HOJA * ppp / 100);
+            bmp.SetResolution(ppp, ppp);
             int por_hoja = COLUMNAS * RENGLONES;
-            using (Font letra_descripcion = new Font("Arial", 7))
-            using (Font letra_codigo = new Font("Arial", 8))
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (Font letra_descripcion = new Font("Arial", 7 * ppp / 72f, GraphicsUnit.Pixel))
+            using (Font letra_codigo = new Font("Arial", 8 * ppp / 72f, GraphicsUnit.Pixel))
             {
-                StringFormat centrado = new StringFormat();
-                centrado.Alignment = StringAlignment.Center;
-                centrado.Trimming = StringTrimming.EllipsisCharacter;
-                centrado.FormatFlags = StringFormatFlags.NoWrap;
+                g.Clear(Color.White);
                 for (int k = 0; k < por_hoja; k++)
                 {
                     int indice = pagina * por_hoja + k;
                     if (indice >= m_etiquetas.Count) break;
-                    int x = MARGEN_IZQ + (k % COLUMNAS) * (ANCHO_ETIQUETA + SEPARACION);
-                    int y = MARGEN_SUP + (k / COLUMNAS) * ALTO_ETIQUETA;
+                    float x = (MARGEN_IZQ + (k % COLUMNAS) * (ANCHO_ETIQUETA + SEPARACION)) * e;
+                    float y = (MARGEN_SUP + (k / COLUMNAS) * ALTO_ETIQUETA) * e;
                     string codigo = m_etiquetas[indice][0];
 
-                    g.DrawString(m_etiquetas[indice][1], letra_descripcion, Brushes.Black, new RectangleF(x + 5, y + 5, ANCHO_ETIQUETA - 10, 14), centrado);
-                    dibuja_code39(g, codigo, x + 11, y + 22, ANCHO_ETIQUETA - 22, 48);
-                    string texto = mp_fecha != "" ? codigo + "   " + mp_fecha : codigo;
-                    g.DrawString(texto, letra_codigo, Brushes.Black, new RectangleF(x + 5, y + 74, ANCHO_ETIQUETA - 10, 16), centrado);
+                    centra(g, m_etiquetas[indice][1], letra_descripcion, x + 5 * e, y + 5 * e, (ANCHO_ETIQUETA - 10) * e);
+                    dibuja_code39(g, codigo, x + 11 * e, y + 22 * e, (ANCHO_ETIQUETA - 22) * e, 48 * e, 2 * e);
+                    centra(g, mp_fecha != "" ? codigo + "   " + mp_fecha : codigo, letra_codigo, x + 5 * e, y + 74 * e, (ANCHO_ETIQUETA - 10) * e);
                 }
             }
+            return bmp;
+        }
+
+        /// <summary>
+        /// Draws texto centred in ancho, cut to fit.
+        /// </summary>
+        private static void centra(Graphics g, string texto, Font letra, float x, float y, float ancho)
+        {
+            while (texto.Length > 0 && g.MeasureString(texto, letra).Width > ancho)
+                texto = texto.Substring(0, texto.Length - 1);
+            g.DrawString(texto, letra, Brushes.Black, x + (ancho - g.MeasureString(texto, letra).Width) / 2, y);
         }
 
         /// <summary>
         /// Draws codigo between start and stop characters as Code 39 bars, centred in the box. A
         /// wide element is 3 narrow ones and characters are parted by one narrow space; the narrow
-        /// width is what fits the box, at most 2. Letters are taken in capitals and characters
+        /// width is what fits the box, at most maximo. Letters are taken in capitals and characters
         /// Code 39 lacks are left out.
         /// </summary>
-        private static void dibuja_code39(Graphics g, string codigo, float x, float y, float ancho, float alto)
+        private static void dibuja_code39(Graphics g, string codigo, float x, float y, float ancho, float alto, float maximo)
         {
             List<string> patrones = new List<string>();
             patrones.Add(code39['*']);
@@ -134,7 +142,7 @@ namespace TeldaLor
             patrones.Add(code39['*']);
 
             int unidades = patrones.Count * 16 - 1;
-            float angosto = Math.Min(ancho / unidades, 2f);
+            float angosto = Math.Min(ancho / unidades, maximo);
             float posicion = x + (ancho - angosto * unidades) / 2;
             foreach (string patron in patrones)
             {
@@ -179,11 +187,12 @@ namespace TeldaLor
             m_pagina_impresion = 0;
         }
 
-        // The page is drawn from the paper's corner, in the printer's hundredths of an inch.
+        // The sheet goes on the paper from its corner, in the printer's hundredths of an inch.
         private void printEtiquetas_PrintPage(object sender, PrintPageEventArgs e)
         {
             e.Graphics.PageUnit = GraphicsUnit.Display;
-            dibuja_pagina(e.Graphics, m_pagina_impresion);
+            using (Bitmap bmp = hoja(m_pagina_impresion, 300))
+                e.Graphics.DrawImage(bmp, 0, 0, ANCHO_HOJA, ALTO_HOJA);
             m_pagina_impresion++;
             e.HasMorePages = m_pagina_impresion < total_paginas();
         }
