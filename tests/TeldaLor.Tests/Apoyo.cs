@@ -45,15 +45,21 @@ namespace TeldaLor.Tests
         /// </summary>
         public static void ConDialogos(Action accion, Action<Form> responder)
         {
+            // Windows already open (the dialog whose responder called this) are not answered here;
+            // an exception of the responder ends the action and is thrown at its end.
+            System.Collections.Generic.List<Form> abiertas = new System.Collections.Generic.List<Form>();
+            foreach (Form f in Application.OpenForms) abiertas.Add(f);
+            Exception fallo = null;
             Timer t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (!f.Modal || !f.Visible)
+                    if (!f.Modal || !f.Visible || abiertas.Contains(f))
                         continue;
                     t.Stop();
-                    responder(f);
+                    try { responder(f); }
+                    catch (Exception ex) { fallo = fallo ?? ex; }
                     if (f.Visible)
                         f.Close();
                     t.Start();
@@ -63,6 +69,17 @@ namespace TeldaLor.Tests
             t.Start();
             try { accion(); }
             finally { t.Stop(); t.Dispose(); }
+            if (fallo != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fallo).Throw();
+        }
+
+        /// <summary>
+        /// The text of a MessageBox (Mono keeps it in a private field), or the window's title.
+        /// </summary>
+        public static string Mensaje(Form f)
+        {
+            FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return texto != null ? (string)texto.GetValue(f) : f.Text;
         }
 
         /// <summary>
