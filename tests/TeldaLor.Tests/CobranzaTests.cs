@@ -141,6 +141,34 @@ namespace TeldaLor.Tests
         }
 
         [Fact]
+        public void SegundaParcialidadParteDelSaldoInsolutoDeLaPrimera()
+        {
+            Cfdi.NuevaFactura("1", true, va => Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty)));
+            function.ejecuta("INSERT INTO pagoscfdi (folio, fecha, clave, monto, factura, numparcialidad, cfdi, cancelada) VALUES ('A1', '" + Globales.mp_fecha + "', 1, 10000, 'A1', 1, True, False)");
+            function.ejecuta("INSERT INTO pagosdocumentorelacionado (folio, foliodr, iddocumento, numparcialidad, importe, impsaldoant, metododepagodr, monedadr) VALUES ('A1', 'A1', 'X', 1, 10000, 36150, 'PPD', 'MXN')");
+            function.ejecuta("UPDATE empresa SET recibo=1");
+            string[] sugerido = null;
+            EnCobranza(filtro => Cfdi.Dialogos(() => Apoyo.Llama(filtro, "b_cfdi_pagos_Click", null, EventArgs.Empty), pagos =>
+                Cfdi.Dialogos(() => Apoyo.Llama(pagos, "b_nueva_compra_Click", null, EventArgs.Empty), datos =>
+                {
+                    Apoyo.Campo<TextBox>(datos, "t_clave").Text = "1";
+                    Apoyo.Llama(datos, "BuscarCliente");
+                    Cfdi.Dialogos(() => Apoyo.Llama(datos, "b_agregar_Click", null, EventArgs.Empty), ag =>
+                    {
+                        Apoyo.Campo<TextBox>(ag, "t_foliofactura").Text = "1";
+                        Apoyo.Campo<TextBox>(ag, "t_facturaserie").Text = "A";
+                        Apoyo.Llama(ag, "b_buscar_Click", null, EventArgs.Empty);
+                        sugerido = new[] { "t_parcialidad", "t_saldoanterior", "t_importe" }.Select(t => Apoyo.Campo<TextBox>(ag, t).Text).ToArray();
+                        Apoyo.Llama(ag, "b_aceptar_Click", null, EventArgs.Empty);
+                    });
+                    Apoyo.Llama(datos, "b_salir_Click", null, EventArgs.Empty);
+                })));
+
+            Assert.Equal(new[] { "2", "26150.00", "26150.00" }, sugerido);
+            Assert.Equal("2|26150|26150|PPD", Fila("SELECT numparcialidad, impsaldoant, importe, metododepagodr FROM pagosdocumentorelacionado WHERE folio='A2'"));
+        }
+
+        [Fact]
         public void CompraACreditoSePagaAlProveedorEnDosPagos()
         {
             function.ejecuta("INSERT INTO proveedores (clave, nombre) VALUES (1, 'DISTRIBUIDORA DE EQUIPO')");
