@@ -45,33 +45,38 @@ namespace TeldaLor.Tests
         /// </summary>
         public static void ConDialogos(Action accion, Action<Form> responder)
         {
-            // Windows already open (the dialog whose responder called this) are not answered here;
-            // an exception of the responder ends the action and is thrown at its end.
-            System.Collections.Generic.List<Form> abiertas = new System.Collections.Generic.List<Form>();
-            foreach (Form f in Application.OpenForms) abiertas.Add(f);
+            // Windows already open (the dialog whose responder called this) are not answered here,
+            // and while a nested call runs only it answers. A window that the responder itself
+            // opens is answered too. An exception of the responder is thrown at the end.
+            System.Collections.Generic.List<Form> vistas = new System.Collections.Generic.List<Form>();
+            foreach (Form f in Application.OpenForms) vistas.Add(f);
+            int nivel = ++niveles;
             Exception fallo = null;
             Timer t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
+                if (nivel != niveles)
+                    return;
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (!f.Modal || !f.Visible || abiertas.Contains(f))
+                    if (!f.Modal || !f.Visible || vistas.Contains(f))
                         continue;
-                    t.Stop();
+                    vistas.Add(f);
                     try { responder(f); }
                     catch (Exception ex) { fallo = fallo ?? ex; }
                     if (f.Visible)
                         f.Close();
-                    t.Start();
                     break;
                 }
             };
             t.Start();
             try { accion(); }
-            finally { t.Stop(); t.Dispose(); }
+            finally { t.Stop(); t.Dispose(); niveles--; }
             if (fallo != null)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fallo).Throw();
         }
+
+        static int niveles;
 
         /// <summary>
         /// The text of a MessageBox (Mono keeps it in a private field), or the window's title.
