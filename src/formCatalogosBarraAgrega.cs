@@ -49,7 +49,11 @@ namespace TeldaLor
             if (i >= 0)
                 cb_descripcion.SelectedIndex = i + 1;
             else
+            {
+                // With the blank item already selected no SelectedIndexChanged comes to clear the code.
                 cb_descripcion.SelectedIndex = 0;
+                t_codigo.Text = "";
+            }
         }
 
         private void cb_descripcion_SelectedIndexChanged(object sender, EventArgs e)

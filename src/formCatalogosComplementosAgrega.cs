@@ -53,7 +53,11 @@ namespace TeldaLor
         private void t_codigo_Leave(object sender, EventArgs e)
         {
             t_codigo.Text = function.formato_textbox(t_codigo.Text);
-            cb_descripcion.SelectedIndex = Codigos.IndexOf(t_codigo.Text) + 1;
+            int i = Codigos.IndexOf(t_codigo.Text);
+            cb_descripcion.SelectedIndex = i + 1;
+            // With the blank item already selected no SelectedIndexChanged comes to clear the code.
+            if (i < 0)
+                t_codigo.Text = "";
         }
 
         private void cb_descripcion_SelectedIndexChanged(object sender, EventArgs e)
