@@ -200,39 +200,39 @@ namespace TeldaLor
         {//Detecta la tecla presionada.
 
             //modificar (alt + m)
-            if (e.Alt && (e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.M) || e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.M) + 32))
+            if (e.Alt && ((int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.M) || (int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.M) + 32))
             {
                 b_modificar_Click(sender, e);
             }
             //borrar fila (Alt + b)
-            if (e.Alt && (e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.B) || e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.B) + 32))
+            if (e.Alt && ((int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.B) || (int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.B) + 32))
             {
                 b_borrar_Click(sender, e);
             }
             //Buscar (alt + u)
-            if (e.Alt && (e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.U) || e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.U) + 32))
+            if (e.Alt && ((int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.U) || (int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.U) + 32))
                 b_buscar_Click(sender, e);
             //Pegar (alt + p)
-            if (e.Alt && (e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.P) || e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.P) + 32))
+            if (e.Alt && ((int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.P) || (int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.P) + 32))
                 b_pegar_Click(sender, e);
             //Factura (alt + f)
-            if (e.Alt && (e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.F) || e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.F) + 32))
+            if (e.Alt && ((int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.F) || (int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.F) + 32))
                 b_factura_Click(sender, e);
             //Pestaña  Otros (alt + o)
-            if (e.Alt && (e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.O) || e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.O) + 32))
+            if (e.Alt && ((int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.O) || (int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.O) + 32))
                 b_otros_Click(sender, e);
             if (Globales.mp_imprime_ticket == true)
             {
-                if (e.Alt && (e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.I) || e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.I) + 32))//Imprimir
+                if (e.Alt && ((int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.I) || (int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.I) + 32))//Imprimir
                     b_imprimir_Click(sender, e);
             }
             else
             {
-                if (e.Alt && (e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.G) || e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.G) + 32))
+                if (e.Alt && ((int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.G) || (int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.G) + 32))
                     b_imprimir_Click(sender, e);
             }
             //por precio alt+Space
-            if (e.Alt && e.KeyValue == Convert.ToInt32(System.Windows.Forms.Keys.Space))
+            if (e.Alt && (int)e.KeyCode == Convert.ToInt32(System.Windows.Forms.Keys.Space))
                 b_por_precio_Click(sender, e);
             
             //Abrir opciones de ayuda.

@@ -242,7 +242,7 @@ namespace TeldaLor
             string m_factorinventario = "";
            
             XmlTextWriter write;
-            write = new XmlTextWriter(@"c:\productos.xml", System.Text.Encoding.UTF8);
+            write = new XmlTextWriter(Path.GetPathRoot(Environment.SystemDirectory + "/") + "productos.xml", System.Text.Encoding.UTF8);
             write.WriteStartDocument(true);
             write.Formatting = Formatting.Indented;
             write.Indentation = 2;

@@ -118,7 +118,7 @@ namespace TeldaLor {
                 #endregion
 
                 m_tabla_articulos=inicia("SELECT claveunidadsat, imagen, codigo, descripcion, precio, descuento, gravado, caducidad, codigocaja, sininventario, unidad FROM articulos","articulos");
-                m_tabla_barra=inicia("SELECT barra.codigo,articulos.imagen FROM barra INNER JOIN articulos ON barra.codigo=articulos.codigo ORDER BY barra.codigo","barra");
+                m_tabla_barra=inicia("SELECT barra.codigo,articulos.imagen FROM barra INNER JOIN articulos ON barra.codigo=articulos.codigo ORDER BY barra.orden","barra");
                 m_grupos=inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion","grupos");
                 grupos=new string[m_grupos.Rows.Count+1];
                 // There is one slot per barcode row. The photo handlers read slots 0 to 8, so they
@@ -424,7 +424,7 @@ namespace TeldaLor {
                     // With XmlResolver set to null, the document's external references are not
                     // fetched.
                     xmlDoc.XmlResolver = null;
-                    xmlDoc.Load("c:\\productos.xml");
+                    xmlDoc.Load(Path.GetPathRoot(Environment.SystemDirectory + "/") + "productos.xml");
 
                     System.Xml.XmlNodeList nodeList;
                     nodeList = xmlDoc.GetElementsByTagName("Productos");

@@ -183,9 +183,9 @@ namespace TeldaLor
             m_consulta = "SELECT fecha, cantidad, costopromedio FROM ajustarinventario WHERE codigo='" + texto_sql(t_codigo.Text) + "' ORDER BY fecha";
             DataTable m_tabla_ajustarinventario = (DataTable)function.inicia(m_consulta, "ajustarinventario");
 
-            // When a discount is present, the cost is precio/100*descuento, otherwise precio. For
-            // example, precio 200 with descuento 10 gives 20.
-            m_consulta = "SELECT compras.fecha, compraarticulos.cantidad, iif(compraarticulos.descuento > 0, ((compraarticulos.precio/100)*compraarticulos.descuento), precio) AS costo FROM compraarticulos INNER JOIN compras ON compraarticulos.folio=compras.folio WHERE codigo='" + texto_sql(t_codigo.Text) + "' ORDER BY fecha, compraarticulos.Id";
+            // When a discount is present, the cost is precio less descuento percent, otherwise
+            // precio. For example, precio 200 with descuento 10 gives 180.
+            m_consulta = "SELECT compras.fecha, compraarticulos.cantidad, iif(compraarticulos.descuento > 0, (compraarticulos.precio - (compraarticulos.precio/100)*compraarticulos.descuento), precio) AS costo FROM compraarticulos INNER JOIN compras ON compraarticulos.folio=compras.folio WHERE codigo='" + texto_sql(t_codigo.Text) + "' ORDER BY fecha, compraarticulos.Id";
             DataTable m_tabla_compras = (DataTable)function.inicia(m_consulta, "compras");
 
             //Buscamos y asignamos la fecha inicial en base a las compras, ventas y ajuste de inventario

@@ -349,30 +349,22 @@ namespace TeldaLor.Tests
         [Fact]
         public void VentaSinTerminarSeApartaAlCerrarYSePega()
         {
-            // Under Mono the program's c:\productos.xml is the file productos.xml in the folder
-            // "c:" of the working directory.
-            string unidad = Path.Combine(Environment.CurrentDirectory, "c:");
-            Directory.CreateDirectory(unidad);
-            try
-            {
-                AbreCaja();
-                Vende("A001", "2");
-                Vende("B002", "1");
-                string[] columnas = Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).ToArray();
-                string[] venta = Renglones(columnas);
-                caja.Close();
-                caja.Dispose();
-                Assert.True(File.Exists(Path.Combine(unidad, "productos.xml")));
+            string apartada = "/productos.xml";
+            File.Delete(apartada);
+            AbreCaja();
+            Vende("A001", "2");
+            Vende("B002", "1");
+            string[] columnas = Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).ToArray();
+            string[] venta = Renglones(columnas);
+            caja.Close();
+            caja.Dispose();
+            Assert.True(File.Exists(apartada));
 
-                AbreCaja();
-                Dialogos(() => Clic(caja, "b_pegar"));
-                Assert.Equal(venta, Renglones(columnas));
-                Assert.Equal("87.00", Total);
-            }
-            finally
-            {
-                Directory.Delete(unidad, true);
-            }
+            AbreCaja();
+            Dialogos(() => Apoyo.Llama(caja, "formCaja_KeyDown", caja, new KeyEventArgs(Keys.Alt | Keys.P)));
+            Assert.Equal(venta, Renglones(columnas));
+            Assert.Equal("87.00", Total);
+            File.Delete(apartada);
         }
 
         [Fact]

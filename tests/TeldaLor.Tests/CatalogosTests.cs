@@ -54,10 +54,10 @@ namespace TeldaLor.Tests
             Sql("INSERT INTO caja(folio, serie, fecha, codigo, cantidad, precio, costoultimo, costopromedio, caja, turno, canceladofecha) VALUES("
                 + folio + ", 'A', '" + fecha + "', '" + codigo + "', " + cantidad + ", 25, 11, 0, 1, 1, " + (cancelado == null ? "NULL" : "'" + cancelado + "'") + ")");
 
-        static void Compra(int folio, string fecha, string codigo, double cantidad, double precio)
+        static void Compra(int folio, string fecha, string codigo, double cantidad, double precio, double descuento = 0)
         {
             Sql("INSERT INTO compras(folio, fecha, clave, condicion) VALUES(" + folio + ", '" + fecha + "', 1, 0)");
-            Sql("INSERT INTO compraarticulos(folio, codigo, cantidad, precio, descuento) VALUES(" + folio + ", '" + codigo + "', " + cantidad + ", " + precio + ", 0)");
+            Sql("INSERT INTO compraarticulos(folio, codigo, cantidad, precio, descuento) VALUES(" + folio + ", '" + codigo + "', " + cantidad + ", " + precio + ", " + descuento + ")");
         }
 
         static string Dia(int dias) => DateTime.Today.AddDays(dias).ToString("dd/MM/yyyy");
@@ -416,10 +416,10 @@ namespace TeldaLor.Tests
             Sql("UPDATE articulos SET existencia=10");
             using (formCaja caja = Abre<formCaja>())
             {
-                Assert.Equal(new[] { "A1", "L1" }, C<string[]>(caja, "m_codigos"));
+                Assert.Equal(new[] { "L1", "A1" }, C<string[]>(caja, "m_codigos"));
                 DataGridView venta = C<DataGridView>(caja, "dgv_articulos");
                 Dialogos(() => Apoyo.Llama(caja, "pb_foto12_Click", caja, EventArgs.Empty), f => { });
-                Assert.Equal(new[] { "A1|ARROZ" }, Filas(venta, "codigo", "descripcion"));
+                Assert.Equal(new[] { "L1|LECHE" }, Filas(venta, "codigo", "descripcion"));
                 venta.Rows.Clear();
             }
             Assert.Equal(new[] { "Seleccione un artículo." }, mensajes);
@@ -496,7 +496,7 @@ namespace TeldaLor.Tests
         {
             Sql("UPDATE articulos SET sininventario=True WHERE codigo='A1'");
             Compra(1, Dia(-5), "A1", 10, 10);
-            Compra(2, Dia(-4), "A1", 10, 16);
+            Compra(2, Dia(-4), "A1", 10, 20, 20);
             Venta(1, Dia(-4), "A1", 5);
             Sql("INSERT INTO ajustarinventario(fecha, almacen, codigo, cantidad, concepto) VALUES('" + Dia(-3) + "', 0, 'A1', 5, 'SOBRANTE')");
             Sql("INSERT INTO ajustarinventario(fecha, almacen, codigo, cantidad, concepto) VALUES('" + Dia(-2) + "', 0, 'A1', -2, 'MERMA')");
@@ -509,7 +509,7 @@ namespace TeldaLor.Tests
             CambiaInventario("ARROZ", true);
             Assert.Equal(new[] { "0|0|True" }, Filas("SELECT existencia, costopromedio, sininventario FROM articulos WHERE codigo='A1'"));
             Assert.Equal(new[] { "11", "11" }, Filas("SELECT costopromedio FROM caja ORDER BY folio"));
-            Assert.Equal(new[] { "10", "16" }, Filas("SELECT costopromedio FROM compraarticulos ORDER BY folio"));
+            Assert.Equal(new[] { "10", "20" }, Filas("SELECT costopromedio FROM compraarticulos ORDER BY folio"));
             Assert.Empty(mensajes);
             CambiaInventario("ARROZ", true);
             Assert.Equal(new[] { "No se realizó ningun cambio" }, mensajes);
