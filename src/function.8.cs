@@ -61,9 +61,6 @@ namespace TeldaLor
         /// </summary>
         public static void creabdsqlite()
         {
-            // The native SQLite library takes the path as it is: the caller's backslashes become the
-            // system's separator.
-            mp_rutasqlite = mp_rutasqlite.Replace('\\', Path.DirectorySeparatorChar);
             ejecutasqlite("CREATE TABLE IF NOT EXISTS lecturas (ruta INTEGER, cuenta INTEGER, medidor TEXT, lectura DOUBLE, calle TEXT, numero TEXT, nombre TEXT);" +
                 "CREATE TABLE IF NOT EXISTS info (poblacion TEXT)");
         }

@@ -77,9 +77,14 @@ namespace TeldaLor
             return cadena(rutabd("TeldaLorPlanta.accdb"));
         }
 
+        /// <summary>
+        /// The native SQLite library takes the path as it is, so the backslashes of mp_rutasqlite
+        /// become the system's separator here; mp_rutasqlite itself is left as the caller wrote it
+        /// (formExportarDatos sends the file under the last part after a backslash).
+        /// </summary>
         public static string conectasqlite()
         {
-            return "Data Source=" + mp_rutasqlite;
+            return "Data Source=" + mp_rutasqlite.Replace('\\', Path.DirectorySeparatorChar);
         }
         #endregion
 

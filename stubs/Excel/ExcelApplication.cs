@@ -56,10 +56,13 @@ namespace Microsoft.Office.Interop.Excel
         {
             if (string.IsNullOrEmpty(filename))
                 throw new ArgumentException("No file name given.", "filename");
-            if (!File.Exists(filename))
+            // Looked for by its full path: with MONO_IOMAP, File.Exists does not map the backslashes
+            // of a relative path (C:\x.xlsx) that File.Copy has just written.
+            string path = Path.GetFullPath(filename);
+            if (!File.Exists(path))
                 throw new FileNotFoundException("The workbook '" + filename + "' was not found.", filename);
 
-            _Workbook workbook = new _Workbook(application, Path.GetFullPath(filename));
+            _Workbook workbook = new _Workbook(application, path);
             application.ActiveWorkbook = workbook;
             return workbook;
         }
