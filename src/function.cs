@@ -342,11 +342,12 @@ namespace TeldaLor
 
         #region fechas
         /// <summary>
-        /// dd/MM/yyyy, the form the dates take in the screens and in quoted SQL text.
+        /// dd/MM/yyyy, the form the dates take in the screens and in quoted SQL text; text that
+        /// is not a date gives "".
         /// </summary>
         public static string fechacorta(string m_fecha)
         {
-            return Convert.ToDateTime(m_fecha).ToString("dd/MM/yyyy");
+            return IsDate(m_fecha) ? Convert.ToDateTime(m_fecha).ToString("dd/MM/yyyy") : "";
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ CREATE TABLE articulos (
     grupo TEXT COLLATE NOCASE,
     marca TEXT COLLATE NOCASE,
     clasificacion TEXT COLLATE NOCASE,
-    proveedor INTEGER,
+    proveedor INTEGER DEFAULT 0,
     minimo DOUBLE DEFAULT 0,
     maximo DOUBLE DEFAULT 0,
     minimo1 DOUBLE DEFAULT 0,

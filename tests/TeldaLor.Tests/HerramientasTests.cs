@@ -460,8 +460,6 @@ namespace TeldaLor.Tests
         [Fact]
         public void ExportaLasCuentasDeUnaRutaPorBluetooth()
         {
-            Sql("CREATE TABLE rutas (ruta INTEGER, nombre TEXT)");
-            Sql("CREATE TABLE cuentas (ruta INTEGER, cuenta INTEGER, medidor TEXT, calle TEXT, numero TEXT, nombre1 TEXT, nombre2 TEXT, fechabaja DATETIME)");
             Sql("INSERT INTO rutas VALUES (1, 'CENTRO'), (2, 'NORTE')");
             Sql("INSERT INTO cuentas VALUES (1, 100, 'M-1', 'HIDALGO', '12', 'JUAN', 'PEREZ', NULL), (1, 101, 'M-2', 'JUAREZ', '3', 'ANA', 'LOPEZ', NULL), "
                 + "(1, 102, 'M-9', 'JUAREZ', '5', 'LUIS', 'BAJA', '" + Antes + "'), (2, 200, 'M-3', 'NORTE', '9', 'LUIS', 'DIAZ', NULL)");
