@@ -575,15 +575,14 @@ namespace TeldaLor.Tests
         public void ExportaLosArticulosDeUnGrupoAExcel()
         {
             Globales.mp_clave = "0140";
-            string plantilla = Path.Combine(Application.StartupPath, "TeldaLorA001.xlsx"), directorio = Environment.CurrentDirectory;
+            string plantilla = Path.Combine(Application.StartupPath, "TeldaLorA001.xlsx");
             File.WriteAllText(plantilla, "");
             Sql("INSERT INTO grupos (grupo, descripcion) VALUES ('01', 'BEBIDAS'), ('02', 'PAN')");
             Articulo("A1", 1, 1, "01");
             Articulo("B1", 1, 1, "02");
             Sql("UPDATE articulos SET costo = 7.5, gravado = 1, claveproductosat = '50202300' WHERE codigo = 'A1'");
-            // Here C:\ is the folder "C:" of the working directory.
-            Directory.CreateDirectory(Path.Combine(carpeta, "C:"));
-            Environment.CurrentDirectory = carpeta;
+            string lista = "/ListaDeArticulosBEBIDAS.xlsx";
+            File.Delete(lista);
             try
             {
                 Menu("b_exportaraexcel", d =>
@@ -594,19 +593,17 @@ namespace TeldaLor.Tests
                     {
                         C<RadioButton>(d, "rb_articulos").Checked = true;
                         C<ComboBox>(d, "cb_grupos").SelectedIndex = 1;
-                        // After writing the file it starts Windows Explorer, which is not here.
-                        try { Clic(d, "b_exportar"); }
-                        catch (Win32Exception) { }
+                        Clic(d, "b_exportar");
                     }
                 });
             }
             finally
             {
-                Environment.CurrentDirectory = directorio;
                 File.Delete(plantilla);
             }
             Assert.Equal(new[] { "Código\tDescripción\tCosto\tPrecio\tIVA\tIEPS\tfactor IEPS\tUnidad\tUtilidad\tClaveProductoSat\tClaveUnidadSat",
-                "A1\tART A1\t7.500\t10.00\tSi\t0.00\t\tPZA\t0\t50202300\t" }, File.ReadAllLines(Path.Combine(carpeta, "C:", "ListaDeArticulosBEBIDAS.xlsx")));
+                "A1\tART A1\t7.500\t10.00\tSi\t0.00\t\tPZA\t0\t50202300\t" }, File.ReadAllLines(lista));
+            File.Delete(lista);
         }
 
         [Fact]
