@@ -52,7 +52,7 @@ namespace TeldaLor
 
             // The shift is open while its resumenturno row (written by formHerramientasAbrirTurno)
             // is not closed; the close (formHerramientasCierre) finds it by its start time.
-            DataTable m_resumen = function.consulta("SELECT fechasistemainicio FROM resumenturno WHERE caja = ? AND turno = ? AND (cerrado IS NULL OR cerrado = ?) ORDER BY fechasistemainicio DESC", Convert.ToInt32(mp_caja), mp_turno, false);
+            DataTable m_resumen = function.inicia_parametros("SELECT fechasistemainicio FROM resumenturno WHERE caja = ? AND turno = ? AND (cerrado IS NULL OR cerrado = ?) ORDER BY fechasistemainicio DESC", "resumenturno", Convert.ToInt32(mp_caja), mp_turno, false);
             mp_turno_abierto = m_resumen != null && m_resumen.Rows.Count > 0;
             if (mp_turno_abierto)
                 mp_fechasistema = Convert.ToString(Convert.ToDateTime(m_resumen.Rows[0]["fechasistemainicio"]));

@@ -82,7 +82,7 @@ namespace TeldaLor
                 return;
             }
 
-            if (function.ejecutaparametros("INSERT INTO historialcertificados (certificado, llave, passwordkey, vigenciadesde, vigenciahasta, noantes, nodespues, serial, certificadoserie, certificadodecodificado, archivocer, archivokey) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+            if (function.ejecuta_parametros("INSERT INTO historialcertificados (certificado, llave, passwordkey, vigenciadesde, vigenciahasta, noantes, nodespues, serial, certificadoserie, certificadodecodificado, archivocer, archivokey) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
                 t_certificado.Text, t_llavecertificado.Text, t_passwordllave.Text, m_cer.notBefore, m_cer.notAfter, m_cer.notBefore.ToString(), m_cer.notAfter.ToString(),
                 m_cer.serial, m_cer.CertificateNumber, m_cer.Certificado, m_cer.Archivocerbytes, m_key.Archivokeybytes))
             {

@@ -41,7 +41,7 @@ namespace TeldaLor
         /// </summary>
         public bool BloquearVenta()
         {
-            DataTable m_tabla = function.iniciaparametros("SELECT * FROM pagoscfdi WHERE folio=?", "pagoscfdi", m_folioconserie);
+            DataTable m_tabla = function.inicia_parametros("SELECT * FROM pagoscfdi WHERE folio=?", "pagoscfdi", m_folioconserie);
             if (m_tabla == null || m_tabla.Rows.Count == 0)
                 return false;
 
@@ -66,7 +66,7 @@ namespace TeldaLor
                 if (fp.DialogResult != DialogResult.OK)
                     return false;
             }
-            return function.ejecutaparametros("UPDATE pagoscfdi SET bloqueado=True WHERE folio=?", m_folioconserie);
+            return function.ejecuta_parametros("UPDATE pagoscfdi SET bloqueado=True WHERE folio=?", m_folioconserie);
         }
 
         private void formPagosDatos_Load(object sender, EventArgs e)
@@ -175,13 +175,13 @@ namespace TeldaLor
 
         private void ListaDocumentos()
         {
-            m_tbdocumentos = function.iniciaparametros("SELECT id, foliodr, iddocumento, numparcialidad, impsaldoant, importe, (impsaldoant - importe) AS saldoinsoluto, monedadr, tipocambiodr, metododepagodr FROM pagosdocumentorelacionado WHERE folio=? ORDER BY id", "pagosdocumentorelacionado", m_folioconserie);
+            m_tbdocumentos = function.inicia_parametros("SELECT id, foliodr, iddocumento, numparcialidad, impsaldoant, importe, (impsaldoant - importe) AS saldoinsoluto, monedadr, tipocambiodr, metododepagodr FROM pagosdocumentorelacionado WHERE folio=? ORDER BY id", "pagosdocumentorelacionado", m_folioconserie);
             GridDocumentos.DataSource = m_tbdocumentos;
         }
 
         private bool GuardarPago()
         {
-            return function.ejecutaparametros("UPDATE pagoscfdi SET clave=?, monto=?, factura=?, numparcialidad=?, fechapago=?, formapago=? WHERE folio=?",
+            return function.ejecuta_parametros("UPDATE pagoscfdi SET clave=?, monto=?, factura=?, numparcialidad=?, fechapago=?, formapago=? WHERE folio=?",
                 function.isInt(t_clave.Text) ? Convert.ToInt32(t_clave.Text) : 0, function.isDouble(t_monto.Text) ? Convert.ToDouble(t_monto.Text) : 0,
                 t_factura.Text, function.isInt(t_parcialidad.Text) ? (object)Convert.ToInt32(t_parcialidad.Text) : DBNull.Value,
                 function.IsDate(t_fechapago.Text) ? (object)Convert.ToDateTime(t_fechapago.Text) : DBNull.Value, cb_formapago.Text.Substring(0, 2), m_folioconserie);
@@ -235,7 +235,7 @@ namespace TeldaLor
             if (MessageBox.Show("¿Desea quitar la factura " + GridDocumentos.CurrentRow.Cells["foliodr"].Value.ToString() + " del pago?", Globales.mp_titulo,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (function.ejecutaparametros("DELETE FROM pagosdocumentorelacionado WHERE id=?", Convert.ToInt32(GridDocumentos.CurrentRow.Cells["id"].Value)))
+                if (function.ejecuta_parametros("DELETE FROM pagosdocumentorelacionado WHERE id=?", Convert.ToInt32(GridDocumentos.CurrentRow.Cells["id"].Value)))
                     ListaDocumentos();
             }
         }
@@ -337,7 +337,7 @@ namespace TeldaLor
                 return;
             }
 
-            if (!function.ejecutaparametros("UPDATE pagoscfdi SET fecha=?, cfdi=True, facturaxml=?, soappac=? WHERE folio=?", m_fecha, m_xmltimbrado, m_soappac, m_folioconserie))
+            if (!function.ejecuta_parametros("UPDATE pagoscfdi SET fecha=?, cfdi=True, facturaxml=?, soappac=? WHERE folio=?", m_fecha, m_xmltimbrado, m_soappac, m_folioconserie))
                 return;
             m_facturaxml = m_xmltimbrado;
             m_cfdi = true;
@@ -411,7 +411,7 @@ namespace TeldaLor
         {
             if (!m_cfdi && !m_cancelado && !m_impreso && !GuardarPago())
                 return;
-            function.ejecutaparametros("UPDATE pagoscfdi SET bloqueado=False WHERE folio=?", m_folioconserie);
+            function.ejecuta_parametros("UPDATE pagoscfdi SET bloqueado=False WHERE folio=?", m_folioconserie);
             Close();
         }
     }

@@ -138,19 +138,19 @@ namespace TeldaLor
             if (TabPrincipal.SelectedIndex == 1)
             {
                 m_grid = GridVentasCliente;
-                m_tablalocal = function.iniciaparametros(m_sql + " WHERE clave=? ORDER BY fecha DESC", m_tablaprincipal,
+                m_tablalocal = function.inicia_parametros(m_sql + " WHERE clave=? ORDER BY fecha DESC", m_tablaprincipal,
                     cb_cliente.SelectedValue != null ? cb_cliente.SelectedValue : 0);
             }
             else if (TabPrincipal.SelectedIndex == 2)
             {
                 m_grid = GridVentasMes;
-                m_tablalocal = function.iniciaparametros(m_sql + " WHERE YEAR(fecha)=? AND MONTH(fecha)=? ORDER BY fecha ASC", m_tablaprincipal,
+                m_tablalocal = function.inicia_parametros(m_sql + " WHERE YEAR(fecha)=? AND MONTH(fecha)=? ORDER BY fecha ASC", m_tablaprincipal,
                     Convert.ToInt32(cb_anio.Text), cb_mes.SelectedIndex + 1);
             }
             else
             {
                 m_grid = GridVentasHoy;
-                m_tablalocal = function.iniciaparametros(m_sql + " WHERE fecha IS NULL ORDER BY folio", m_tablaprincipal);
+                m_tablalocal = function.inicia_parametros(m_sql + " WHERE fecha IS NULL ORDER BY folio", m_tablaprincipal);
             }
             m_grid.DataSource = m_tablalocal;
 
@@ -200,11 +200,11 @@ namespace TeldaLor
             string m_folio = (Convert.ToInt32(m_tabla.Rows[0]["folio"].ToString() != "" ? m_tabla.Rows[0]["folio"].ToString() : "0") + 1).ToString();
             string m_folioconserie = function.GeneraFolio(m_folio, m_tabla.Rows[0]["serie"].ToString());
 
-            if (!function.ejecutaparametros("INSERT INTO " + m_tablaprincipal + " (folio, fecha, clave, subtotal, total, iva, condicion, formapago, moneda, tipocambio, MetodoPago, UsoCFDI, usuario, fechasistema, impresa, bloqueado, cancelada, cfdi) " +
+            if (!function.ejecuta_parametros("INSERT INTO " + m_tablaprincipal + " (folio, fecha, clave, subtotal, total, iva, condicion, formapago, moneda, tipocambio, MetodoPago, UsoCFDI, usuario, fechasistema, impresa, bloqueado, cancelada, cfdi) " +
                 "VALUES (?, NULL, 0, 0, 0, ?, 0, 'Efectivo', 'MXN', 1, 'PUE', 'P01', ?, ?, False, False, False, False)",
                 m_folioconserie, function.isDouble(Globales.mp_iva) ? Convert.ToDouble(Globales.mp_iva) : 0, Globales.mp_usuario, DateTime.Now))
                 return;
-            if (!function.ejecutaparametros("UPDATE empresa SET " + m_tipofolio + "=?", Convert.ToInt32(m_folio)))
+            if (!function.ejecuta_parametros("UPDATE empresa SET " + m_tipofolio + "=?", Convert.ToInt32(m_folio)))
                 return;
 
             AbrirVenta(m_folioconserie, Globales.m_agregar);

@@ -57,7 +57,7 @@ namespace TeldaLor
             if (!ExtraerInformacionXMLTimbrado33()) return;
 
             m_facturaxml = m_cfdiTimbradoRespuesta;
-            if (!function.ejecutaparametros("UPDATE " + m_tablaprincipal + " SET fecha=?, cfdi=True, facturaxml=?, soappac=?, bloqueado=0 WHERE folio=?",
+            if (!function.ejecuta_parametros("UPDATE " + m_tablaprincipal + " SET fecha=?, cfdi=True, facturaxml=?, soappac=?, bloqueado=0 WHERE folio=?",
                 m_fechafactura, m_facturaxml, m_soappac, m_folioconserie))
                 return;
 

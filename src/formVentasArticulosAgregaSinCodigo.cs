@@ -77,10 +77,10 @@ namespace TeldaLor
                                    t_unidad.Text.Trim(), t_cuentapredial.Text.Trim(), t_claveproductosat.Text.Trim(), t_claveunidadsat.Text.Trim() };
             bool m_resultado;
             if (m_funcion == Globales.m_agregar)
-                m_resultado = function.ejecutaparametros("INSERT INTO " + m_tabladetalles + " (descripcion, cantidad, precio, descuento, gravado, iva, ieps, retencioniva, retencionisr, unidad, cuentapredial, claveproductosat, claveunidadsat, folio, codigo, factorieps, ish) " +
+                m_resultado = function.ejecuta_parametros("INSERT INTO " + m_tabladetalles + " (descripcion, cantidad, precio, descuento, gravado, iva, ieps, retencioniva, retencionisr, unidad, cuentapredial, claveproductosat, claveunidadsat, folio, codigo, factorieps, ish) " +
                     "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, '', '', 0)", Agrega(m_valores, m_folio));
             else
-                m_resultado = function.ejecutaparametros("UPDATE " + m_tabladetalles + " SET descripcion=?, cantidad=?, precio=?, descuento=?, gravado=?, iva=?, ieps=?, retencioniva=?, retencionisr=?, unidad=?, cuentapredial=?, claveproductosat=?, claveunidadsat=? WHERE id=?",
+                m_resultado = function.ejecuta_parametros("UPDATE " + m_tabladetalles + " SET descripcion=?, cantidad=?, precio=?, descuento=?, gravado=?, iva=?, ieps=?, retencioniva=?, retencionisr=?, unidad=?, cuentapredial=?, claveproductosat=?, claveunidadsat=? WHERE id=?",
                     Agrega(m_valores, Convert.ToInt32(m_id)));
             if (m_resultado)
             {

@@ -24,7 +24,7 @@ namespace TeldaLor
             l_cliente.Text = "";
             if (t_folio.Text.Trim() == "") return;
 
-            DataTable dt = function.iniciaparametros("SELECT nombre, cancelada, cfdi, facturaxml FROM facturasventa WHERE folio=?", "facturasventa",
+            DataTable dt = function.inicia_parametros("SELECT nombre, cancelada, cfdi, facturaxml FROM facturasventa WHERE folio=?", "facturasventa",
                 function.GeneraFolio(t_folio.Text.Trim(), t_serie.Text.Trim()));
             if (dt == null) return;
             if (dt.Rows.Count == 0)

@@ -54,9 +54,9 @@ namespace TeldaLor
         public static void elimina_registroanterior()
         {
             object[] m_registro = { Globales.mp_clave, Globales.mp_serie1, Globales.mp_serie2, Globales.mp_serie3, Globales.mp_serie4 };
-            DataTable m_tabla = consulta("SELECT clave FROM propietario WHERE clave = ? AND serie1 = ? AND serie2 = ? AND serie3 = ? AND serie4 = ?", m_registro);
+            DataTable m_tabla = inicia_parametros("SELECT clave FROM propietario WHERE clave = ? AND serie1 = ? AND serie2 = ? AND serie3 = ? AND serie4 = ?", "propietario", m_registro);
             if (m_tabla != null && m_tabla.Rows.Count > 0)
-                ejecutacomando("DELETE FROM propietario WHERE NOT (clave = ? AND serie1 = ? AND serie2 = ? AND serie3 = ? AND serie4 = ?)", m_registro);
+                ejecuta_parametros("DELETE FROM propietario WHERE NOT (clave = ? AND serie1 = ? AND serie2 = ? AND serie3 = ? AND serie4 = ?)", m_registro);
         }
         #endregion
 
@@ -142,9 +142,9 @@ namespace TeldaLor
 
         private static void agregaclave(string m_tabla, string m_clave, string m_descripcion)
         {
-            DataTable m_filas = consulta("SELECT clave FROM " + m_tabla + " WHERE clave = ?", m_clave);
+            DataTable m_filas = inicia_parametros("SELECT clave FROM " + m_tabla + " WHERE clave = ?", m_tabla, m_clave);
             if (m_filas != null && m_filas.Rows.Count == 0)
-                ejecutacomando("INSERT INTO " + m_tabla + " (clave, descripcion) VALUES (?, ?)", m_clave, m_descripcion);
+                ejecuta_parametros("INSERT INTO " + m_tabla + " (clave, descripcion) VALUES (?, ?)", m_clave, m_descripcion);
         }
 
         /// <summary>
@@ -164,56 +164,6 @@ namespace TeldaLor
             }
             catch (Exception)
             {
-                return false;
-            }
-        }
-
-        /// <summary>
-        /// Rows of m_sql with its ? parameters taken in order from m_valores; on an error the user
-        /// sees the message and the result is null.
-        /// </summary>
-        internal static DataTable consulta(string m_sql, params object[] m_valores)
-        {
-            try
-            {
-                DataTable m_tabla = new DataTable();
-                using (OleDbConnection conexion = new OleDbConnection(conecta()))
-                using (OleDbCommand comando = new OleDbCommand(m_sql, conexion))
-                {
-                    foreach (object m_valor in m_valores)
-                        comando.Parameters.AddWithValue("?", m_valor);
-                    OleDbDataAdapter adaptador = new OleDbDataAdapter();
-                    adaptador.SelectCommand = comando;
-                    adaptador.Fill(m_tabla);
-                }
-                return m_tabla;
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return null;
-            }
-        }
-
-        private static bool ejecutacomando(string m_sql, params object[] m_valores)
-        {
-            try
-            {
-                using (OleDbConnection conexion = new OleDbConnection(conecta()))
-                {
-                    conexion.Open();
-                    using (OleDbCommand comando = new OleDbCommand(m_sql, conexion))
-                    {
-                        foreach (object m_valor in m_valores)
-                            comando.Parameters.AddWithValue("?", m_valor);
-                        comando.ExecuteNonQuery();
-                    }
-                }
-                return true;
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }

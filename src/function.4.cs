@@ -20,7 +20,7 @@ namespace TeldaLor
             OleDbConnection conexion = new OleDbConnection(conecta());
             OleDbCommand comando = new OleDbCommand(m_sql, conexion);
             foreach (object m_valor in m_valores)
-                comando.Parameters.AddWithValue("?", m_valor);
+                comando.Parameters.AddWithValue("?", m_valor ?? DBNull.Value);
             OleDbDataAdapter adaptador = new OleDbDataAdapter();
             adaptador.SelectCommand = comando;
             try
@@ -48,7 +48,7 @@ namespace TeldaLor
                 conexion.Open();
                 OleDbCommand comando = new OleDbCommand(m_sql, conexion);
                 foreach (object m_valor in m_valores)
-                    comando.Parameters.AddWithValue("?", m_valor);
+                    comando.Parameters.AddWithValue("?", m_valor ?? DBNull.Value);
                 comando.ExecuteNonQuery();
                 return true;
             }

@@ -164,55 +164,5 @@ namespace TeldaLor
                         return m_tabla.Rows[0][m_columna].ToString();
             return "";
         }
-
-        /// <summary>
-        /// Consulta con los valores en los ? del texto, en el orden en que aparecen.
-        /// </summary>
-        internal static DataTable iniciaparametros(string m_sql, string m_tabla, params object[] m_valores)
-        {
-            try
-            {
-                using (OleDbConnection m_conexion = new OleDbConnection(conecta()))
-                using (OleDbCommand m_comando = new OleDbCommand(m_sql, m_conexion))
-                {
-                    foreach (object m_valor in m_valores)
-                        m_comando.Parameters.AddWithValue("?", m_valor ?? DBNull.Value);
-                    DataTable m_resultado = new DataTable(m_tabla);
-                    OleDbDataAdapter m_adaptador = new OleDbDataAdapter();
-                    m_adaptador.SelectCommand = m_comando;
-                    m_adaptador.Fill(m_resultado);
-                    return m_resultado;
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return null;
-            }
-        }
-
-        /// <summary>
-        /// Ejecuta una instrucción con los valores en los ? del texto, en el orden en que aparecen.
-        /// </summary>
-        internal static bool ejecutaparametros(string m_sql, params object[] m_valores)
-        {
-            try
-            {
-                using (OleDbConnection m_conexion = new OleDbConnection(conecta()))
-                using (OleDbCommand m_comando = new OleDbCommand(m_sql, m_conexion))
-                {
-                    foreach (object m_valor in m_valores)
-                        m_comando.Parameters.AddWithValue("?", m_valor ?? DBNull.Value);
-                    m_conexion.Open();
-                    m_comando.ExecuteNonQuery();
-                    return true;
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message + "\n" + m_sql, Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
-        }
     }
 }
