@@ -104,17 +104,11 @@ namespace TeldaLor
         }
 
         /// <summary>
-        /// The main database file: the Data Source of conecta().
+        /// The main database file, the one conecta() opens.
         /// </summary>
         public static string rutabasedatos()
         {
-            foreach (string m_parte in conecta().Split(';'))
-            {
-                string[] m_valor = m_parte.Split(new char[] { '=' }, 2);
-                if (m_valor.Length == 2 && m_valor[0].Trim().ToLower() == "data source")
-                    return m_valor[1].Trim();
-            }
-            return "";
+            return rutabd("TeldaLor.accdb");
         }
     }
 }
