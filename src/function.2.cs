@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -62,7 +63,8 @@ namespace TeldaLor
 
         #region estructura
         /// <summary>
-        /// The SAT catalogues the invoices read, with the keys the program names, and the two
+        /// The SAT catalogues the invoices read (uses, products, units, payment methods and tax
+        /// regimes), with the keys the program names and those a shop needs at least, and the two
         /// that stay loaded in Globales.
         /// </summary>
         public static void CreaCatalogosSAT()
@@ -72,7 +74,37 @@ namespace TeldaLor
             agregatabla("c_usocfdi", "clave TEXT(3), descripcion TEXT(255)");
             agregatabla("c_metodopago", "clave TEXT(3), descripcion TEXT(255)");
             agregatabla("c_regimenfiscal", "clave TEXT(3), descripcion TEXT(255), fisica BIT, moral BIT");
-            agregaclave("c_usocfdi", "P01", "Por definir");
+            foreach (string[] m_clave in new string[][] {
+                new[] { "G01", "Adquisición de mercancias" }, new[] { "G02", "Devoluciones, descuentos o bonificaciones" }, new[] { "G03", "Gastos en general" },
+                new[] { "I01", "Construcciones" }, new[] { "I02", "Mobilario y equipo de oficina por inversiones" }, new[] { "I03", "Equipo de transporte" },
+                new[] { "I04", "Equipo de computo y accesorios" }, new[] { "I05", "Dados, troqueles, moldes, matrices y herramental" }, new[] { "I06", "Comunicaciones telefónicas" },
+                new[] { "I07", "Comunicaciones satelitales" }, new[] { "I08", "Otra maquinaria y equipo" }, new[] { "D01", "Honorarios médicos, dentales y gastos hospitalarios" },
+                new[] { "D02", "Gastos médicos por incapacidad o discapacidad" }, new[] { "D03", "Gastos funerales" }, new[] { "D04", "Donativos" },
+                new[] { "D05", "Intereses reales efectivamente pagados por créditos hipotecarios (casa habitación)" }, new[] { "D06", "Aportaciones voluntarias al SAR" },
+                new[] { "D07", "Primas por seguros de gastos médicos" }, new[] { "D08", "Gastos de transportación escolar obligatoria" },
+                new[] { "D09", "Depósitos en cuentas para el ahorro, primas que tengan como base planes de pensiones" }, new[] { "D10", "Pagos por servicios educativos (colegiaturas)" },
+                new[] { "P01", "Por definir" } })
+                agregaclave("c_usocfdi", m_clave[0], m_clave[1]);
+            foreach (string[] m_clave in new string[][] {
+                new[] { "01010101", "No existe en el catálogo" }, new[] { "84111506", "Servicios de facturación" } })
+                agregaclave("productossat", m_clave[0], m_clave[1]);
+            foreach (string[] m_clave in new string[][] {
+                new[] { "H87", "Pieza" }, new[] { "KGM", "Kilogramo" }, new[] { "LTR", "Litro" }, new[] { "E48", "Unidad de servicio" }, new[] { "ACT", "Actividad" } })
+                agregaclave("c_claveunidad", m_clave[0], m_clave[1]);
+            // The tax regimes, with whether a persona física (F) or moral (M) may have them.
+            foreach (string[] m_clave in new string[][] {
+                new[] { "601", "General de Ley Personas Morales", "M" }, new[] { "603", "Personas Morales con Fines no Lucrativos", "M" },
+                new[] { "605", "Sueldos y Salarios e Ingresos Asimilados a Salarios", "F" }, new[] { "606", "Arrendamiento", "F" },
+                new[] { "607", "Régimen de Enajenación o Adquisición de Bienes", "F" }, new[] { "608", "Demás ingresos", "F" }, new[] { "609", "Consolidación", "M" },
+                new[] { "610", "Residentes en el Extranjero sin Establecimiento Permanente en México", "FM" }, new[] { "611", "Ingresos por Dividendos (socios y accionistas)", "F" },
+                new[] { "612", "Personas Físicas con Actividades Empresariales y Profesionales", "F" }, new[] { "614", "Ingresos por intereses", "F" },
+                new[] { "615", "Régimen de los ingresos por obtención de premios", "F" }, new[] { "616", "Sin obligaciones fiscales", "F" },
+                new[] { "620", "Sociedades Cooperativas de Producción que optan por diferir sus ingresos", "M" }, new[] { "621", "Incorporación Fiscal", "F" },
+                new[] { "622", "Actividades Agrícolas, Ganaderas, Silvícolas y Pesqueras", "M" }, new[] { "623", "Opcional para Grupos de Sociedades", "M" },
+                new[] { "624", "Coordinados", "M" }, new[] { "625", "Régimen de las Actividades Empresariales con ingresos a través de Plataformas Tecnológicas", "F" },
+                new[] { "626", "Régimen Simplificado de Confianza", "FM" }, new[] { "628", "Hidrocarburos", "M" },
+                new[] { "629", "De los Regímenes Fiscales Preferentes y de las Empresas Multinacionales", "F" }, new[] { "630", "Enajenación de acciones en bolsa de valores", "F" } })
+                agregaclave("c_regimenfiscal", m_clave[0], m_clave[1], m_clave[2].Contains("F"), m_clave[2].Contains("M"));
             agregaclave("c_metodopago", "PUE", "Pago en una sola exhibición");
             agregaclave("c_metodopago", "PPD", "Pago en parcialidades o diferido");
             Globales.c_MetodoPagoSAT = iniciasat("SELECT * FROM c_metodopago", "c_metodopago");
@@ -140,11 +172,15 @@ namespace TeldaLor
                 ejecuta("ALTER TABLE " + m_tabla + " ADD COLUMN " + m_columna + " " + m_tipo);
         }
 
-        private static void agregaclave(string m_tabla, string m_clave, string m_descripcion)
+        /// <summary>
+        /// Adds a key to a catalogue that does not hold it; a regime also takes its física and moral flags.
+        /// </summary>
+        private static void agregaclave(string m_tabla, string m_clave, string m_descripcion, params object[] m_tipos)
         {
             DataTable m_filas = inicia_parametros("SELECT clave FROM " + m_tabla + " WHERE clave = ?", m_tabla, m_clave);
             if (m_filas != null && m_filas.Rows.Count == 0)
-                ejecuta_parametros("INSERT INTO " + m_tabla + " (clave, descripcion) VALUES (?, ?)", m_clave, m_descripcion);
+                ejecuta_parametros("INSERT INTO " + m_tabla + " (clave, descripcion" + (m_tipos.Length > 0 ? ", fisica, moral) VALUES (?, ?, ?, ?)" : ") VALUES (?, ?)"),
+                    new object[] { m_clave, m_descripcion }.Concat(m_tipos).ToArray());
         }
 
         /// <summary>

@@ -190,11 +190,6 @@ namespace TeldaLor.Tests
             if (File.Exists(Globales.m_rutaQRCode)) File.Delete(Globales.m_rutaQRCode);
 
             function.CreaCatalogosSAT();
-            function.ejecuta("INSERT INTO productossat VALUES ('43211503', 'Computadoras portátiles'), ('55101509', 'Libros educativos'), ('84111506', 'Servicios de facturación')");
-            function.ejecuta("INSERT INTO c_claveunidad VALUES ('H87', 'Pieza'), ('ACT', 'Actividad')");
-            function.ejecuta("INSERT INTO c_usocfdi VALUES ('G03', 'Gastos en general')");
-            function.ejecuta("INSERT INTO c_regimenfiscal VALUES ('601', 'General de Ley Personas Morales', False, True)");
-            function.CreaCatalogosSAT();
 
             OpenSSLcer cer = new OpenSSLcer();
             OpenSSLkey key = new OpenSSLkey();
@@ -207,7 +202,7 @@ namespace TeldaLor.Tests
                 "(1, 'COMERCIALIZADORA DEL NORTE', 'Juárez 120', 'Centro', 'Monterrey', 'Nuevo León', '64000', 'CNO0101013A1', 'compras@cliente.example'), " +
                 "(2, 'CLIENTE SIN RFC VALIDO', 'Hidalgo 5', 'Centro', 'Puebla', 'Puebla', '72000', 'XAXX-01010', 'otro@cliente.example')");
             function.ejecuta("INSERT INTO articulos (codigo, descripcion, unidad, precio, gravado, iva, ieps, factorieps, claveproductosat, claveunidadsat, existencia) VALUES " +
-                "('LAP01', 'COMPUTADORA PORTATIL', 'PZA', 17400, True, 16, 0, 'T', '43211503', 'H87', 10), ('EXE01', 'LIBRO DE TEXTO', 'PZA', 450, False, 0, 0, 'T', '55101509', 'H87', 10)");
+                "('LAP01', 'COMPUTADORA PORTATIL', 'PZA', 17400, True, 16, 0, 'T', '01010101', 'H87', 10), ('EXE01', 'LIBRO DE TEXTO', 'PZA', 450, False, 0, 0, 'T', '01010101', 'H87', 10)");
         }
 
         static byte[] Certificado(bool vencido)

@@ -306,8 +306,6 @@ namespace TeldaLor.Tests
         public void ConfiguracionConCertificadoYLlaveDelCsd()
         {
             function.CreaCatalogosSAT();
-            Sql("INSERT INTO c_regimenfiscal (clave, descripcion) VALUES ('601', 'General de Ley Personas Morales')");
-            function.CreaCatalogosSAT();
             string cer = Path.Combine(carpeta, "prueba.cer"), key = Path.Combine(carpeta, "prueba.key");
             Csd(cer, key, "12345678a");
             Menu("b_herramientas_configuracion", d =>
@@ -494,9 +492,7 @@ namespace TeldaLor.Tests
         public void AsignaLasClavesSatDeUnGrupo()
         {
             function.CreaCatalogosSAT();
-            Sql("INSERT INTO productossat (clave, descripcion) VALUES ('50181900', 'Pan y galletas')");
-            Sql("INSERT INTO c_claveunidad (clave, descripcion) VALUES ('H87', 'Pieza')");
-            Sql("INSERT INTO grupos (grupo, descripcion, porcentaje, claveproductosat, claveunidadsat) VALUES ('ABA', 'ABARROTES', 0, '50181900', 'H87'), ('LIM', 'LIMPIEZA', 0, '', '')");
+            Sql("INSERT INTO grupos (grupo, descripcion, porcentaje, claveproductosat, claveunidadsat) VALUES ('ABA', 'ABARROTES', 0, '01010101', 'H87'), ('LIM', 'LIMPIEZA', 0, '', '')");
             Articulo("G1", 1, 1, "ABA");
             Articulo("G2", 1, 1, "ABA");
             Articulo("J1", 1, 1, "LIM");
@@ -506,7 +502,7 @@ namespace TeldaLor.Tests
                 Clic(d, "b_todos");
                 Clic(d, "b_asignar");
             });
-            Assert.Equal("G1|50181900|H87;G2|50181900|H87;J1||", Filas("SELECT codigo, claveproductosat, claveunidadsat FROM articulos ORDER BY codigo"));
+            Assert.Equal("G1|01010101|H87;G2|01010101|H87;J1||", Filas("SELECT codigo, claveproductosat, claveunidadsat FROM articulos ORDER BY codigo"));
             Assert.Equal("Se asignaron las claves a 2 artículos.", avisos.Single());
         }
 
