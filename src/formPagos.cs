@@ -34,7 +34,8 @@ namespace TeldaLor
 
         byte[] m_qrCodeBytesRespuesta;
 
-        CFDIV33 m_cfdiActual33;
+        // formVentas cancels its invoices and credit notes through this form's PAC request too.
+        internal CFDIV33 m_cfdiActual33;
 
         public formPagos()
         {
@@ -692,7 +693,7 @@ namespace TeldaLor
         /// Sends the cancel request for the UUID of m_cfdiActual33, signed with the issuer's
         /// certificate and key. Returns true only when EstatusUUID is "201".
         /// </summary>
-        private bool CancelarFinkokPorSOAP()
+        internal bool CancelarFinkokPorSOAP()
         {
             try
             {
@@ -863,7 +864,7 @@ namespace TeldaLor
         /// in Globales. Empty validity dates become DateTime.MinValue, and missing file bytes
         /// become null.
         /// </summary>
-        bool CargaCertificadoHistorial()
+        internal bool CargaCertificadoHistorial()
         {
             DataTable m_tabla;
 

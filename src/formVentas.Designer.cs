@@ -34,6 +34,8 @@ namespace TeldaLor
             this.t_registros = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.b_nueva_compra = new System.Windows.Forms.Button();
+            this.b_cancelar = new System.Windows.Forms.Button();
+            this.b_notascredito = new System.Windows.Forms.Button();
             this.l_ventas = new System.Windows.Forms.Label();
             this.TabPrincipal.SuspendLayout();
             this.tab_hoy.SuspendLayout();
@@ -245,6 +247,26 @@ namespace TeldaLor
             this.b_nueva_compra.UseVisualStyleBackColor = true;
             this.b_nueva_compra.Click += new System.EventHandler(this.b_nueva_compra_Click);
             // 
+            // b_cancelar
+            // 
+            this.b_cancelar.Location = new System.Drawing.Point(95, 396);
+            this.b_cancelar.Name = "b_cancelar";
+            this.b_cancelar.Size = new System.Drawing.Size(75, 23);
+            this.b_cancelar.TabIndex = 19;
+            this.b_cancelar.Text = "&Cancelar";
+            this.b_cancelar.UseVisualStyleBackColor = true;
+            this.b_cancelar.Click += new System.EventHandler(this.b_cancelar_Click);
+            // 
+            // b_notascredito
+            // 
+            this.b_notascredito.Location = new System.Drawing.Point(14, 436);
+            this.b_notascredito.Name = "b_notascredito";
+            this.b_notascredito.Size = new System.Drawing.Size(156, 23);
+            this.b_notascredito.TabIndex = 26;
+            this.b_notascredito.Text = "Notas de c&rédito";
+            this.b_notascredito.UseVisualStyleBackColor = true;
+            this.b_notascredito.Click += new System.EventHandler(this.b_notascredito_Click);
+            // 
             // l_ventas
             // 
             this.l_ventas.Font = new System.Drawing.Font("Verdana", 24F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -268,6 +290,8 @@ namespace TeldaLor
             this.Controls.Add(this.t_registros);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.b_nueva_compra);
+            this.Controls.Add(this.b_cancelar);
+            this.Controls.Add(this.b_notascredito);
             this.Controls.Add(this.TabPrincipal);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Name = "formVentas";
@@ -307,6 +331,8 @@ namespace TeldaLor
         private System.Windows.Forms.TextBox t_registros;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button b_nueva_compra;
+        private System.Windows.Forms.Button b_cancelar;
+        private System.Windows.Forms.Button b_notascredito;
         private System.Windows.Forms.Label l_ventas;
     }
 }

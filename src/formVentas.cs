@@ -1,12 +1,15 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 namespace TeldaLor
 {
     /// <summary>
     /// Lista de los documentos de m_tablaprincipal (facturas o notas de crédito, según los deja el
-    /// que abre la ventana). Desde aquí se crea uno nuevo o se abre uno en formVentasArticulos.
+    /// que abre la ventana). Desde aquí se crea uno nuevo, se abre uno en formVentasArticulos o se
+    /// cancela; la lista de facturas lleva a la de notas de crédito.
     /// </summary>
     public partial class formVentas : Form
     {
@@ -32,6 +35,7 @@ namespace TeldaLor
                 m_nombresingular = "nota de crédito";
                 l_ventas.Text = "Notas de crédito";
                 this.Text = "Notas de crédito";
+                b_notascredito.Visible = false;
             }
             else
                 m_nombresingular = "factura";
@@ -185,7 +189,7 @@ namespace TeldaLor
 
         /// <summary>
         /// Un documento nuevo toma el folio siguiente de empresa (columna m_tipofolio) con la
-        /// serie de la empresa; se guarda sin fecha ni cliente y se abre para capturarlo.
+        /// serie de la empresa (la de las notas de crédito para ellas); se guarda sin fecha ni cliente y se abre para capturarlo.
         /// </summary>
         private void b_nueva_compra_Click(object sender, EventArgs e)
         {
@@ -193,7 +197,7 @@ namespace TeldaLor
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
 
-            DataTable m_tabla = function.inicia("SELECT " + m_tipofolio + " AS folio, folioserie AS serie FROM empresa", "folios");
+            DataTable m_tabla = function.inicia("SELECT " + m_tipofolio + " AS folio, " + (m_tipoventa == Globales.m_notascredito ? "notaserie" : "folioserie") + " AS serie FROM empresa", "folios");
             if (m_tabla == null || m_tabla.Rows.Count == 0)
                 return;
 
@@ -253,6 +257,107 @@ namespace TeldaLor
         private void GridVentasMes_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             AbrirVentaSeleccionada(GridVentasMes);
+        }
+
+        /// <summary>
+        /// Cancela el documento seleccionado como formPagos sus recibos: con los datos del
+        /// administrador, la clave del cliente y el importe; queda cancelado sólo si el PAC acepta
+        /// la cancelación (estatus 201).
+        /// </summary>
+        private void b_cancelar_Click(object sender, EventArgs e)
+        {
+            DataGridView m_grid = TabPrincipal.SelectedIndex == 1 ? GridVentasCliente : TabPrincipal.SelectedIndex == 2 ? GridVentasMes : GridVentasHoy;
+            if (m_grid.CurrentRow == null)
+                return;
+            string m_folio = m_grid.CurrentRow.Cells["folio"].Value.ToString();
+
+            formDesbloquearFuncionFactura m_desbloquear = new formDesbloquearFuncionFactura();
+            m_desbloquear.l_mensajeacceso.Text = "Para realizar esta operación debe proporcionar los datos del Administrador.";
+            m_desbloquear.m_clave = m_grid.CurrentRow.Cells["clave"].Value.ToString();
+            m_desbloquear.m_importe = function.format_double(m_grid.CurrentRow.Cells["total"].Value.ToString());
+            bool m_autorizado = m_desbloquear.ShowDialog() == DialogResult.OK;
+            m_desbloquear.Dispose();
+            if (!m_autorizado || MessageBox.Show("¿Está seguro que desea cancelar la " + m_nombresingular + " con folio '" + m_folio.Trim() + "'?", Globales.mp_titulo,
+                MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                return;
+
+            Cursor.Current = Cursors.WaitCursor;
+            if (CancelaVenta(m_folio))
+                MessageBox.Show("La " + m_nombresingular + " fue cancelada con éxito.", Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Cursor.Current = Cursors.Default;
+            ListaRegistros();
+            function.BorrarArchivosFinkok();
+        }
+
+        /// <summary>
+        /// Un documento bloqueado, ya cancelado o sin sello no se cancela. El XML timbrado se manda
+        /// al PAC con el certificado con que se timbró (del historial si ya no es el actual); el
+        /// documento se marca cancelado, con el acuse del PAC, sólo después del estatus 201.
+        /// </summary>
+        bool CancelaVenta(string m_folio)
+        {
+            DataTable m_tabla = function.inicia_parametros("SELECT * FROM " + m_tablaprincipal + " WHERE folio=?", m_tablaprincipal, m_folio);
+            if (m_tabla == null || m_tabla.Rows.Count == 0)
+                return false;
+            string m_error = m_tabla.Rows[0]["bloqueado"].ToString() == "True" ? "No se pudo seleccionar este registro, se encuentra bloqueado, debe abrir la " + m_nombresingular + " para poder desbloquearlo."
+                : m_tabla.Rows[0]["cancelada"].ToString() == "True" ? "Esta " + m_nombresingular + " ya ha sido cancelada previamente."
+                : m_tabla.Rows[0]["cfdi"].ToString() != "True" ? "No se puede cancelar una " + m_nombresingular + " sin sello." : "";
+            if (m_error != "")
+            {
+                MessageBox.Show(m_error, Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            string m_soapcancelado = "";
+            if (m_tabla.Rows[0]["facturaxml"].ToString() != "")
+            {
+                using (formPagos m_pac = new formPagos())
+                {
+                    try
+                    {
+                        function.CargaDatosEmpresa();
+                        File.WriteAllText(Globales.m_rutacfditimbrado, m_tabla.Rows[0]["facturaxml"].ToString(), Encoding.UTF8);
+                        m_pac.m_cfdiActual33 = CFDIV33.LeerCFDIdeXML33(Globales.m_rutacfditimbrado);
+                        if (Globales.m_certificadodecodificado != m_pac.m_cfdiActual33.Certificado && !m_pac.CargaCertificadoHistorial())
+                        {
+                            MessageBox.Show("No se encontró el certificado con el cual fue timbrado este CFDI, cargue el certificado.", Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            using (formCargaCertificadoHistorial m_historial = new formCargaCertificadoHistorial())
+                            {
+                                m_historial.m_certifidodecodificadoparacancelar = m_pac.m_cfdiActual33.Certificado;
+                                m_historial.m_nocertificadoparacancelar = m_pac.m_cfdiActual33.NoCertificado;
+                                if (m_historial.ShowDialog() != DialogResult.OK || !m_pac.CargaCertificadoHistorial())
+                                    return false;
+                            }
+                        }
+                        File.WriteAllBytes(Globales.m_rutacer, Globales.m_archivocerbytes);
+                        File.WriteAllBytes(Globales.m_rutakey, Globales.m_archivokeybytes);
+                        if (!m_pac.CancelarFinkokPorSOAP())
+                            return false;
+                        m_soapcancelado = File.ReadAllText(Globales.m_rutasoapcancelado);
+                    }
+                    catch (Exception error)
+                    {
+                        MessageBox.Show(error.Message, Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
+                }
+            }
+            return function.ejecuta_parametros("UPDATE " + m_tablaprincipal + " SET cancelada=True, impresa=True, soapcancelado=? WHERE folio=?", m_soapcancelado, m_folio);
+        }
+
+        /// <summary>
+        /// Las notas de crédito, con su folio y sus tablas, en una lista como ésta.
+        /// </summary>
+        private void b_notascredito_Click(object sender, EventArgs e)
+        {
+            using (formVentas m_notas = new formVentas())
+            {
+                m_notas.m_tipoventa = Globales.m_notascredito;
+                m_notas.m_tablaprincipal = "notascreditoventa";
+                m_notas.m_tabladetalles = "notacreditoventaarticulos";
+                m_notas.m_tipofolio = "notafolioreciente";
+                m_notas.ShowDialog();
+            }
         }
     }
 }

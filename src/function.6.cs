@@ -104,7 +104,7 @@ namespace TeldaLor
         public static void CargaTimbresContratados(bool m_mostrar)
         {
             Globales.m_timbresusados = 0;
-            DataTable m_tabla = inicia("SELECT (SELECT COUNT(*) FROM facturasventa WHERE cfdi=True) + (SELECT COUNT(*) FROM pagoscfdi WHERE cfdi=True) AS usados", "timbres");
+            DataTable m_tabla = inicia("SELECT (SELECT COUNT(*) FROM facturasventa WHERE cfdi=True) + (SELECT COUNT(*) FROM notascreditoventa WHERE cfdi=True) + (SELECT COUNT(*) FROM pagoscfdi WHERE cfdi=True) AS usados", "timbres");
             if (m_tabla != null && m_tabla.Rows.Count > 0)
                 Globales.m_timbresusados = Convert.ToInt32(m_tabla.Rows[0]["usados"]);
             if (m_mostrar)

@@ -453,7 +453,8 @@ CREATE TABLE facturasventa (
     cancelada BIT DEFAULT 0,
     cfdi BIT DEFAULT 0,
     facturaxml TEXT COLLATE NOCASE,
-    soappac TEXT COLLATE NOCASE
+    soappac TEXT COLLATE NOCASE,
+    soapcancelado TEXT COLLATE NOCASE
 );
 
 CREATE TABLE facturaventaarticulos (
@@ -546,6 +547,60 @@ CREATE TABLE meseros (
 
 CREATE TABLE movimientosarticulos (
     codigo TEXT COLLATE NOCASE
+);
+
+CREATE TABLE notascreditoventa (
+    folio TEXT COLLATE NOCASE,
+    fecha DATETIME,
+    clave INTEGER,
+    nombre TEXT COLLATE NOCASE,
+    subtotal DOUBLE DEFAULT 0,
+    iva DOUBLE DEFAULT 0,
+    totaliva DOUBLE DEFAULT 0,
+    ieps DOUBLE DEFAULT 0,
+    total DOUBLE DEFAULT 0,
+    porcentajeretencioniva DOUBLE DEFAULT 0,
+    porcentajeretencionisr DOUBLE DEFAULT 0,
+    condicion INTEGER,
+    formapago TEXT COLLATE NOCASE,
+    cuentapago TEXT COLLATE NOCASE,
+    MetodoPago TEXT COLLATE NOCASE,
+    UsoCFDI TEXT COLLATE NOCASE,
+    moneda TEXT COLLATE NOCASE,
+    tipocambio DOUBLE,
+    observaciones TEXT COLLATE NOCASE,
+    observaciones2 TEXT COLLATE NOCASE,
+    UUIDfactura TEXT COLLATE NOCASE,
+    usuario TEXT COLLATE NOCASE,
+    fechasistema DATETIME,
+    impresa BIT DEFAULT 0,
+    bloqueado BIT DEFAULT 0,
+    cancelada BIT DEFAULT 0,
+    cfdi BIT DEFAULT 0,
+    facturaxml TEXT COLLATE NOCASE,
+    soappac TEXT COLLATE NOCASE,
+    soapcancelado TEXT COLLATE NOCASE
+);
+
+CREATE TABLE notacreditoventaarticulos (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    folio TEXT COLLATE NOCASE,
+    codigo TEXT COLLATE NOCASE,
+    descripcion TEXT COLLATE NOCASE,
+    cantidad DOUBLE DEFAULT 0,
+    precio DOUBLE DEFAULT 0,
+    descuento DOUBLE DEFAULT 0,
+    gravado BIT DEFAULT 0,
+    iva DOUBLE DEFAULT 0,
+    ieps DOUBLE DEFAULT 0,
+    factorieps TEXT COLLATE NOCASE,
+    ish DOUBLE DEFAULT 0,
+    retencioniva BIT DEFAULT 0,
+    retencionisr BIT DEFAULT 0,
+    unidad TEXT COLLATE NOCASE,
+    cuentapredial TEXT COLLATE NOCASE,
+    claveproductosat TEXT COLLATE NOCASE,
+    claveunidadsat TEXT COLLATE NOCASE
 );
 
 CREATE TABLE opciones (

@@ -118,6 +118,85 @@ namespace TeldaLor.Tests
         }
 
         [Fact]
+        public void FacturaTimbradaSeCancelaEnElPacConLosDatosDelAdministrador()
+        {
+            Cfdi.NuevaFactura("1", false, va => Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty)));
+            string uuid = Cfdi.Atributo(Cfdi.Xml((string)Apoyo.Valor("SELECT facturaxml FROM facturasventa WHERE folio='A1'")), "TimbreFiscalDigital", "UUID");
+            function.ejecuta("INSERT INTO usuarios (usuario, clave, tipousuario) VALUES ('ADMIN', '" + function.Codifica("1234") + "', 'ADMINISTRADOR')");
+            List<string> rechazo = null, cancelacion;
+            using (formVentas v = Cfdi.Facturas())
+            {
+                v.Show();
+                Apoyo.Campo<TabControl>(v, "TabPrincipal").SelectedIndex = 2;
+                cancelacion = Cfdi.Dialogos(() => Apoyo.Llama(v, "b_cancelar_Click", null, EventArgs.Empty), d =>
+                {
+                    formDesbloquearFuncionFactura f = (formDesbloquearFuncionFactura)d;
+                    f.t_usuario.Text = "ADMIN";
+                    f.t_password.Text = "4321";
+                    rechazo = Cfdi.Dialogos(() => Apoyo.Llama(f, "b_aceptar_Click", null, EventArgs.Empty));
+                    f.t_password.Text = "1234";
+                    f.t_clave.Text = "1";
+                    f.t_importe.Text = f.m_importe;
+                    Apoyo.Llama(f, "b_aceptar_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal("Si", Apoyo.Campo<DataGridView>(v, "GridVentasMes").Rows[0].Cells["cancelada"].Value);
+            }
+
+            Assert.Equal(new[] { "La contraseña del usuario es incorrecta." }, rechazo);
+            Assert.Equal(new[] { "¿Está seguro que desea cancelar la factura con folio 'A1'?", "La factura fue cancelada con éxito." }, cancelacion);
+            Assert.Equal(true, Apoyo.Valor("SELECT cancelada FROM facturasventa WHERE folio='A1'"));
+            Assert.Contains("<s0:EstatusUUID>201</s0:EstatusUUID><s0:UUID>" + uuid, (string)Apoyo.Valor("SELECT soapcancelado FROM facturasventa WHERE folio='A1'"));
+        }
+
+        [Fact]
+        public void NotaDeCreditoDeUnaFacturaSeSellaTimbraEImprime()
+        {
+            Cfdi.NuevaFactura("1", false, va => Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty)));
+            string factura = Cfdi.Atributo(Cfdi.Xml((string)Apoyo.Valor("SELECT facturaxml FROM facturasventa WHERE folio='A1'")), "TimbreFiscalDigital", "UUID");
+            function.ejecuta("UPDATE empresa SET notaserie='NC'");
+            List<string> sello = null;
+            string visor = null;
+            using (formVentas v = Cfdi.Facturas())
+            {
+                v.Show();
+                Cfdi.Dialogos(() => Apoyo.Llama(v, "b_notascredito_Click", null, EventArgs.Empty), notas =>
+                    Cfdi.Dialogos(() => Apoyo.Llama(notas, "b_nueva_compra_Click", null, EventArgs.Empty), va =>
+                    {
+                        Apoyo.Campo<TextBox>(va, "t_clave_cliente").Text = "1";
+                        Apoyo.Llama(va, "BuscarCliente");
+                        Apoyo.Campo<ComboBox>(va, "cb_usocfdi").SelectedValue = "G02";
+                        Cfdi.Dialogos(() => Apoyo.Llama(va, "b_buscar_Click", null, EventArgs.Empty), b =>
+                        {
+                            Apoyo.Campo<TextBox>(b, "t_folio").Text = "1";
+                            Apoyo.Campo<TextBox>(b, "t_serie").Text = "A";
+                            Apoyo.Llama(b, "b_buscar_Click", null, EventArgs.Empty);
+                            Apoyo.Llama(b, "b_aceptar_Click", null, EventArgs.Empty);
+                        });
+                        Cfdi.Dialogos(() => Apoyo.Llama(va, "b_agregar_Click", null, EventArgs.Empty), ag =>
+                        {
+                            Apoyo.Campo<TextBox>(ag, "t_codigo").Text = "EXE01";
+                            Apoyo.Llama(ag, "t_codigo_Leave", null, EventArgs.Empty);
+                            Apoyo.Campo<TextBox>(ag, "t_cantidad").Text = "1";
+                            Apoyo.Llama(ag, "b_aceptar_Click", null, EventArgs.Empty);
+                        });
+                        sello = Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty));
+                        Cfdi.Dialogos(() => Apoyo.Llama(va, "b_imprimir_Click", null, EventArgs.Empty), d => visor = Cfdi.Reporte(d));
+                        Cfdi.Dialogos(() => Apoyo.Llama(va, "b_salir_Click", null, EventArgs.Empty));
+                    }));
+            }
+
+            XmlDocument nota = Cfdi.Xml((string)Apoyo.Valor("SELECT facturaxml FROM notascreditoventa WHERE folio='NC1'"));
+            string uuid = Cfdi.Atributo(nota, "TimbreFiscalDigital", "UUID");
+            Assert.Equal("La nota de crédito fue sellada y timbrada.\nFolio fiscal: " + uuid, sello.Last());
+            Assert.Equal("E|450.00", nota.DocumentElement.GetAttribute("TipoDeComprobante") + "|" + nota.DocumentElement.GetAttribute("Total"));
+            Assert.Equal("01|" + factura, Cfdi.Atributo(nota, "CfdiRelacionados", "TipoRelacion") + "|" + Cfdi.Atributo(nota, "CfdiRelacionado", "UUID"));
+            Assert.Equal(factura, Apoyo.Valor("SELECT UUIDfactura FROM notascreditoventa WHERE folio='NC1'"));
+            Assert.Equal(1, Convert.ToInt32(Apoyo.Valor("SELECT notafolioreciente FROM empresa")));
+            Assert.Contains("rvNotaCredito.rdlc", visor);
+            Assert.Contains("FolioFiscalSAT = " + uuid, visor);
+        }
+
+        [Fact]
         public void FacturaConRfcInvalidoSeRechazaSinTimbrar()
         {
             List<string> mensajes = null;
@@ -268,7 +347,7 @@ namespace TeldaLor.Tests
         /// </summary>
         public static void NuevaFactura(string cliente, bool credito, Action<Form> trabajo)
         {
-            formVentas v = new formVentas { m_tipoventa = Globales.m_facturas, m_tablaprincipal = "facturasventa", m_tabladetalles = "facturaventaarticulos", m_tipofolio = "foliorecientefact" };
+            formVentas v = Facturas();
             v.Show();
             Dialogos(() => Apoyo.Llama(v, "b_nueva_compra_Click", null, EventArgs.Empty), va =>
             {
@@ -293,6 +372,14 @@ namespace TeldaLor.Tests
                 Dialogos(() => Apoyo.Llama(va, "b_salir_Click", null, EventArgs.Empty));
             });
             v.Close();
+        }
+
+        /// <summary>
+        /// The invoices screen as the till's Facturas opens it.
+        /// </summary>
+        public static formVentas Facturas()
+        {
+            return new formVentas { m_tipoventa = Globales.m_facturas, m_tablaprincipal = "facturasventa", m_tabladetalles = "facturaventaarticulos", m_tipofolio = "foliorecientefact" };
         }
 
         /// <summary>
