@@ -21,11 +21,14 @@ xvfb() {
   sleep 1
 }
 
-# The local PAC (stamps and cancels CFDI, at the URLs of src/App.config) and the local SMTP receiver.
+# The local PAC (stamps and cancels CFDI, at the URLs of src/App.config) and the local SMTP receiver,
+# whose certificate (made at its first start) Mono's certificate store of this user is told to trust.
 servicios() {
   mkdir -p out/pac/datos out/smtp/correo
   mono out/pac/Pac.exe 8731 out/pac/datos & PIDS+=($!)
   mono out/smtp/Smtp.exe 2525 out/smtp/correo & PIDS+=($!)
+  for _ in $(seq 50); do [ -s out/smtp/correo/certificado-smtp.pfx ] && break; sleep 0.2; done
+  cert-sync --quiet --user out/smtp/correo/certificado-smtp.pem
   sleep 1
 }
 
@@ -34,9 +37,11 @@ case "${1:-}" in
     dotnet build tests/TeldaLor.Tests/TeldaLor.Tests.csproj -c Release -o out/tests -nologo -v q
     xvfb 97
     servicios
-    runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+    # The runner goes beside TeldaLor.exe, so that the program's folder (Application.StartupPath)
+    # is the one the build fills, with the files it ships.
+    cp -n ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* out/tests/
     set +e
-    mono "$runner" out/tests/TeldaLor.Tests.dll -noshadow -parallel none | tee out/tests/result.txt
+    mono out/tests/xunit.console.exe out/tests/TeldaLor.Tests.dll -noshadow -parallel none | tee out/tests/result.txt
     code=${PIPESTATUS[0]}
     set -e
     line=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' out/tests/result.txt | tail -1)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
@@ -82,21 +81,16 @@ namespace TeldaLor.Tests
             Directory.CreateDirectory(carpeta);
             List<string> envio = null, zip = null;
             string destinatario = null;
-            ServicePointManager.ServerCertificateValidationCallback = (a, cert, ch, e) => cert.Subject == "CN=127.0.0.1";
-            try
+            Cfdi.NuevaFactura("1", false, va =>
             {
-                Cfdi.NuevaFactura("1", false, va =>
+                Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty));
+                Cfdi.Dialogos(() => Apoyo.Llama(va, "b_enviar_Click", null, EventArgs.Empty), d =>
                 {
-                    Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty));
-                    Cfdi.Dialogos(() => Apoyo.Llama(va, "b_enviar_Click", null, EventArgs.Empty), d =>
-                    {
-                        destinatario = Apoyo.Campo<TextBox>(d, "t_destinatario").Text;
-                        envio = Cfdi.Dialogos(() => Apoyo.Llama(d, "b_aceptar_Click", null, EventArgs.Empty));
-                    });
-                    zip = Cfdi.Dialogos(() => Apoyo.Llama(va, "b_guardar_Click", null, EventArgs.Empty), d => Cfdi.EligeCarpeta(d, carpeta));
+                    destinatario = Apoyo.Campo<TextBox>(d, "t_destinatario").Text;
+                    envio = Cfdi.Dialogos(() => Apoyo.Llama(d, "b_aceptar_Click", null, EventArgs.Empty));
                 });
-            }
-            finally { ServicePointManager.ServerCertificateValidationCallback = null; }
+                zip = Cfdi.Dialogos(() => Apoyo.Llama(va, "b_guardar_Click", null, EventArgs.Empty), d => Cfdi.EligeCarpeta(d, carpeta));
+            });
 
             string uuid = Cfdi.Atributo(Cfdi.Xml((string)Apoyo.Valor("SELECT facturaxml FROM facturasventa WHERE folio='A1'")), "TimbreFiscalDigital", "UUID");
             Assert.Equal("compras@cliente.example", destinatario);

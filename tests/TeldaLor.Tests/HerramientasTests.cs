@@ -571,32 +571,23 @@ namespace TeldaLor.Tests
         public void ExportaLosArticulosDeUnGrupoAExcel()
         {
             Globales.mp_clave = "0140";
-            string plantilla = Path.Combine(Application.StartupPath, "TeldaLorA001.xlsx");
-            File.WriteAllText(plantilla, "");
             Sql("INSERT INTO grupos (grupo, descripcion) VALUES ('01', 'BEBIDAS'), ('02', 'PAN')");
             Articulo("A1", 1, 1, "01");
             Articulo("B1", 1, 1, "02");
             Sql("UPDATE articulos SET costo = 7.5, gravado = 1, claveproductosat = '50202300' WHERE codigo = 'A1'");
             string lista = "/ListaDeArticulosBEBIDAS.xlsx";
             File.Delete(lista);
-            try
+            Menu("b_exportaraexcel", d =>
             {
-                Menu("b_exportaraexcel", d =>
+                if (d is formDesbloquear)
+                    Desbloquea(d);
+                else
                 {
-                    if (d is formDesbloquear)
-                        Desbloquea(d);
-                    else
-                    {
-                        C<RadioButton>(d, "rb_articulos").Checked = true;
-                        C<ComboBox>(d, "cb_grupos").SelectedIndex = 1;
-                        Clic(d, "b_exportar");
-                    }
-                });
-            }
-            finally
-            {
-                File.Delete(plantilla);
-            }
+                    C<RadioButton>(d, "rb_articulos").Checked = true;
+                    C<ComboBox>(d, "cb_grupos").SelectedIndex = 1;
+                    Clic(d, "b_exportar");
+                }
+            });
             Assert.Equal(new[] { "Código\tDescripción\tCosto\tPrecio\tIVA\tIEPS\tfactor IEPS\tUnidad\tUtilidad\tClaveProductoSat\tClaveUnidadSat",
                 "A1\tART A1\t7.500\t10.00\tSi\t0.00\t\tPZA\t0\t50202300\t" }, File.ReadAllLines(lista));
             File.Delete(lista);

@@ -1,7 +1,7 @@
 // Stand-in for the SMTP server (configuraciones.servidorsmtp/puertosmtp) the program e-mails invoices
 // through. It listens on 127.0.0.1 only, offers STARTTLS (the program always asks for it) with a
-// certificate made at start (written as certificado-smtp.pem beside the messages), accepts any
-// login, and writes each message it receives, as sent, into its folder as a .eml file.
+// certificate made at its first start and kept beside the messages (certificado-smtp.pfx, and
+// certificado-smtp.pem for the machine's Mono certificate store to trust), accepts any login, and writes each message it receives, as sent, into its folder as a .eml file.
 // Uso: mono Smtp.exe [puerto (2525)] [carpeta (correos)]
 using System;
 using System.IO;
@@ -35,7 +35,8 @@ namespace SmtpLocal
             int puerto = args.Length > 0 ? int.Parse(args[0]) : 2525;
             carpeta = Path.GetFullPath(args.Length > 1 ? args[1] : "correos");
             Directory.CreateDirectory(carpeta);
-            certificado = CreaCertificado(Path.Combine(carpeta, "certificado-smtp.pem"));
+            string pfx = Path.Combine(carpeta, "certificado-smtp.pfx");
+            certificado = File.Exists(pfx) ? new X509Certificate2(pfx, "smtp", X509KeyStorageFlags.Exportable) : CreaCertificado(Path.Combine(carpeta, "certificado-smtp.pem"), pfx);
 
             TcpListener servidor = new TcpListener(IPAddress.Loopback, puerto);
             servidor.Start();
@@ -47,23 +48,26 @@ namespace SmtpLocal
             }
         }
 
-        static X509Certificate2 CreaCertificado(string rutaPem)
+        static X509Certificate2 CreaCertificado(string rutaPem, string rutaPfx)
         {
             SecureRandom azar = new SecureRandom();
             RsaKeyPairGenerator generador = new RsaKeyPairGenerator();
             generador.Init(new KeyGenerationParameters(azar, 2048));
             AsymmetricCipherKeyPair par = generador.GenerateKeyPair();
 
+            // The serial is in the name too: each certificate has a name of its own, so that the store
+            // (cert-sync files them by the name's hash) drops the previous one and keeps this one.
+            BigInteger serie = BigInteger.ProbablePrime(64, azar);
             X509V3CertificateGenerator gen = new X509V3CertificateGenerator();
-            X509Name nombre = new X509Name("CN=127.0.0.1");
-            gen.SetSerialNumber(BigInteger.ProbablePrime(64, azar));
+            X509Name nombre = new X509Name("CN=127.0.0.1, SERIALNUMBER=" + serie.ToString(16));
+            gen.SetSerialNumber(serie);
             gen.SetIssuerDN(nombre);
             gen.SetSubjectDN(nombre);
             gen.SetNotBefore(DateTime.UtcNow.AddDays(-1));
             gen.SetNotAfter(DateTime.UtcNow.AddYears(1));
             gen.SetPublicKey(par.Public);
             gen.AddExtension(X509Extensions.SubjectAlternativeName, false,
-                new GeneralNames(new[] { new GeneralName(GeneralName.IPAddress, "127.0.0.1"), new GeneralName(GeneralName.DnsName, "localhost") }));
+                new GeneralNames(new[] { new GeneralName(GeneralName.IPAddress, "127.0.0.1"), new GeneralName(GeneralName.DnsName, "127.0.0.1"), new GeneralName(GeneralName.DnsName, "localhost") }));
             Org.BouncyCastle.X509.X509Certificate cert = gen.Generate(new Asn1SignatureFactory("SHA256WITHRSA", par.Private, azar));
 
             using (StreamWriter sw = new StreamWriter(rutaPem))
@@ -74,6 +78,7 @@ namespace SmtpLocal
             using (MemoryStream ms = new MemoryStream())
             {
                 almacen.Save(ms, "smtp".ToCharArray(), azar);
+                File.WriteAllBytes(rutaPfx, ms.ToArray());
                 return new X509Certificate2(ms.ToArray(), "smtp", X509KeyStorageFlags.Exportable);
             }
         }
