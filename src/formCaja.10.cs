@@ -698,9 +698,10 @@ namespace TeldaLor
                             // of "-> 5" gives the destination "5". The result is quote-escaped
                             // like the other values inserted into SQL.
                             String mesa_destino = row.Cells["codigo"].Value.ToString().Replace("-> ", "").Replace("'", "''");
-                            // All five statements run in one transaction. The form is reset before
-                            // the commit, and if BeginTransaction fails the method still returns
-                            // 1.
+                            // All five statements run in one transaction. It is committed before
+                            // the form is reset (choosing no table runs the table selector's own
+                            // transaction on the same object), and if BeginTransaction fails the
+                            // method still returns 1.
                             if (m_transaccion_restaurant.BeginTransaction())
                             {
                                 String query = "";
@@ -728,6 +729,7 @@ namespace TeldaLor
                                 query = "UPDATE cuentasabiertas SET mesa='" + mesa_destino + "' WHERE mesa='" + mesa + "'";
                                 if (!m_transaccion_restaurant.EjecutaCommandTransaction(query))
                                     return 1;
+                                m_transaccion_restaurant.CommitTransaction();
                                 // Clears the grid and totals so the merged account is no longer
                                 // shown as this table's.
                                 crea_columnas();
@@ -744,7 +746,6 @@ namespace TeldaLor
                                     cb_personas.SelectedIndex = -1;
                                     t_descripcionmesa.Text = "";
                                 }
-                                m_transaccion_restaurant.CommitTransaction();
                             }
                             return 1;
                         }

@@ -542,6 +542,7 @@ namespace TeldaLor
             this.dgv_articulos.MultiSelect = false;
             this.dgv_articulos.Name = "dgv_articulos";
             this.dgv_articulos.ReadOnly = true;
+            this.dgv_articulos.RowTemplate.Height = 30;
             this.dgv_articulos.Size = new System.Drawing.Size(690, 206);
             this.dgv_articulos.TabIndex = 77;
             this.dgv_articulos.DoubleClick += new System.EventHandler(this.dgv_articulos_DoubleClick);

@@ -23,7 +23,7 @@ namespace TeldaLor
                 if (folderBrowserDialog1.SelectedPath.Substring(folderBrowserDialog1.SelectedPath.Length - 1, 1) == "\\" || folderBrowserDialog1.SelectedPath.Substring(folderBrowserDialog1.SelectedPath.Length - 1, 1) == "/")
                     m_ruta = folderBrowserDialog1.SelectedPath;
                 else
-                    m_ruta = folderBrowserDialog1.SelectedPath + "\\";
+                    m_ruta = folderBrowserDialog1.SelectedPath + Path.DirectorySeparatorChar;
 
                 listas_imagenes();
             }

@@ -55,16 +55,30 @@ namespace System.Data.OleDb
             }
 
             // SELECT t.c .. FROM (SELECT t.c ..) [AS x] GROUP BY t.c: Access lets the outer query name the inner
-            // query's columns by their inner tables; SQLite knows them by column name only.
+            // query's columns by their inner tables; SQLite knows them by column name only. A further derived
+            // table that the outer query joins keeps its own text, and its alias is one of the outer names.
             var f = Regex.Match(s, @"^\s*SELECT\s(.*?)\sFROM\s*\(\s*SELECT\s", I | RegexOptions.Singleline);
             if (f.Success)
             {
                 int fin = Closing(s, f.Index + f.Length);
                 string resto = s.Substring(fin);
                 var fuera = new HashSet<string>(StringComparer.OrdinalIgnoreCase); // the names the outer query itself brings in
-                foreach (Match n in Regex.Matches(resto, @"^\)\s*(?:AS\s+)?(\w+)|\bJOIN\s+(\w+)(?:\s+(?:AS\s+)?(\w+))?", I))
+                foreach (Match n in Regex.Matches(resto, @"^\)\s*(?:AS\s+)?(\w+)|\)\s*AS\s+(\w+)|\bJOIN\s+(\w+)(?:\s+(?:AS\s+)?(\w+))?", I))
                     foreach (Group g in n.Groups) fuera.Add(g.Value);
-                Func<string, string> sinTabla = t => Regex.Replace(t, @"\b(\w+)\.(?=[A-Za-z_]\w*)", q => fuera.Contains(q.Groups[1].Value) ? q.Value : "");
+                Regex derivada = new Regex(@"\(\s*SELECT\s", I);
+                Func<string, string> quita = t => Regex.Replace(t, @"\b(\w+)\.(?=[A-Za-z_]\w*)", q => fuera.Contains(q.Groups[1].Value) ? q.Value : "");
+                Func<string, string> sinTabla = t =>
+                {
+                    var sb = new StringBuilder();
+                    int i = 0;
+                    for (Match d = derivada.Match(t); d.Success; d = derivada.Match(t, i))
+                    {
+                        int cierre = Closing(t, d.Index + d.Length);
+                        sb.Append(quita(t.Substring(i, d.Index - i))).Append(t, d.Index, cierre - d.Index);
+                        i = cierre;
+                    }
+                    return sb.Append(quita(t.Substring(i))).ToString();
+                };
                 s = "SELECT " + sinTabla(f.Groups[1].Value) + " FROM (SELECT " + s.Substring(f.Index + f.Length, fin - f.Index - f.Length) + sinTabla(resto);
             }
 

@@ -385,13 +385,17 @@ namespace TeldaLor.Tests
             Assert.Equal(new[] { "1|1|2", "2|1|4" }, Filas("SELECT mesa, mesero, personas FROM mesasocupadas ORDER BY mesa"));
             Assert.Equal(new[] { "1|A001|3", "2|B002|1" }, Filas("SELECT mesa, codigo, cantidad FROM cuentasabiertas ORDER BY mesa"));
 
-            Dialogos(() => Clic(caja, "b_consolidad"), f => Clic(f, "b_aceptar"));
-            Assert.Equal(new[] { "1|-> 2", "2|1 ->" }, Filas("SELECT mesa, codigo FROM cuentasabiertas WHERE cantidad=0 ORDER BY mesa"));
-            Cobra(f => Clic(f, "b_aceptar"));
-            Assert.Equal(new[] { "2|1|6" }, Filas("SELECT mesa, mesero, personas FROM mesasocupadas"));
-            Assert.Equal(new[] { "2|A001|3", "2|B002|1" }, Filas("SELECT mesa, codigo, cantidad FROM cuentasabiertas ORDER BY codigo"));
-
+            // Table 2 is merged into table 1 and its bill charged to it.
             Mesa(1);
+            Dialogos(() => Clic(caja, "b_consolidad"), f => Clic(f, "b_aceptar"));
+            Assert.Equal(new[] { "1|2 ->", "2|-> 1" }, Filas("SELECT mesa, codigo FROM cuentasabiertas WHERE cantidad=0 ORDER BY mesa"));
+            Cobra(f => Clic(f, "b_aceptar"));
+            Assert.Equal(new[] { "1|1|6" }, Filas("SELECT mesa, mesero, personas FROM mesasocupadas"));
+            Assert.Equal(new[] { "1|A001|3", "1|B002|1" }, Filas("SELECT mesa, codigo, cantidad FROM cuentasabiertas ORDER BY codigo"));
+
+            // Under Mono the bound table selector stays on the first table after the merge.
+            Mesa(1);
+            Mesa(0);
             Assert.Equal("112.50", Total);
             Cobra(Efectivo("112.50"), Ok);
             Assert.Equal(new[] { "1|A|112.5" }, Filas("SELECT folio, serie, total FROM cajacomplemento"));

@@ -183,10 +183,14 @@ namespace TeldaLor.Tests
                 {
                     if (f is formImagen)
                     {
-                        // The folder as the folder dialog would give it.
-                        typeof(formImagen).GetField("m_ruta", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, carpeta + "/");
-                        ((formImagen)f).listas_imagenes();
+                        Clic(f, "b_carpeta");
+                        Apoyo.Llama(f, "GridImagenes_Click", f, EventArgs.Empty);
                         Apoyo.Llama(f, "GridImagenes_DoubleClick", f, EventArgs.Empty);
+                        return;
+                    }
+                    if (f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic) != null)
+                    {
+                        Cfdi.EligeCarpeta(f, carpeta);
                         return;
                     }
                     Pon(f, "t_codigo", "7501", "t_descripcion", "AZUCAR", "t_unidad", "PZA", "t_costo", "15.000", "t_precio", "20.00");

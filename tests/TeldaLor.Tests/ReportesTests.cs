@@ -9,7 +9,7 @@ using Xunit;
 namespace TeldaLor.Tests
 {
     /// <summary>
-    /// The reports reached from formReportes (jobs 31–42), read from what each viewer was handed.
+    /// The reports reached from formReportes (jobs 31–43), read from what each viewer was handed.
     /// </summary>
     public class ReportesTests
     {
@@ -154,6 +154,15 @@ namespace TeldaLor.Tests
         static void Marca(Form f, string opcion)
         {
             Apoyo.Campo<RadioButton>(f, opcion).Checked = true;
+        }
+
+        [Fact]
+        public void FeriaDeUnaSeccionConLosAbonosDeCadaVenta()
+        {
+            Globales.mp_clave = "0307";
+            LocalReport r = Informe("b_feria", f => Apoyo.Campo<ComboBox>(f, "t_seccion").SelectedIndex = 1, "b_aceptar");
+            Assert.Equal("Reporte de situación actual de los espacios comerciales de la sección 01 BEBIDAS", P(r, "Titulo"));
+            Assert.Equal(new[] { "50% ABONADO|2 A||001|JUAN PEREZ|||20|34||20||" }, Tabla(r));
         }
 
         [Fact]
