@@ -189,7 +189,8 @@ namespace TeldaLor
 
         /// <summary>
         /// Un documento nuevo toma el folio siguiente de empresa (columna m_tipofolio) con la
-        /// serie de la empresa (la de las notas de crédito para ellas); se guarda sin fecha ni cliente y se abre para capturarlo.
+        /// serie de la empresa (la de las notas de crédito para ellas); se guarda sin fecha ni
+        /// cliente y se abre para capturarlo.
         /// </summary>
         private void b_nueva_compra_Click(object sender, EventArgs e)
         {

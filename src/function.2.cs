@@ -74,7 +74,7 @@ namespace TeldaLor
             agregatabla("c_usocfdi", "clave TEXT(3), descripcion TEXT(255)");
             agregatabla("c_metodopago", "clave TEXT(3), descripcion TEXT(255)");
             agregatabla("c_regimenfiscal", "clave TEXT(3), descripcion TEXT(255), fisica BIT, moral BIT");
-            foreach (string[] m_clave in new string[][] {
+            agregaclaves("c_usocfdi",
                 new[] { "G01", "Adquisición de mercancias" }, new[] { "G02", "Devoluciones, descuentos o bonificaciones" }, new[] { "G03", "Gastos en general" },
                 new[] { "I01", "Construcciones" }, new[] { "I02", "Mobilario y equipo de oficina por inversiones" }, new[] { "I03", "Equipo de transporte" },
                 new[] { "I04", "Equipo de computo y accesorios" }, new[] { "I05", "Dados, troqueles, moldes, matrices y herramental" }, new[] { "I06", "Comunicaciones telefónicas" },
@@ -83,16 +83,12 @@ namespace TeldaLor
                 new[] { "D05", "Intereses reales efectivamente pagados por créditos hipotecarios (casa habitación)" }, new[] { "D06", "Aportaciones voluntarias al SAR" },
                 new[] { "D07", "Primas por seguros de gastos médicos" }, new[] { "D08", "Gastos de transportación escolar obligatoria" },
                 new[] { "D09", "Depósitos en cuentas para el ahorro, primas que tengan como base planes de pensiones" }, new[] { "D10", "Pagos por servicios educativos (colegiaturas)" },
-                new[] { "P01", "Por definir" } })
-                agregaclave("c_usocfdi", m_clave[0], m_clave[1]);
-            foreach (string[] m_clave in new string[][] {
-                new[] { "01010101", "No existe en el catálogo" }, new[] { "84111506", "Servicios de facturación" } })
-                agregaclave("productossat", m_clave[0], m_clave[1]);
-            foreach (string[] m_clave in new string[][] {
-                new[] { "H87", "Pieza" }, new[] { "KGM", "Kilogramo" }, new[] { "LTR", "Litro" }, new[] { "E48", "Unidad de servicio" }, new[] { "ACT", "Actividad" } })
-                agregaclave("c_claveunidad", m_clave[0], m_clave[1]);
+                new[] { "P01", "Por definir" });
+            agregaclaves("productossat", new[] { "01010101", "No existe en el catálogo" }, new[] { "84111506", "Servicios de facturación" });
+            agregaclaves("c_claveunidad",
+                new[] { "H87", "Pieza" }, new[] { "KGM", "Kilogramo" }, new[] { "LTR", "Litro" }, new[] { "E48", "Unidad de servicio" }, new[] { "ACT", "Actividad" });
             // The tax regimes, with whether a persona física (F) or moral (M) may have them.
-            foreach (string[] m_clave in new string[][] {
+            agregaclaves("c_regimenfiscal",
                 new[] { "601", "General de Ley Personas Morales", "M" }, new[] { "603", "Personas Morales con Fines no Lucrativos", "M" },
                 new[] { "605", "Sueldos y Salarios e Ingresos Asimilados a Salarios", "F" }, new[] { "606", "Arrendamiento", "F" },
                 new[] { "607", "Régimen de Enajenación o Adquisición de Bienes", "F" }, new[] { "608", "Demás ingresos", "F" }, new[] { "609", "Consolidación", "M" },
@@ -103,10 +99,8 @@ namespace TeldaLor
                 new[] { "622", "Actividades Agrícolas, Ganaderas, Silvícolas y Pesqueras", "M" }, new[] { "623", "Opcional para Grupos de Sociedades", "M" },
                 new[] { "624", "Coordinados", "M" }, new[] { "625", "Régimen de las Actividades Empresariales con ingresos a través de Plataformas Tecnológicas", "F" },
                 new[] { "626", "Régimen Simplificado de Confianza", "FM" }, new[] { "628", "Hidrocarburos", "M" },
-                new[] { "629", "De los Regímenes Fiscales Preferentes y de las Empresas Multinacionales", "F" }, new[] { "630", "Enajenación de acciones en bolsa de valores", "F" } })
-                agregaclave("c_regimenfiscal", m_clave[0], m_clave[1], m_clave[2].Contains("F"), m_clave[2].Contains("M"));
-            agregaclave("c_metodopago", "PUE", "Pago en una sola exhibición");
-            agregaclave("c_metodopago", "PPD", "Pago en parcialidades o diferido");
+                new[] { "629", "De los Regímenes Fiscales Preferentes y de las Empresas Multinacionales", "F" }, new[] { "630", "Enajenación de acciones en bolsa de valores", "F" });
+            agregaclaves("c_metodopago", new[] { "PUE", "Pago en una sola exhibición" }, new[] { "PPD", "Pago en parcialidades o diferido" });
             Globales.c_MetodoPagoSAT = iniciasat("SELECT * FROM c_metodopago", "c_metodopago");
             Globales.c_RegimenFiscalSAT = iniciasat("SELECT * FROM c_regimenfiscal ORDER BY clave", "c_regimenfiscal");
         }
@@ -173,14 +167,20 @@ namespace TeldaLor
         }
 
         /// <summary>
-        /// Adds a key to a catalogue that does not hold it; a regime also takes its física and moral flags.
+        /// Adds to a catalogue the keys it does not hold yet, each { clave, descripcion }; a regime
+        /// has a third value, "F", "M" or "FM", for its física and moral flags.
         /// </summary>
-        private static void agregaclave(string m_tabla, string m_clave, string m_descripcion, params object[] m_tipos)
+        private static void agregaclaves(string m_tabla, params string[][] m_claves)
         {
-            DataTable m_filas = inicia_parametros("SELECT clave FROM " + m_tabla + " WHERE clave = ?", m_tabla, m_clave);
-            if (m_filas != null && m_filas.Rows.Count == 0)
-                ejecuta_parametros("INSERT INTO " + m_tabla + " (clave, descripcion" + (m_tipos.Length > 0 ? ", fisica, moral) VALUES (?, ?, ?, ?)" : ") VALUES (?, ?)"),
-                    new object[] { m_clave, m_descripcion }.Concat(m_tipos).ToArray());
+            DataTable m_filas = inicia("SELECT clave FROM " + m_tabla, m_tabla);
+            if (m_filas == null)
+                return;
+            HashSet<string> m_presentes = new HashSet<string>(m_filas.Rows.Cast<DataRow>().Select(r => r["clave"].ToString()));
+            foreach (string[] m_clave in m_claves.Where(c => !m_presentes.Contains(c[0])))
+                if (m_clave.Length > 2)
+                    ejecuta_parametros("INSERT INTO " + m_tabla + " (clave, descripcion, fisica, moral) VALUES (?, ?, ?, ?)", m_clave[0], m_clave[1], m_clave[2].Contains("F"), m_clave[2].Contains("M"));
+                else
+                    ejecuta_parametros("INSERT INTO " + m_tabla + " (clave, descripcion) VALUES (?, ?)", m_clave[0], m_clave[1]);
         }
 
         /// <summary>

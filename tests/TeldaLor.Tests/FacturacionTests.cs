@@ -166,13 +166,7 @@ namespace TeldaLor.Tests
                             Apoyo.Llama(b, "b_buscar_Click", null, EventArgs.Empty);
                             Apoyo.Llama(b, "b_aceptar_Click", null, EventArgs.Empty);
                         });
-                        Cfdi.Dialogos(() => Apoyo.Llama(va, "b_agregar_Click", null, EventArgs.Empty), ag =>
-                        {
-                            Apoyo.Campo<TextBox>(ag, "t_codigo").Text = "EXE01";
-                            Apoyo.Llama(ag, "t_codigo_Leave", null, EventArgs.Empty);
-                            Apoyo.Campo<TextBox>(ag, "t_cantidad").Text = "1";
-                            Apoyo.Llama(ag, "b_aceptar_Click", null, EventArgs.Empty);
-                        });
+                        Cfdi.Agrega(va, "EXE01", "1");
                         sello = Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty));
                         Cfdi.Dialogos(() => Apoyo.Llama(va, "b_imprimir_Click", null, EventArgs.Empty), d => visor = Cfdi.Reporte(d));
                         Cfdi.Dialogos(() => Apoyo.Llama(va, "b_salir_Click", null, EventArgs.Empty));
@@ -354,18 +348,26 @@ namespace TeldaLor.Tests
                     Apoyo.Campo<ComboBox>(va, "cb_metodopago").SelectedValue = "PPD";
                     Apoyo.Campo<ComboBox>(va, "t_formapago").SelectedIndex = 6;
                 }
-                foreach (string[] linea in new[] { new[] { "LAP01", "2" }, new[] { "EXE01", "3" } })
-                    Dialogos(() => Apoyo.Llama(va, "b_agregar_Click", null, EventArgs.Empty), ag =>
-                    {
-                        Apoyo.Campo<TextBox>(ag, "t_codigo").Text = linea[0];
-                        Apoyo.Llama(ag, "t_codigo_Leave", null, EventArgs.Empty);
-                        Apoyo.Campo<TextBox>(ag, "t_cantidad").Text = linea[1];
-                        Apoyo.Llama(ag, "b_aceptar_Click", null, EventArgs.Empty);
-                    });
+                Agrega(va, "LAP01", "2");
+                Agrega(va, "EXE01", "3");
                 trabajo(va);
                 Dialogos(() => Apoyo.Llama(va, "b_salir_Click", null, EventArgs.Empty));
             });
             v.Close();
+        }
+
+        /// <summary>
+        /// Adds the article to the open invoice or credit note through its Agregar dialog.
+        /// </summary>
+        public static void Agrega(Form documento, string codigo, string cantidad)
+        {
+            Dialogos(() => Apoyo.Llama(documento, "b_agregar_Click", null, EventArgs.Empty), ag =>
+            {
+                Apoyo.Campo<TextBox>(ag, "t_codigo").Text = codigo;
+                Apoyo.Llama(ag, "t_codigo_Leave", null, EventArgs.Empty);
+                Apoyo.Campo<TextBox>(ag, "t_cantidad").Text = cantidad;
+                Apoyo.Llama(ag, "b_aceptar_Click", null, EventArgs.Empty);
+            });
         }
 
         /// <summary>

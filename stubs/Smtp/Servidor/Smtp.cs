@@ -1,7 +1,8 @@
 // Stand-in for the SMTP server (configuraciones.servidorsmtp/puertosmtp) the program e-mails invoices
 // through. It listens on 127.0.0.1 only, offers STARTTLS (the program always asks for it) with a
 // certificate made at its first start and kept beside the messages (certificado-smtp.pfx, and
-// certificado-smtp.pem for the machine's Mono certificate store to trust), accepts any login, and writes each message it receives, as sent, into its folder as a .eml file.
+// certificado-smtp.pem for the machine's Mono certificate store to trust), accepts any login, and
+// writes each message it receives, as sent, into its folder as a .eml file.
 // Uso: mono Smtp.exe [puerto (2525)] [carpeta (correos)]
 using System;
 using System.IO;
