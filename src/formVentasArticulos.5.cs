@@ -515,12 +515,12 @@ namespace TeldaLor
                             // carga de articulos
                             foreach (DataRow m_dr in this.m_tbfacturaarticulos.Rows)
                             {
-                                string m_comandoagregaarticulosventa = "INSERT INTO facturaventaarticulos (folio,codigo, descripcion, cantidad, precio, descuento, gravado, ieps, ish, retencioniva, retencionisr, unidad, cuentapredial,claveproductosat,claveunidadsat,factorieps) " +
+                                string m_comandoagregaarticulosventa = "INSERT INTO facturaventaarticulos (folio,codigo, descripcion, cantidad, precio, descuento, gravado, iva, ieps, ish, retencioniva, retencionisr, unidad, cuentapredial,claveproductosat,claveunidadsat,factorieps) " +
                                                                         "VALUES ('" + function.FormatoCadenaSql(m_foliostring)  + "','" + function.FormatoCadenaSql(m_dr["codigo"].ToString()) + "','" + function.FormatoCadenaSql(m_dr["descripcion"].ToString()) + 
                                                                         "','" + function.FormatoCadenaSql(m_dr["cantidad"].ToString()) + "','" + 
                                                                         function.FormatoCadenaSql(m_dr["precio"].ToString()) + "','" +  
                                                                         function.FormatoCadenaSql(m_dr["descuento"].ToString()) + "','" +  
-                                                                        (m_dr["gravado"].ToString() == "Si" ? "1" : "0") + "','" +
+                                                                        (m_dr["gravado"].ToString() == "Si" ? "1" : "0") + "','" + function.FormatoCadenaSql(m_dr["iva"].ToString()) + "','" +
                                                                         function.FormatoCadenaSql(m_dr["ieps"].ToString()) + "','" + function.FormatoCadenaSql(m_dr["ish"].ToString()) + "','" +
                                                                         (m_dr["retencioniva"].ToString() == "True" ? "1" : "0") + "','" + (m_dr["retencionisr"].ToString() == "True" ? "1" : "0") + "','" + 
                                                                         function.FormatoCadenaSql(m_dr["unidad"].ToString()) + "','" + function.FormatoCadenaSql(m_dr["cuentapredial"].ToString()) + "','" + 

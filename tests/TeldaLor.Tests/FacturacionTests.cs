@@ -143,6 +143,43 @@ namespace TeldaLor.Tests
         }
 
         [Fact]
+        public void CfdiSimilarDeUnaFacturaTimbradaConservaElIvaDeCadaConcepto()
+        {
+            Cfdi.NuevaFactura("1", false, va => Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty)));
+            function.ejecuta("INSERT INTO usuarios (usuario, clave, tipousuario) VALUES ('ADMIN', '" + function.Codifica("1234") + "', 'ADMINISTRADOR')");
+            List<string> copia = null;
+            using (formVentas v = Cfdi.Facturas())
+            {
+                v.Show();
+                Apoyo.Campo<TabControl>(v, "TabPrincipal").SelectedIndex = 2;
+                Cfdi.Dialogos(() => Apoyo.Llama(v, "GridVentasMes_CellDoubleClick", null, null), va =>
+                {
+                    copia = Cfdi.Dialogos(() => Apoyo.Llama(va, "b_cfdisimilar_Click", null, EventArgs.Empty), d =>
+                    {
+                        Apoyo.Campo<TextBox>(d, "t_usuario").Text = "ADMIN";
+                        Apoyo.Campo<TextBox>(d, "t_contrasenia").Text = "1234";
+                        Apoyo.Campo<ComboBox>(d, "cb_copias").Text = "1";
+                        Apoyo.Llama(d, "b_aceptar_Click", null, EventArgs.Empty);
+                    });
+                    Cfdi.Dialogos(() => Apoyo.Llama(va, "b_salir_Click", null, EventArgs.Empty));
+                });
+                Apoyo.Campo<TabControl>(v, "TabPrincipal").SelectedIndex = 0;
+                Cfdi.Dialogos(() => Apoyo.Llama(v, "GridVentasHoy_CellDoubleClick", null, null), va =>
+                {
+                    Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty));
+                    Cfdi.Dialogos(() => Apoyo.Llama(va, "b_salir_Click", null, EventArgs.Empty));
+                });
+            }
+
+            Assert.Equal(new[] { "Se agregaron 1 de 1 copias solicitadas." }, copia);
+            XmlDocument original = Cfdi.Xml((string)Apoyo.Valor("SELECT facturaxml FROM facturasventa WHERE folio='A1'"));
+            XmlDocument similar = Cfdi.Xml((string)Apoyo.Valor("SELECT facturaxml FROM facturasventa WHERE folio='A2'"));
+            XmlElement traslado = (XmlElement)similar.GetElementsByTagName("Concepto", Cfdi.NsCfdi)[0].FirstChild.FirstChild.FirstChild;
+            Assert.Equal("0.160000|4800.00", traslado.GetAttribute("TasaOCuota") + "|" + traslado.GetAttribute("Importe"));
+            Assert.Equal(Cfdi.Atributo(original, "Traslado", "Importe"), Cfdi.Atributo(similar, "Traslado", "Importe"));
+        }
+
+        [Fact]
         public void NotaDeCreditoDeUnaFacturaSeSellaTimbraEImprime()
         {
             Cfdi.NuevaFactura("1", false, va => Cfdi.Dialogos(() => Apoyo.Llama(va, "b_sellar_Click", null, EventArgs.Empty)));
