@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security;
 
 namespace TeldaLor
 {
@@ -13,7 +14,7 @@ namespace TeldaLor
         public List<CFDI33Pago10> Pago = new List<CFDI33Pago10>();
 
         /// <summary>
-        /// Builds the XML by plain string joining with no escaping, so values containing quotes,
+        /// Builds the XML by plain string joining; only NomBancoOrdExt is escaped, so other values containing quotes,
         /// &lt; or &amp; go into the output as they are. The xsi prefix is used here but not
         /// declared, so the enclosing document must declare it.
         /// </summary>
@@ -46,7 +47,7 @@ namespace TeldaLor
                     tmp += "RfcEmisorCtaOrd=\"" + p.RfcEmisorCtaOrd + "\" ";
 
                 if (p.NomBancoOrdExt != "")
-                    tmp += "NomBancoOrdExt=\"" + p.NomBancoOrdExt + "\" ";
+                    tmp += "NomBancoOrdExt=\"" + SecurityElement.Escape(p.NomBancoOrdExt) + "\" ";
 
                 if (p.CtaOrdenante != "")
                     tmp += "CtaOrdenante=\"" + p.CtaOrdenante + "\" ";
