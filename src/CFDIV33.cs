@@ -238,9 +238,17 @@ namespace TeldaLor
             {
                 DataRow[] foundRows;
                 // The regime key is inserted into the filter expression as is, so a key containing
-                // a quote makes Select throw. When no row matches, foundRows is empty and
-                // foundRows[0] below throws IndexOutOfRangeException, which is not caught here.
+                // a quote makes Select throw. When no row matches, validation fails with a message
+                // before foundRows[0] is read.
                 foundRows = Globales.c_RegimenFiscalSAT.Select("clave='" + Emisor.RegimenFiscal + "'");
+
+                if (foundRows.Length == 0)
+                {
+                    m_mensajeerror = "El Régimen Fiscal del Emisor '" + Emisor.RegimenFiscal + "' no se encuentra en el catálogo del SAT.";
+                    if (m_mostrarmsj)
+                        MessageBox.Show(m_mensajeerror, Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
 
                 if (Emisor.Rfc.Length == 12)
                 {
@@ -659,7 +667,7 @@ namespace TeldaLor
 
                 rtb.Text += "<cfdi:Emisor ";
 
-                rtb.Text += "Rfc=\"" + Emisor.Rfc + "\" ";
+                rtb.Text += "Rfc=\"" + FormatoCadenaXML(Emisor.Rfc) + "\" ";
 
                 if (Emisor.Nombre != "") rtb.Text += "Nombre=\"" + FormatoCadenaXML(Emisor.Nombre) + "\" ";
 
@@ -690,13 +698,13 @@ namespace TeldaLor
 
                     rtb.Text += "ClaveProdServ=\"" + c.ClaveProdServ + "\" ";
 
-                    if (c.NoIdentificacion != "") rtb.Text += "NoIdentificacion=\"" + c.NoIdentificacion + "\" ";
+                    if (c.NoIdentificacion != "") rtb.Text += "NoIdentificacion=\"" + FormatoCadenaXML(c.NoIdentificacion) + "\" ";
 
                     rtb.Text += "Cantidad=\"" + c.Cantidad + "\" ";
 
                     rtb.Text += "ClaveUnidad=\"" + c.ClaveUnidad + "\" ";
 
-                    if (c.Unidad != "") rtb.Text += "Unidad=\"" + c.Unidad + "\" ";
+                    if (c.Unidad != "") rtb.Text += "Unidad=\"" + FormatoCadenaXML(c.Unidad) + "\" ";
 
                     rtb.Text += "Descripcion=\"" + FormatoCadenaXML(c.Descripcion) + "\" ";
 
