@@ -14,8 +14,8 @@ namespace TeldaLor
     public class CFDIV33TimbreFiscalDigital
     {
         /// <summary>
-        /// The fields are joined in a fixed order between "||" and "||". Empty fields still add
-        /// their separator, so for example an empty Leyenda gives "...|RFC||Sello|...". Reordering
+        /// The fields are joined in a fixed order between "||" and "||". An empty optional Leyenda
+        /// is left out with its separator, giving "...|RFC|Sello|...". Reordering
         /// the fields changes the chain and any seal computed over it.
         /// </summary>
         public string cadenaOriginalTimbre()
@@ -26,7 +26,8 @@ namespace TeldaLor
             cadena += UUID + "|";
             cadena += FechaTimbrado + "|";
             cadena += RfcProvCertif+"|";
-            cadena += Leyenda+"|";
+            if (!string.IsNullOrEmpty(Leyenda))
+                cadena += Leyenda+"|";
             cadena += SelloCFD+"|";
             cadena += NoCertificadoSAT+"||";
             return cadena;

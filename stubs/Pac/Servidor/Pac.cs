@@ -209,7 +209,7 @@ namespace PacLocal
             string uuid = Guid.NewGuid().ToString().ToUpperInvariant();
             string fechaTimbrado = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
             string selloCFD = comprobante.GetAttribute("Sello");
-            string cadena = "||1.1|" + uuid + "|" + fechaTimbrado + "|" + RfcProvCertif + "||" + selloCFD + "|" + noCertificadoSAT + "||";
+            string cadena = "||1.1|" + uuid + "|" + fechaTimbrado + "|" + RfcProvCertif + "|" + selloCFD + "|" + noCertificadoSAT + "||";
             string selloSAT = Firma(cadena);
 
             XmlElement complemento = null;
