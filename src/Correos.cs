@@ -24,8 +24,8 @@ namespace TeldaLor
         public string m_puertoservidor = "";
 
         /// <summary>
-        /// The client and message are fields, so calling EnviarCorreo again adds the recipients and
-        /// attachments to the same message a second time.
+        /// The client and message are fields; each call to EnviarCorreo clears and reloads the recipients and
+        /// attachments of the same message.
         /// </summary>
         SmtpClient servidor = new SmtpClient();
 
@@ -34,6 +34,9 @@ namespace TeldaLor
         private void CargarMensaje()
         {
             mensaje.Subject = titulo;
+
+            mensaje.To.Clear();
+            mensaje.Attachments.Clear();
 
             mensaje.From = new MailAddress(mail_emisor, nombre_emisor);
 
