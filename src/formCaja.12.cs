@@ -130,7 +130,7 @@ namespace TeldaLor
                             "'" + sbCantidad + "', '" + sbPrecio + "', '" + sbDescuento + "', '" + sbPrecioLista + "'," +
                             "'" + sbIva + "', '" + EscapaTexto(Globales.mp_vendedor) + "', '" + sbCostoPromedio + "', '" + EscapaTexto(Globales.mp_turno) + "'," +
                             "'" + EscapaTexto(Globales.mp_caja) + "', '" + EscapaTexto(dt.Rows[0]["costo"].ToString()) + "'," +
-                            "'" + DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss") + "', '" + sbFechaCaducidad + "'," +
+                            "'" + DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + "', '" + sbFechaCaducidad + "'," +
                             "'" + sbFactorInventario + "', '" + EscapaTexto(sbIEPS.ToString()) + "', '" + EscapaTexto(sbFactorIEPS.ToString()) + "')";
                     }
                     else
@@ -141,7 +141,7 @@ namespace TeldaLor
                             "'" + sbCantidad + "', '" + sbPrecio + "', '" + sbDescuento + "', '" + sbPrecioLista + "'," +
                             "'" + sbIva + "', '" + EscapaTexto(Globales.mp_vendedor) + "', '" + sbCostoPromedio + "', '" + EscapaTexto(Globales.mp_turno) + "'," +
                             "'" + EscapaTexto(Globales.mp_caja) + "', '" + EscapaTexto(dt.Rows[0]["costo"].ToString()) + "'," +
-                            "'" + DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss") + "', " +
+                            "'" + DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + "', " +
                             "'" + sbFactorInventario + "', '" + EscapaTexto(sbIEPS.ToString()) + "', '" + EscapaTexto(sbFactorIEPS.ToString()) + "')";
                     }
                     // A failing line stops the method. The header and any lines already written
@@ -235,7 +235,7 @@ namespace TeldaLor
                 if (row.Cells["fecha_caducidad"].Value.ToString().fechacorta() != "")
                     objRowNV["fechacaducidad"] = Convert.ToDateTime(row.Cells["fecha_caducidad"].Value.ToString());
                 objRowNV["costopromedio"] = Convert.ToDouble(row.Cells["costo_promedio"].Value.ToString().isDouble() ? row.Cells["costo_promedio"].Value.ToString() : "0");
-                objRowNV["ieps"] = row.Cells["ieps"].Value.ToString();
+                objRowNV["ieps"] = Convert.ToDouble(row.Cells["ieps"].Value.ToString().isDouble() ? row.Cells["ieps"].Value.ToString() : "0");
                 objRowNV["factorieps"] = Convert.ToDouble(row.Cells["f_ieps"].Value.ToString().isDouble() ? row.Cells["f_ieps"].Value.ToString() : "0");
                 objRowNV["factorinventario"] = Convert.ToDouble(row.Cells["factor_inventario"].Value.ToString().isDouble() ? row.Cells["factor_inventario"].Value.ToString() : "0");
                 objDataTableNV.Rows.Add(objRowNV);
