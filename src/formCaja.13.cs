@@ -536,19 +536,17 @@ namespace TeldaLor
                         logo_ancho = 147;
                         logo_alto = 100;
                     }
-                    else if (img.Width > 147 || img.Height > 100)
+                    else if (img.Width >= 147 || img.Height >= 100)
                     {
-                        // When the height is over 100 the scale is taken from the width. Otherwise
-                        // it is taken from the height.
-                        if (img.Height > 100)
+                        // When the logo is wider in proportion than 147x100 the scale is taken
+                        // from the width. Otherwise it is taken from the height.
+                        if (img.Width * 100 > img.Height * 147)
                             reduccion = (147 * 100) / img.Width;
                         else
                             reduccion = (100 * 100) / img.Height;//Obtiene el porcentaje de reduccion
                         logo_ancho = (img.Width * reduccion) / 100;
                         logo_alto = (img.Height * reduccion) / 100;
                     }
-                    // A logo exactly 147 wide and 100 high, or one smaller in only one side,
-                    // matches neither branch and adds 0.
                     norte += logo_alto;
                 }
             }

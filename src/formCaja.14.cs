@@ -59,8 +59,8 @@ namespace TeldaLor
 
                         // A logo smaller than 147x100 on both sides is stretched to exactly
                         // 147x100. A larger one is scaled by an integer percentage. For example,
-                        // 300x200 is taller than 100, so the percentage is 14700/300 = 49 and the
-                        // logo is drawn at 147x98.
+                        // 300x200 is wider in proportion than 147x100, so the percentage is
+                        // 14700/300 = 49 and the logo is drawn at 147x98.
                         if (img.Width < 147 && img.Height < 100)
                         {
                             m_ancho_imagen = 147;
@@ -68,9 +68,9 @@ namespace TeldaLor
                         }
                         else
                         {
-                            if (img.Width > 147 || img.Height > 100)
+                            if (img.Width >= 147 || img.Height >= 100)
                             {
-                                if (img.Height > 100)
+                                if (img.Width * 100 > img.Height * 147)
                                     m_porcentaje = 14700 / img.Width;
                                 else
                                     m_porcentaje = 10000 / img.Height;
