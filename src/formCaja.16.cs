@@ -315,23 +315,29 @@ namespace TeldaLor
                 // the number, and any other character ends it and writes it to the quantity. An
                 // empty buffer is ignored, so consecutive separators do nothing. For example,
                 // "1.250" then CR sets 1.25.
-                recibe = Convert.ToChar(serialPort1.ReadChar()).ToString();
-                if ("0123456789.".IndexOf(recibe) >= 0)
+                while (serialPort1.BytesToRead > 0)
                 {
-                    Globales.m_basculastring += recibe;
-                }
-                else
-                {
-                    if (Globales.m_basculastring != "")
+                    recibe = Convert.ToChar(serialPort1.ReadChar()).ToString();
+                    if ("0123456789.".IndexOf(recibe) >= 0)
                     {
-                        t_cantidad.Text = Convert.ToString(Convert.ToDouble(Globales.m_basculastring));
-                        Globales.m_basculastring = "";
+                        Globales.m_basculastring += recibe;
+                    }
+                    else
+                    {
+                        if (Globales.m_basculastring != "")
+                        {
+                            string peso = Globales.m_basculastring;
+                            this.BeginInvoke((MethodInvoker)delegate { t_cantidad.Text = Convert.ToString(Convert.ToDouble(peso)); });
+                            Globales.m_basculastring = "";
+                        }
                     }
                 }
             }
             else
             {
                 recibe = serialPort1.ReadLine();
+                this.BeginInvoke((MethodInvoker)delegate
+                {
                 try
                 {
                     t_lectura.Text = "Datos leidos: " + recibe;
@@ -393,6 +399,7 @@ namespace TeldaLor
                         m_recibidos++;
                     }
                 }
+                });
             }
         }
         
@@ -433,7 +440,7 @@ namespace TeldaLor
             spPuerto.StopBits = StopBits.Two;
             break;
           case "ninguno":
-            spPuerto.StopBits = StopBits.None;
+            spPuerto.StopBits = StopBits.One;
             break;
         }
         // Reads wait up to 4 seconds. A ReadTo that times out throws TimeoutException, and
@@ -486,7 +493,8 @@ namespace TeldaLor
         {
           // The carriage return itself is removed from the returned text.
           informacionbascula = spPuerto.ReadTo("\r");
-          t_lectura.Text = informacionbascula;
+          string lectura = informacionbascula;
+          this.BeginInvoke((MethodInvoker)delegate { t_lectura.Text = lectura; });
           // This is checked again because a close may have been requested while the read was
           // waiting.
           if (!serialportpendingclose)
@@ -514,11 +522,13 @@ namespace TeldaLor
           // of the whole stream.
           infobascula.Append(buffer);
           File.WriteAllText(m_currentdir.Root.Name + "TeldaLor\\Archivoescribe.txt", "tomando caracteres de importancia");
-          // This takes 7 characters starting 10 from the end. The buffer must hold at least 10
-          // characters, or StringBuilder.ToString throws ArgumentOutOfRangeException.
+          // This takes 7 characters starting 10 from the end. Until the buffer holds at least 10
+          // characters, the handler waits for the next event.
+          if (infobascula.Length < 10) return;
           informacionbascula = infobascula.ToString(infobascula.Length-10, 7);
           File.WriteAllText(m_currentdir.Root.Name + "TeldaLor\\Archivoescribe.txt", "igualando label lectura");
-          t_lectura.Text = infobascula.ToString();
+          string lectura = infobascula.ToString();
+          this.BeginInvoke((MethodInvoker)delegate { t_lectura.Text = lectura; });
           File.WriteAllText(m_currentdir.Root.Name + "TeldaLor\\Archivoescribe.txt", "llamando a poner texto");
           if (!serialportpendingclose)
             this.Invoke(new EventHandler(poneTextoBascula));
