@@ -137,9 +137,9 @@ namespace TeldaLor
 
             // The wholesale price applies when preciomayoreo and cantidadmayoreo are both positive
             // and the grid quantity plus this scan reaches cantidadmayoreo. Example: with a
-            // threshold of 6, 4 already in the grid and 2 scanned, the new price applies. It also
-            // overrides a per-piece price chosen just above.
-            if (Convert.ToDouble(e_articulos.Rows[0]["preciomayoreo"].ToString() != "" ? e_articulos.Rows[0]["preciomayoreo"].ToString() : "0") > 0 && Convert.ToDouble(e_articulos.Rows[0]["cantidadmayoreo"].ToString() != "" ? e_articulos.Rows[0]["cantidadmayoreo"].ToString() : "0") > 0 &&  Convert.ToDouble(e_articulos.Rows[0]["cantidadmayoreo"].ToString() != "" ? e_articulos.Rows[0]["cantidadmayoreo"].ToString() : "0") <= m_cantidad__articulos + m_caja)
+            // threshold of 6, 4 already in the grid and 2 scanned, the new price applies. It does
+            // not apply to a per-piece sale chosen just above.
+            if (m_itemref != 1 && Convert.ToDouble(e_articulos.Rows[0]["preciomayoreo"].ToString() != "" ? e_articulos.Rows[0]["preciomayoreo"].ToString() : "0") > 0 && Convert.ToDouble(e_articulos.Rows[0]["cantidadmayoreo"].ToString() != "" ? e_articulos.Rows[0]["cantidadmayoreo"].ToString() : "0") > 0 &&  Convert.ToDouble(e_articulos.Rows[0]["cantidadmayoreo"].ToString() != "" ? e_articulos.Rows[0]["cantidadmayoreo"].ToString() : "0") <= m_cantidad__articulos + m_caja)
             {
                 m_preciolista = e_articulos.Rows[0]["preciomayoreo"].ToString() != "" ? Convert.ToDouble(e_articulos.Rows[0]["preciomayoreo"].ToString()) : 0;
                 m_precioivainvalido  = e_articulos.Rows[0]["preciomayoreo"].ToString() != "" ? Convert.ToDouble(e_articulos.Rows[0]["preciomayoreo"].ToString()) : 0;
@@ -150,7 +150,7 @@ namespace TeldaLor
                 {
                     if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo)
                     {
-                        dgv_articulos.Rows[i].Cells["precio"].Value = Convert.ToDouble(m_precioivainvalido).ToString("####0.00");
+                        dgv_articulos.Rows[i].Cells["precio"].Value = (Globales.mp_inva_incluido == false && e_articulos.Rows[0]["gravado"].ToString() == "True" ? m_precioivainvalido * (Convert.ToDouble(Globales.mp_iva) / Convert.ToDouble("100") + Convert.ToDouble("1")) : Convert.ToDouble(m_precioivainvalido)).ToString("####0.00");
                         // Cantidad * precio - (cantidad * precio /100) * descuento = Importe
                         dgv_articulos.Rows[i].Cells["importe"].Value = function.format_double(((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString())) - ((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString()) / 100) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["descuento"].Value.ToString()))).ToString());
                     }
@@ -186,17 +186,17 @@ namespace TeldaLor
 
                         if (m_factorieps.ToString() == "T")
                         {
-                            // Factor "T" divides by (100+ieps)/100 two times, which removes the
-                            // IEPS rate twice. VAT is not removed in this branch.
+                            // Factor "T" divides by (100+ieps)/100 and then by (100+iva)/100,
+                            // which removes the IEPS rate and the VAT rate.
                             m_precio_inva = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
-                            m_precio_inva = m_precio_inva / ((Convert.ToDouble("100") + m_ieps) / 100);
+                            m_precio_inva = m_precio_inva / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
                         }
                         else if (m_factorieps.ToString() == "C")
                         {
-                            // Factor "C" removes IEPS as a percent and then also subtracts the
-                            // ieps value as a fixed amount. Example: 116 with ieps 16 gives
-                            // 116/1.16 = 100, and then 100 - 16 = 84.
-                            m_precio_inva = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
+                            // Factor "C" removes VAT as a percent and then subtracts the
+                            // ieps value as a fixed amount. Example: 116 with IVA 16 and ieps 16
+                            // gives 116/1.16 = 100, and then 100 - 16 = 84.
+                            m_precio_inva = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
                             m_precio_inva = m_precio_inva - m_ieps;
                         }
                         else
@@ -300,7 +300,7 @@ namespace TeldaLor
             // This is the final stock check for the item itself, using m_caja, which is already in
             // units for box scans, plus the quantity already in the grid. Stock shortfalls in
             // combo parts come in through m_existe_cantidad.
-            if (((m_caja + Convert.ToDouble(m_cantidad_ant)) <= Convert.ToDouble(m_existencia)) && (m_existe_cantidad == true))
+            if ((((m_caja + Convert.ToDouble(m_cantidad_ant)) * (m_itemref == 1 ? 1 / Convert.ToDouble(e_articulos.Rows[0]["piezas"].ToString()) : 1)) <= Convert.ToDouble(m_existencia)) && (m_existe_cantidad == true))
             {
                 int resultado = -1;
                 if (is_concat == true)

@@ -491,6 +491,19 @@ namespace TeldaLor.Tests
         }
 
         [Fact]
+        public void MayoreoSinIvaIncluidoLlevaElIvaEnCadaRenglon()
+        {
+            Articulo("'M005', 'AGUA', 'PZA', 40, 20, 50, 1, '', 0, 0, '', 0, 0");
+            Sql("UPDATE articulos SET preciomayoreo=30, cantidadmayoreo=3 WHERE codigo='M005'");
+            Globales.mp_inva_incluido = false;
+            AbreCaja();
+            Vende("M005", "2");
+            Vende("M005", "1");
+            Assert.Equal(new[] { "M005|34.80|69.60", "M005|34.80|34.80" }, Renglones("codigo", "precio", "importe"));
+            Assert.Equal("104.40", Total);
+        }
+
+        [Fact]
         public void FolioYSerieDeCadaCaja()
         {
             Sql("UPDATE folios SET folio1=41, serie1='B', folio2=7, serie2='C'",
