@@ -141,7 +141,7 @@ namespace TeldaLor
                 {
                     if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo)
                     {
-                        dgv_articulos.Rows[i].Cells["precio"].Value = Convert.ToDouble(preciodatagriadsiva).ToString("####0.00");
+                        dgv_articulos.Rows[i].Cells["precio"].Value = Convert.ToDouble((!Globales.mp_inva_incluido && dt.Rows[0]["gravado"].ToString() == "True") ? preciodatagriadsiva * ((Convert.ToDouble(Globales.mp_iva) / Convert.ToDouble("100")) + Convert.ToDouble("1")) : preciodatagriadsiva).ToString("####0.00");
                         // Amount = quantity × price − (quantity × price / 100 × discount %).
                         // Example: 4 × 25 = 100, and a 10% discount leaves 90.
                         dgv_articulos.Rows[i].Cells["importe"].Value = function.format_double(((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString())) - ((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString())) / 100 * Convert.ToDouble(dgv_articulos.Rows[i].Cells["descuento"].Value.ToString()))).ToString());
@@ -177,16 +177,16 @@ namespace TeldaLor
 
                     if (m_stringbuilderfactorieps.ToString() == "T")
                     {
-                        // Factor "T" divides by (100+ieps)/100 twice. Example: 116 with ieps 8
-                        // gives 116/1.08 = 107.41, then 107.41/1.08 = 99.45.
+                        // Factor "T" divides by (100+ieps)/100 and then by (100+iva)/100.
+                        // Example: 125.28 with ieps 8 and 16% VAT gives 116, then 100.
                         m_preciosiniva = m_preciografico / (((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100));
-                        m_preciosiniva /= ((Convert.ToDouble("100") + m_ieps) / 100);
+                        m_preciosiniva /= ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
                     }
                     else if (m_stringbuilderfactorieps.ToString() == "C")
                     {
-                        // Factor "C" divides once by (100+ieps)/100 and then subtracts ieps as a
-                        // flat amount. Example: 108 with ieps 8 gives 100, then 100 − 8 = 92.
-                        m_preciosiniva = m_preciografico / (((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100));
+                        // Factor "C" divides once by (100+iva)/100 and then subtracts ieps as a
+                        // flat amount. Example: 116 at 16% with ieps 8 gives 100, then 100 − 8 = 92.
+                        m_preciosiniva = m_preciografico / (((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100));
                         m_preciosiniva -= m_ieps;
                     }
                     else
