@@ -78,10 +78,11 @@ namespace TeldaLor
             m_ieps = Convert.ToDouble(m_fila_articulo["ieps"].ToString());
             m_tasaiva.Append(Convert.ToDouble(m_fila_articulo["iva"].ToString()) > 0 ? "Si" : "No");
             m_tasaieps.Append(m_fila_articulo["factorieps"].ToString());
-            // Lines are matched below against this "precio" value from the row, formatted
-            // "###0.00" (12.5 becomes "12.50"). A grid price cell written in any other format
-            // never matches.
+            // Lines are matched below against the final price (the row's "precio", or the
+            // wholesale price when it applies), formatted "###0.00" (12.5 becomes "12.50"). A
+            // grid price cell written in any other format never matches.
             m_precio_original = Convert.ToDouble(m_fila_articulo["precio"].ToString());
+            m_precio_original = m_preciofinal;
             m_factorinventario = Convert.ToDouble(m_fila_articulo["factorinventario"].ToString());
 
             // An empty fechacaducidad leaves the date empty, which sends matching down the
@@ -171,7 +172,7 @@ namespace TeldaLor
                         }
                         else
                         {
-                            // The new line is priced at the row's "precio" with the row's
+                            // The new line is priced at the final price with the row's
                             // descuento, using the same amount formula as the grid lines.
                             m_importe = m_cantidadcompra * Convert.ToDouble(m_precio_original) - m_cantidadcompra * Convert.ToDouble(m_precio_original) / 100 * Convert.ToDouble(m_descuento);
                             // The argument order must match the grid's column order, because
@@ -208,7 +209,7 @@ namespace TeldaLor
                                 break;
                             }
                         }
-                        dgv_articulos.Rows[m_registro].Cells["cantidad"].Value = function.format_double((m_cantidadcompra + Convert.ToDouble(m_cantidad_enarticulos)).ToString());
+                        dgv_articulos.Rows[m_registro].Cells["cantidad"].Value = function.format_double((m_cantidadcompra + Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["cantidad"].Value.ToString())).ToString());
                         dgv_articulos.Rows[m_registro].Cells["importe"].Value = function.format_double((Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["precio"].Value.ToString()) - Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["precio"].Value.ToString()) / 100 * Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["descuento"].Value.ToString())).ToString());
                     }
                 }
@@ -314,6 +315,7 @@ namespace TeldaLor
             m_tasaiva.Append(Convert.ToDouble(m_fila_articulo["iva"].ToString()) > 0 ? "Si" : "No");
             m_tasaieps.Append(m_fila_articulo["factorieps"].ToString());
             m_precio_original = Convert.ToDouble(m_fila_articulo["precio"].ToString());
+            m_precio_original = m_preciofinal;
             m_factorinventario = Convert.ToDouble(m_fila_articulo["factorinventario"].ToString());
 
             m_fechacaducidad.Append(m_fila_articulo["fechacaducidad"].ToString() != "" ? function.fechacorta(m_fila_articulo["fechacaducidad"].ToString()) : "");
@@ -418,7 +420,7 @@ namespace TeldaLor
                                 break;
                             }
                         }
-                        dgv_articulos.Rows[m_registro].Cells["cantidad"].Value = function.format_double((m_cantidadfinal + Convert.ToDouble(m_cantidad_enarticulos)).ToString());
+                        dgv_articulos.Rows[m_registro].Cells["cantidad"].Value = function.format_double((m_cantidadfinal + Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["cantidad"].Value.ToString())).ToString());
                         dgv_articulos.Rows[m_registro].Cells["importe"].Value = function.format_double((Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["precio"].Value.ToString()) - Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["precio"].Value.ToString()) / 100 * Convert.ToDouble(dgv_articulos.Rows[m_registro].Cells["descuento"].Value.ToString())).ToString());
                     }
                 }
