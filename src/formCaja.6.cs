@@ -95,7 +95,7 @@ namespace TeldaLor {
 					//cambiamos precio de los articulos agregados
 					for(int x=0;x<dgv_articulos.Rows.Count;x++) {
 						if(dgv_articulos.Rows[x].Cells["codigo"].Value.ToString()==m_codigo) {
-							dgv_articulos.Rows[x].Cells["precio"].Value=Convert.ToDouble(m_precio_lista).ToString("####0.00");
+							dgv_articulos.Rows[x].Cells["precio"].Value=Convert.ToDouble((!Globales.mp_inva_incluido&&m_datos.Rows[0]["gravado"].ToString()=="True")?m_precio_lista*((Convert.ToDouble(Globales.mp_iva)/Convert.ToDouble("100"))+Convert.ToDouble("1")):m_precio_lista).ToString("####0.00");
 							dgv_articulos.Rows[x].Cells["importe"].Value=function.format_double((Convert.ToDouble(dgv_articulos.Rows[x].Cells["cantidad"].Value.ToString())*Convert.ToDouble(dgv_articulos.Rows[x].Cells["precio"].Value.ToString())-Convert.ToDouble(dgv_articulos.Rows[x].Cells["cantidad"].Value.ToString())*Convert.ToDouble(dgv_articulos.Rows[x].Cells["precio"].Value.ToString())/100*Convert.ToDouble(dgv_articulos.Rows[x].Cells["descuento"].Value.ToString())).ToString());
 						}
 					}
@@ -117,9 +117,9 @@ namespace TeldaLor {
 					m_preciofinal=m_precio_lista;
 					if(m_factorieps.ToString()=="T") {
 						m_preciosiniva=m_preciofinal/((Convert.ToDouble("100")+Convert.ToDouble(m_ieps))/100);
-						m_preciosiniva=m_preciosiniva/((Convert.ToDouble("100")+m_ieps)/100);
+						m_preciosiniva=m_preciosiniva/((Convert.ToDouble("100")+Convert.ToDouble(Globales.mp_iva))/100);
 					} else if(m_factorieps.ToString()=="C") {
-						m_preciosiniva=m_preciofinal/((Convert.ToDouble("100")+Convert.ToDouble(m_ieps))/100);
+						m_preciosiniva=m_preciofinal/((Convert.ToDouble("100")+Convert.ToDouble(Globales.mp_iva))/100);
 						m_preciosiniva=m_preciosiniva-m_ieps;
 					} else {
 						m_preciosiniva=m_preciofinal/((Convert.ToDouble("100")+Convert.ToDouble(Globales.mp_iva))/100);
