@@ -53,15 +53,16 @@ namespace TeldaLor
                         MessageBox.Show("El producto " + m_existencia.Rows[0]["descripcion"].ToString() + " su existencia es de " + m_existencia.Rows[0]["existencia"].ToString(), Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // The companion quantity is its per-unit quantity times the quantity typed for
                     // the main item. For example, 2 per unit × 3 typed gives 6.
-                    m_cantidad2 = Convert.ToDouble(row["cantidad"].ToString()) * Convert.ToDouble(t_cantidad.Text);
+                    m_cantidad2 = Convert.ToDouble(row["cantidad"].ToString()) * Convert.ToDouble(t_cantidad.Text == "" ? "1" : t_cantidad.Text);
                     m_precio = 0;
                     m_precio_promedio2 = 0;
+                    m_confirma_vender_por_pieza = false;
                     // When the companion was found by its box code and cantidadcaja is above 0,
                     // the quantity becomes typed quantity × units per box. For example, 3 × 12
                     // gives 36. The companion's own "cantidad" is not used in this case.
                     if (m_cod_complemento == m_existencia.Rows[0]["codigocaja"].ToString() && Convert.ToDouble(m_existencia.Rows[0]["cantidadcaja"].ToString() != "" ? m_existencia.Rows[0]["cantidadcaja"].ToString() : "0") > 0)
                     {
-                        m_cantidad2 = Convert.ToDouble(t_cantidad.Text) * Convert.ToDouble(m_existencia.Rows[0]["cantidadcaja"].ToString());
+                        m_cantidad2 = Convert.ToDouble(t_cantidad.Text == "" ? "1" : t_cantidad.Text) * Convert.ToDouble(m_existencia.Rows[0]["cantidadcaja"].ToString());
                         // The code is switched to the unit code so that grid lines, table-bill
                         // rows and inventory all key on the same article code, whether it was
                         // found by unit or by box.
