@@ -141,7 +141,7 @@ namespace TeldaLor
                             m_numero = Convert.ToDouble(m_fila.Cells["cantidad"].Value.ToString()) * Convert.ToDouble(m_fila.Cells["precio"].Value.ToString()) / 100 * Convert.ToDouble(m_fila.Cells["descuento"].Value.ToString());
                             m_descuento = m_descuento + m_numero;
                         }
-                    if (m_fila.Cells["iva"].Value.ToString() == "Si")
+                    if (m_fila.Cells["iva"].Value.ToString() == "Si" && m_fila.Cells["importe"].Value.ToString() != "")
                     {
                         m_numero = Convert.ToDouble(m_fila.Cells["importe"].Value.ToString()) * (Convert.ToDouble(Globales.mp_iva)/100);
                         m_total_iva = m_total_iva + m_numero;
@@ -546,7 +546,7 @@ namespace TeldaLor
                             // The scale is an integer percent. For example, a 138 × 100 picture
                             // gives 6900 / 138 = 50, which makes a 69 × 50 box that is then
                             // stretched. Integer division can leave the box a pixel or so short.
-                            if (ListaFotos[m_numero].Image.Height > 69)
+                            if (ListaFotos[m_numero].Image.Width >= ListaFotos[m_numero].Image.Height)
                                 m_porcentaje = 6900 / ListaFotos[m_numero].Image.Width;
                             else
                                 m_porcentaje = 6900 / ListaFotos[m_numero].Image.Height;
