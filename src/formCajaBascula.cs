@@ -218,6 +218,8 @@ namespace TeldaLor
             // ReadLine waits for a full line. The loop below copies it while leaving out carriage
             // returns and line feeds.
             string data = serialPortBascula.ReadLine();
+            this.BeginInvoke((MethodInvoker)delegate
+            {
             t_lectura.Text = data; //Kilograms
             try
             {
@@ -237,6 +239,7 @@ namespace TeldaLor
             {
                 MessageBox.Show("Error:" + er.Message);
             }
+            });
         }
 
 
@@ -261,7 +264,7 @@ namespace TeldaLor
             else
             {
                 // A zero or empty weight adds nothing and shows no message.
-                double peso = Convert.ToDouble(t_peso.Text != "" ? t_peso.Text : "0");
+                double peso = function.isDouble(t_peso.Text) ? Convert.ToDouble(t_peso.Text) : 0;
                 if (peso > 0)
                 {
                     // The quantity and code are set on formcaja before validar_codigo(true) runs.
@@ -364,14 +367,14 @@ namespace TeldaLor
                             if (m_factorieps == "T")
                             {//Factor IEPS con porcentaje
                                
-                                m_precio_sin_impuestos = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
+                                m_precio_sin_impuestos = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
                                 m_precio_sin_impuestos = m_precio_sin_impuestos / ((Convert.ToDouble("100") + m_ieps) / 100);
 
                             }
                             else if (m_factorieps == "C")
                             {
                                 //Factor IEPS con cuota fija
-                                m_precio_sin_impuestos = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
+                                m_precio_sin_impuestos = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
                                 // With a fixed-quota IEPS ("C"), the quota is subtracted after the
                                 // percentage division.
                                 m_precio_sin_impuestos = m_precio_sin_impuestos - m_ieps;
