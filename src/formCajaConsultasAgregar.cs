@@ -111,9 +111,9 @@ namespace TeldaLor
             {
                 DataTable tbID = (DataTable)function.inicia("SELECT MAX(folio) AS id FROM consultas", "consultas");
                 // New folio is MAX(folio)+1, with an empty MAX (no rows yet) read as 0, so the
-                // first consultation gets folio 1. Convert.ToInt16 throws once the maximum folio
-                // passes 32766, so the numbering range is bounded by a short.
-                if (tbID.Rows.Count > 0) m_folio = (Convert.ToInt16((tbID.Rows[0]["id"].ToString() != "") ? tbID.Rows[0]["id"].ToString() : "0") + 1).ToString(); else m_folio = "1";
+                // first consultation gets folio 1. The maximum folio is read as a 64-bit integer,
+                // so the numbering range is not bounded by a short.
+                if (tbID.Rows.Count > 0) m_folio = (Convert.ToInt64((tbID.Rows[0]["id"].ToString() != "") ? tbID.Rows[0]["id"].ToString() : "0") + 1).ToString(); else m_folio = "1";
                 // Every text value goes through TextoSql so an apostrophe in a name or note
                 // doubles instead of ending the SQL literal. The folio, the customer key and
                 // Globales.mp_turno are concatenated bare and must stay numeric.
