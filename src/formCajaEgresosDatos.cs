@@ -34,7 +34,7 @@ namespace TeldaLor
                 l_rsRegistros = (DataTable)function.inicia("SELECT MAX(Id) AS Id FROM egresos", "egresomax");
                 ls_idmax = "";
                 if (l_rsRegistros.Rows.Count > 0 && !l_rsRegistros.Rows[0]["Id"].ToString().Equals(""))
-                    ls_idmax =  (Convert.ToInt16(l_rsRegistros.Rows[0]["Id"].ToString())+1).ToString();
+                    ls_idmax =  (Convert.ToInt64(l_rsRegistros.Rows[0]["Id"].ToString())+1).ToString();
                 else
                     ls_idmax = "1";
 

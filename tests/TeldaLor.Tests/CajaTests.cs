@@ -407,6 +407,7 @@ namespace TeldaLor.Tests
         [Fact]
         public void EgresoDesdeOtros()
         {
+            Sql("INSERT INTO egresos (Id, caja, fecha, turno, concepto, importe, usuario) VALUES (40000, 2, '01/01/2020', 1, 'LUZ', 300, 'ANA')");
             AbreCaja();
             string total = null;
             Dialogos(() => Clic(caja, "b_otros"),
@@ -419,8 +420,8 @@ namespace TeldaLor.Tests
                     Clic(f, "b_aceptar");
                 });
             Assert.Equal("45.50", total);
-            Assert.Equal(new[] { "1|1|PAGO DE GARRAFONES|45.5|ANA" }, Filas("SELECT caja, turno, concepto, importe, usuario FROM egresos"));
-            Assert.Equal(DateTime.Today, (DateTime)Apoyo.Valor("SELECT fecha FROM egresos"));
+            Assert.Equal(new[] { "40001|1|1|PAGO DE GARRAFONES|45.5|ANA" }, Filas("SELECT Id, caja, turno, concepto, importe, usuario FROM egresos WHERE caja=1"));
+            Assert.Equal(DateTime.Today, (DateTime)Apoyo.Valor("SELECT fecha FROM egresos WHERE caja=1"));
         }
 
         [Fact]
