@@ -94,6 +94,8 @@ namespace TeldaLor
             }
             else
             {
+                m_precio = 0;
+                calcular_peso();
                 MessageBox.Show("No se encuentra el código entre los productos manejados por unidad Kg", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -114,8 +116,8 @@ namespace TeldaLor
             if (t_dinero.Text != "" && double.TryParse(t_dinero.Text, out dinero))
             {
                 // The weight is money / price per kg, e.g. 45.00 / 90.00 = 0.500 kg. With a zero
-                // price the division gives infinity or NaN, not an exception.
-                t_kilos.Text = Convert.ToDouble(dinero / m_precio).ToString("####0.000");
+                // price the weight is left at 0.000.
+                t_kilos.Text = m_precio > 0 ? Convert.ToDouble(dinero / m_precio).ToString("####0.000") : "0.000";
             }
             else {
                 t_kilos.Text = "0.000";
@@ -140,6 +142,7 @@ namespace TeldaLor
         {
             // DialogResult is set before the fields are filled, and the caller reads m_codigo and
             // m_cantidad only after OK.
+            if (m_precio <= 0) return;
             this.DialogResult = DialogResult.OK;
             m_codigo = t_codigo.Text;
             // This parses the displayed text, so the result keeps only three decimals and depends
