@@ -1119,7 +1119,7 @@ namespace TeldaLor
                         {
                             if (Globales.mp_fuente_ticket == "Default")
                             {
-                                if (Globales.mp_impresionticketmodo == Globales.mp_impresionmodografico)
+                                if (Globales.mp_impresionticketmodo == Globales.mp_impresionmodografico || Convert.ToInt16(Globales.mp_caja) >= 90)
                                 {
                                     printMatriz40.PrinterSettings.PrinterName = Globales.mp_impresoraticket;
                                     // PaperSize takes width and height in hundredths of an inch:
