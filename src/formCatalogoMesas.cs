@@ -90,7 +90,8 @@ public partial class formCatalogoMesas : Form
     private void dgv_mesas_DoubleClick(object sender, EventArgs e)
     {
         // Double-click opens the same edit dialog for the current row.
-        b_modificar_Click(sender, e);
+        if (dgv_mesas.CurrentRow != null)
+            b_modificar_Click(sender, e);
     }
 
     private void b_Eliminar_Click(object sender, EventArgs e)
