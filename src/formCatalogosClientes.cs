@@ -349,6 +349,7 @@ namespace TeldaLor
                 {
                     query = "DELETE FROM clientes WHERE clave=" + dgv_clientes_orden.Rows[dgv_clientes_orden.CurrentRow.Index].Cells[0].Value.ToString();
                     function.ejecuta(query);
+                    actualiza_cliente_comienza(dgv_clientes_orden);
 
                     muestra_control(this.tabControl1.SelectedIndex);
                 }
@@ -362,6 +363,7 @@ namespace TeldaLor
                     {
                         query = "DELETE FROM clientes WHERE clave=" + dgv_clientes_busqueda.Rows[dgv_clientes_busqueda.CurrentRow.Index].Cells[0].Value.ToString();
                         function.ejecuta(query);
+                        actualiza_cliente_palabra(dgv_clientes_busqueda);
 
                         muestra_control(this.tabControl1.SelectedIndex);
                     }
