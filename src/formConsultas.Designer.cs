@@ -183,7 +183,7 @@ namespace TeldaLor
 					t_total.Text = "";
 				}
 			}
-			else if (TabPrincipal.SelectedIndex == 1)
+			else if (TabPrincipal.SelectedIndex == 1 && cb_cliente.SelectedValue != null)
 			{
 				elQuery = "SELECT cajacomp.folio, cajacomp.serie, cajacomp.fechaf AS fecha, cajacomp.clave, clientes.nombre, cajacomp.total AS importe, cajacomp.formapago AS condicion, cajacomp.cobrado, IIF(cajacomp.canceladaf > 0, 'Si', '') AS cancelada FROM (SELECT cajacomplemento.*, cajaf.fechaf, cajaf.canceladaf FROM cajacomplemento LEFT JOIN (SELECT first(folio) AS foliof, FIRST(serie) AS serief, TRIM(Cstr(folio)+serie) AS folioserief, FIRST(fecha) AS fechaf, MIN(canceladocaja) AS canceladaf FROM caja GROUP BY (Cstr(folio)+serie)) AS cajaf ON (TRIM(Cstr(cajacomplemento.folio)+cajacomplemento.serie) = cajaf.folioserief)) AS cajacomp LEFT JOIN clientes ON (cajacomp.clave = clientes.clave) WHERE cajacomp.clave = " + cb_cliente.SelectedValue.ToString() + " AND YEAR(cajacomp.fechaf) = " + cb_aniocliente.Text + " ORDER BY folio";
 				tabla = (System.Data.DataTable)function.inicia(elQuery, "nombre");
