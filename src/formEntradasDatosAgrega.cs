@@ -221,6 +221,8 @@ namespace TeldaLor
                 this.t_descripcion.Enabled = this.t_codigo.Enabled = false;
                 this.m_costopromedio = Globales.mp_comprainsumos[3];
                 this.t_costopromedio.Text = Globales.mp_comprainsumos[3];
+                this.m_ultimocosto = Globales.mp_comprainsumos[4];
+                this.m_precio = Globales.mp_comprainsumos[5];
             }
             // Any operation other than an entry is treated as a sale: the cost box shows the
             // price, and the average-cost box is shown for the cost.
@@ -384,9 +386,17 @@ namespace TeldaLor
             {}
             try
             {
-                this.t_codigo.Text = s.Trim();
-                if (this.t_codigo.Text.Trim() != "")
-                    t_codigo_Leave(sender, e);
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    try
+                    {
+                        this.t_codigo.Text = s.Trim();
+                        if (this.t_codigo.Text.Trim() != "")
+                            t_codigo_Leave(sender, e);
+                    }
+                    catch (Exception ex2)
+                    {}
+                });
             }
             catch (Exception ex)
             {}
