@@ -570,7 +570,7 @@ namespace TeldaLor
                     caja = tab.Rows[i]["caja"].ToString() != "" ? "'" + tab.Rows[i]["caja"].ToString() + "'" : "'1'";
                     fecha = tab.Rows[i]["fecha"].ToString() != "" ? "'" + tab.Rows[i]["fecha"].ToString() + "'" : "null";
                     turno = tab.Rows[i]["turno"].ToString() != "" ? "'" + tab.Rows[i]["turno"].ToString() + "'" : "'1'";
-                    concepto = "'" + tab.Rows[i]["turno"].ToString() + "'";
+                    concepto = "'" + tab.Rows[i]["concepto"].ToString() + "'";
                     importe = tab.Rows[i]["importe"].ToString() != "" ? "'" + tab.Rows[i]["importe"].ToString() + "'" : "'0'";
                     usuario = "'" + tab.Rows[i]["usuario"].ToString() + "'";
                     fechasistema = function.fechacorta(tab.Rows[i]["fechasistema"].ToString()) != "" ? "'" + tab.Rows[i]["fechasistema"].ToString() + "'" : "null";
@@ -1362,7 +1362,7 @@ namespace TeldaLor
                     string piezas = function.isDouble(row["peso"].ToString()) ? row["peso"].ToString() : "0";
                     string preciopieza = function.isDouble(row["preciopieza"].ToString()) ? row["preciopieza"].ToString() : "0";
                     r_sql = "INSERT INTO articulos (codigo, descripcion, unidad, minimo, existencia, costo, precio, preciomayoreo, cantidadmayoreo, gravado, grupo, existencia1, existencia2, existencia3, existencia4, existencia5, costototal, costopromedio, iva, ieps, ultimomovimiento, minimo1, minimo2, minimo3, minimo4, minimo5, costopromedio1, costopromedio2, costopromedio3, costopromedio4, costopromedio5, peso, descuento, tipodescuento, porcentaje, proveedor, ultimacompra, maximo, marca, clasificacion, sininventario, caducidad, observaciones, consumointerno, codigocaja, cantidadcaja, piezas, preciopieza, ish, retencioniva, retencionisr, cuentapredial, claveproductosat, claveunidadsat, factorieps) VALUES ('"
-                        + row["codigo"].ToString() + "', '" + row["descripcion"].ToString() + "', '" + row["unidad"].ToString() + "', '" + minimo + "', 0, '" + costo + "', "
+                        + row["codigo"].ToString() + "', '" + row["descripcion"].ToString().Replace("'", "´") + "', '" + row["unidad"].ToString() + "', '" + minimo + "', 0, '" + costo + "', "
                         + precio + ", " + preciomayoreo + ", " + cantidadmayoreo + ", " + row["gravado"].ToString() + ", '" + row["grupo"].ToString() + "', 0, 0, 0, 0, 0, "
                         + costototal + ", " + costopromedio + ", " + iva + ", " + ieps + ", " + ultimomovimiento + ", "
                         + minimo1 + ", " + minimo2 + ", " + minimo3 + ", " + minimo4 + ", " + minimo5 + ", "
@@ -1420,6 +1420,7 @@ namespace TeldaLor
         private bool cargar_datos()
         {
             DataTable tabla = (DataTable)iniciasagitario("SELECT * FROM warehouse", "articulos");
+            if (tabla.Columns.Count == 0) return false;
             List<string> grupos = new List<string>();
             string r_sql = "";
             string codigo, grupo, descripcion, marca, descripciongrupo, costo, precio;
@@ -1431,6 +1432,7 @@ namespace TeldaLor
                 using (OleDbCommand comando = new OleDbCommand())
                 {
                     comando.Connection = conexion;
+                    comando.Transaction = conexion.BeginTransaction();
                     r_sql = "DELETE FROM grupos";
                     comando.CommandText = r_sql;
                     try
@@ -1497,6 +1499,7 @@ namespace TeldaLor
                             return false;
                         }
                     }
+                    comando.Transaction.Commit();
                 }
             }
             return true;

@@ -44,6 +44,8 @@ namespace System.Data.OleDb
 
         public void Dispose() { Close(); }
 
+        public OleDbTransaction BeginTransaction() { return BeginTransaction(IsolationLevel.ReadCommitted); }
+
         public OleDbTransaction BeginTransaction(IsolationLevel level)
         {
             if (Inner == null) throw new InvalidOperationException("The connection is not open.");

@@ -520,7 +520,8 @@ namespace TeldaLor.Tests
                     "INSERT INTO grupos (grupo, descripcion, porcentaje) VALUES ('G1', 'BEBIDAS', 0);" +
                     "INSERT INTO articulos (codigo, descripcion, precio, iva, grupo, sininventario, caducidad, consumointerno) VALUES ('A1', 'CAFE', 12.5, 16, 'G1', 0, 0, 0);" +
                     "INSERT INTO caja (folio, fecha, codigo, descripcion, cantidad, precio, consumointerno, caja) VALUES (10000005, '2018-03-01', 'A1', 'CAFE', 2, 12.5, 0, 1), (9, '2016-03-01', 'A1', 'CAFE', 1, 12.5, 0, 1);" +
-                    "INSERT INTO cajacomplemento (folio, clave, formapago, total) VALUES (10000005, 0, 'EFECTIVO', 25)", con).ExecuteNonQuery();
+                    "INSERT INTO cajacomplemento (folio, clave, formapago, total) VALUES (10000005, 0, 'EFECTIVO', 25);" +
+                    "INSERT INTO egresos (caja, fecha, turno, concepto, importe) VALUES (1, '2018-03-01', 2, 'LUZ', 300)", con).ExecuteNonQuery();
             }
             SQLiteConnection.ClearAllPools();
             Articulo("VIEJO", 1, 1);
@@ -537,6 +538,7 @@ namespace TeldaLor.Tests
             Assert.Equal("A1|True", Filas("SELECT codigo, gravado FROM articulos"));
             Assert.Equal("5|A|01/03/2018|2", Filas("SELECT folio, serie, fecha, CAST(cantidad AS INTEGER) FROM caja"));
             Assert.Equal("5|A|EFECTIVO", Filas("SELECT folio, serie, formapago FROM cajacomplemento"));
+            Assert.Equal("2|LUZ", Filas("SELECT turno, concepto FROM egresos"));
         }
 
         [Fact]
