@@ -260,15 +260,24 @@ namespace TeldaLor
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // Reads one line per DataReceived event, ending at the port's NewLine sequence.
-            string s = serialPort1.ReadLine();
-
             try
             {
-                this.t_nuevo_codigo.Text = s.Trim();
+                string s = serialPort1.ReadLine();
 
-                // Applies the same formatting a typed value gets on leaving the field, but only
-                // when the scan is not blank.
-                if (this.t_nuevo_codigo.Text.Trim() != "") t_nuevo_codigo_Leave(sender, e);
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    try
+                    {
+                        this.t_nuevo_codigo.Text = s.Trim();
+
+                        // Applies the same formatting a typed value gets on leaving the field, but only
+                        // when the scan is not blank.
+                        if (this.t_nuevo_codigo.Text.Trim() != "") t_nuevo_codigo_Leave(sender, e);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }));
             }
             catch (Exception)
             {
