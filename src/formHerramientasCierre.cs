@@ -156,6 +156,11 @@ namespace TeldaLor {
                     m_tabla_mesasocupadas = m_transaccion.EjecutaSelectTransaction("SELECT mesa FROM mesasocupadas", "mesasocupadas");
                     m_transaccion.CommitTransaction();
                 }
+                else {
+                    MessageBox.Show("No fue posible leer los datos del turno.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    b_aceptar.Enabled = false;
+                    return;
+                }
 
                 // An aggregate SUM always returns one row; with no matching records its value is
                 // DBNull, which ToString renders as "", hence the fallback to "0.00". The
@@ -606,7 +611,7 @@ namespace TeldaLor {
             {
                 // Two column layouts: a 150 + 90 pixel label and value pair, or a narrower 115 +
                 // 65 pair. The narrower one leaves out the credit and debit card lines.
-                if (m_alto != 180)
+                if (m_ancho != 180)
                 {
                     Rectangle m_rec11 = new Rectangle(m_margen1, m_sigy, 150, m_alto);
                     e.Graphics.DrawString("Caja inicial", m_font, Brushes.Black, m_rec11, m_strFormat3);
