@@ -286,7 +286,7 @@ namespace TeldaLor
             DataTable tabla = (DataTable)function.inicia(sql, "folios");
             if (tabla.Rows.Count > 0)
             {
-                if (tabla.Rows[0]["foliomax"].ToString() != "" && Convert.ToInt32(tabla.Rows[0]["foliomax"].ToString()) > Convert.ToInt32(t_folio_siguiente.Text))
+                if (tabla.Rows[0]["foliomax"].ToString() != "" && Convert.ToInt32(tabla.Rows[0]["foliomax"].ToString()) > (t_folio_siguiente.Text != "" ? Convert.ToInt32(t_folio_siguiente.Text) : 0))
                 {
                     continua = false;
                     MessageBox.Show("Ya existen folios mayores con la serie que desea usar.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -791,11 +791,20 @@ namespace TeldaLor
 
                             // Obtener llave privada
                             Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters tive = (Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters)time;
-                            t_llavecertificado.Text = NewFile.Name;
 
                             // Obtener el modulo
                             Org.BouncyCastle.Math.BigInteger modulo = tive.Modulus;
-                            regreso = true;
+                            Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters llavepublica = (Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters)new Org.BouncyCastle.X509.X509CertificateParser().ReadCertificate(m_archivocerbytes).GetPublicKey();
+                            if (modulo.Equals(llavepublica.Modulus))
+                            {
+                                t_llavecertificado.Text = NewFile.Name;
+                                regreso = true;
+                            }
+                            else
+                            {
+                                m_archivokeybytes = null;
+                                MessageBox.Show("La llave privada .key no concuerda con el certificado publico .cer.", Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                         }
                         catch (Exception ex)
                         {
