@@ -49,6 +49,8 @@ namespace TeldaLor
                 {
                     cb_tipousuario.Items.Add("ADMINISTRADOR");
                     cb_tipousuario.Items.Add("VENDEDOR");
+                    if (Globales.mp_giro == "RESTAURANT")
+                        cb_tipousuario.Items.Add("MESERO");
                     // The ADMIN account's own role cannot be changed from this dialog.
                     if (m_usuario == "ADMIN") 
                         cb_tipousuario.Enabled = false;

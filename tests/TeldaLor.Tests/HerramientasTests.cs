@@ -420,6 +420,25 @@ namespace TeldaLor.Tests
         }
 
         [Fact]
+        public void ElAdminModificaAUnMeseroYConservaSuTipo()
+        {
+            Globales.mp_giro = "RESTAURANT";
+            Sql("INSERT INTO usuarios (usuario, clave, tipousuario) VALUES ('LUIS', '" + function.Codifica("x") + "', 'MESERO')");
+            Menu("b_herramientas_seguridad", d =>
+            {
+                if (d is formHerramientasSeguridad)
+                {
+                    DataGridView g = C<DataGridView>(d, "dgv_usuarios");
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["usuario"].Value.ToString() == "LUIS").Cells["usuario"];
+                    Clic(d, "b_modificar");
+                    return;
+                }
+                Clic(d, "b_aceptar");
+            });
+            Assert.Equal("MESERO", Filas("SELECT tipousuario FROM usuarios WHERE usuario = 'LUIS'"));
+        }
+
+        [Fact]
         public void ElCambioDeCodigoLlegaATodasSusTablasYNoJuntaArticulos()
         {
             string[] tablas = { "articulos", "ajustarinventario", "barra", "caducidad", "caja", "compraarticulos", "cuentasabiertas", "facturaarticulos",
