@@ -38,9 +38,9 @@ namespace TeldaLor
                 informacion_imagen = new FileInfo(sFile);
                 if (informacion_imagen.Name != "Thumbs.db")
                 {
-                    // The extension test is case-sensitive, so files ending in ".JPG" or ".JPEG"
-                    // are not listed.
-                    if (informacion_imagen.Extension == ".jpg" || informacion_imagen.Extension == ".jpeg")
+                    // The extension test ignores case, so files ending in ".JPG" or ".JPEG"
+                    // are listed too.
+                    if (informacion_imagen.Extension.ToLowerInvariant() == ".jpg" || informacion_imagen.Extension.ToLowerInvariant() == ".jpeg")
                         GridImagenes.Rows.Add(informacion_imagen.Name);
                 }
             }
@@ -86,7 +86,10 @@ namespace TeldaLor
                 DataGridViewRow row = null;
                 row = GridImagenes.CurrentRow;
                 m_ruta_imagen = m_ruta + row.Cells["nombre"].Value.ToString();
+                Image imagen_anterior = pb_foto.Image;
                 pb_foto.Image = Image.FromFile(m_ruta_imagen);
+                if (imagen_anterior != null)
+                    imagen_anterior.Dispose();
 
                 int factor = 0;
                 // An image no bigger than 280 on either side is shown at its own size, centred in
@@ -102,10 +105,10 @@ namespace TeldaLor
                 {
                     // The factor is a percentage from integer division. For example, a 560x420
                     // image gives 28000/560 = 50, so the box becomes 280x210.
-                    if (pb_foto.Image.Height > 280)
-                        factor = 28000 / pb_foto.Image.Width;
-                    else
+                    if (pb_foto.Image.Height > pb_foto.Image.Width)
                         factor = 28000 / pb_foto.Image.Height;
+                    else
+                        factor = 28000 / pb_foto.Image.Width;
 
                     pb_foto.Width = pb_foto.Image.Width * factor / 100;
                     pb_foto.Height = pb_foto.Image.Height * factor / 100;
