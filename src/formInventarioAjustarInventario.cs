@@ -137,10 +137,10 @@ namespace TeldaLor
                 ex_pv = ex_a1 = cp = total_ant = cp_viejo = 0;
                 cantidadp = cadena = "";
 
-                // The stock is read by the code in slot 1 as the dialog left it. The article must
-                // exist: an empty result throws at Rows[0].
+                // The stock is read by the code of the selected row, the article the reversal
+                // writes to. The article must exist: an empty result throws at Rows[0].
                 tabla_temporal = (DataTable)function.inicia("SELECT existencia, existencia1, costopromedio FROM " +
-                    "articulos WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'", "articulos");
+                    "articulos WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'", "articulos");
 
                 ex_pv = tabla_temporal.Rows[0]["existencia"].ToString() != "" ?
                     Convert.ToDouble(tabla_temporal.Rows[0]["existencia"].ToString()) : 0;
@@ -149,6 +149,7 @@ namespace TeldaLor
                 cp = tabla_temporal.Rows[0]["costopromedio"].ToString() != "" ?
                     Convert.ToDouble(tabla_temporal.Rows[0]["costopromedio"].ToString()) : 0;
                 total_ant = ex_pv + ex_a1;
+                double pv_orig = ex_pv, a1_orig = ex_a1, cp_orig = cp;
 
                 // Only a change in quantity or concept rewrites the adjustment; a changed
                 // warehouse or code on its own saves nothing.
@@ -273,8 +274,8 @@ namespace TeldaLor
                                 almacen_sel = 1;
 
                             // The new level in the chosen warehouse must not fall below zero. When
-                            // it would, the old adjustment has already been reversed and deleted
-                            // above, and it stays that way.
+                            // it would, the old adjustment, already reversed and deleted above, is
+                            // written back together with the article's previous stock and cost.
                             if (almacen_sel == 0 && Convert.ToDouble(ex_pv) >= 0)
                             {
                                 // costopromedio receives cp_viejo, the article's average before
@@ -304,6 +305,18 @@ namespace TeldaLor
                             {
                                 MessageBox.Show("No hay suficiente producto para descontar", " Ajuste de inventario",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                if (posicion != -1)
+                                {
+                                    function.ejecuta("INSERT INTO ajustarinventario(fecha, almacen, codigo, cantidad, concepto, costopromedio) VALUES ('" +
+                                        escapa_comillas(t_fecha.Text) + "', " + posicion + ", '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "', " +
+                                        numero_sql(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["cantidad"].Value.ToString()) + ", '" +
+                                        escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["concepto"].Value.ToString()) + "', '" +
+                                        escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["costopromedio"].Value.ToString()) + "')");
+                                    function.ejecuta("UPDATE articulos SET existencia= " + pv_orig.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                                        ", existencia1 = " + a1_orig.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                                        ", costopromedio=" + cp_orig.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                                        " WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'");
+                                }
                             }
 
                             actualiza();
@@ -402,7 +415,7 @@ namespace TeldaLor
                             else
                                 cp = ((Convert.ToDouble(total_ant) * Convert.ToDouble(cp)) + Convert.ToDouble(Globales.mp_ajusteinventario[3]) *
                                     Convert.ToDouble("0")) / (Convert.ToDouble(total_ant) + Convert.ToDouble(Globales.mp_ajusteinventario[3]));
-                            cantidadp = ", costopromedio=" + Convert.ToString(cp);
+                            cantidadp = ", costopromedio=" + cp.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         }
                         else
                         {
@@ -421,15 +434,15 @@ namespace TeldaLor
                         {
                             function.ejecuta("INSERT INTO ajustarinventario(fecha, almacen, codigo, cantidad, concepto, costopromedio) VALUES ('" +
                                 escapa_comillas(t_fecha.Text) + "', " + posicion + ", '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "', " +
-                                numero_sql(Globales.mp_ajusteinventario[3]) + ", '" + escapa_comillas(Globales.mp_ajusteinventario[4]) + "', '" + cp_viejo + "')");
-                            function.ejecuta("UPDATE articulos SET existencia= " + ex_pv + cantidadp + " WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'");
+                                numero_sql(Globales.mp_ajusteinventario[3]) + ", '" + escapa_comillas(Globales.mp_ajusteinventario[4]) + "', '" + cp_viejo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')");
+                            function.ejecuta("UPDATE articulos SET existencia= " + ex_pv.ToString(System.Globalization.CultureInfo.InvariantCulture) + cantidadp + " WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'");
                         }
                         else if (posicion == 1)
                         {
                             function.ejecuta("INSERT INTO ajustarinventario(fecha, almacen, codigo, cantidad, concepto, costopromedio) VALUES ('" +
                                 escapa_comillas(t_fecha.Text) + "', " + posicion + ", '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "', " +
-                                numero_sql(Globales.mp_ajusteinventario[3]) + ", '" + escapa_comillas(Globales.mp_ajusteinventario[4]) + "', '" + cp_viejo + "')");
-                            function.ejecuta("UPDATE articulos SET existencia1 = " + ex_a1 + cantidadp + " WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'");
+                                numero_sql(Globales.mp_ajusteinventario[3]) + ", '" + escapa_comillas(Globales.mp_ajusteinventario[4]) + "', '" + cp_viejo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')");
+                            function.ejecuta("UPDATE articulos SET existencia1 = " + ex_a1.ToString(System.Globalization.CultureInfo.InvariantCulture) + cantidadp + " WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'");
                         }
 
                         actualiza();
@@ -530,11 +543,14 @@ namespace TeldaLor
 
         private void dgv_ajustar_inventario_DoubleClick(object sender, EventArgs e)
         {
-            modifica();
+            if (dgv_ajustar_inventario.CurrentRow != null)
+                modifica();
         }
 
         private void b_actualizar_Click(object sender, EventArgs e)
         {
+            if (t_fecha.Text == "")
+                return;
             actualiza();
             b_actualizar.Enabled = false;
             b_agregar.Enabled = true;
