@@ -285,7 +285,7 @@ namespace TeldaLor
                     m_tbautomatico.Rows.Clear();
                     m_tbmanual.Rows.Clear();
                     DataTable l_tbconceptos = CFDIV33Actual.ConceptosTablaCompra();
-                    DataTable l_tbarticulos = (DataTable)function.inicia("SELECT articulos.codigo, articulos.codigocaja, codigosproveedor.codigoproveedor, codigosproveedor.codigo AS codigoigual FROM articulos LEFT JOIN (SELECT codigoproveedor, codigo FROM codigoproveedor WHERE proveedor = " + m_proveedor + ") AS codigosproveedor ON (codigosproveedor.codigo = articulos.codigo OR codigosproveedor.codigo = articulos.codigocaja)", "articulos");
+                    DataTable l_tbarticulos = (DataTable)function.inicia("SELECT articulos.codigo, articulos.codigocaja, codigosproveedor.codigoproveedor, codigosproveedor.codigo AS codigoigual FROM articulos LEFT JOIN (SELECT codigoproveedor, codigo FROM codigoproveedor WHERE proveedor = " + (m_proveedor != "" ? m_proveedor : "0") + ") AS codigosproveedor ON (codigosproveedor.codigo = articulos.codigo OR codigosproveedor.codigo = articulos.codigocaja)", "articulos");
                     DataRow[] l_filas;
                     double l_descuento1 = 0;
                     double l_cantidad = 0;
@@ -300,11 +300,11 @@ namespace TeldaLor
                         l_filas = l_tbarticulos.Select("codigo = '" + texto_sql(l_filaconcepto["codigo"].ToString()) + "' OR (codigoproveedor = '" + texto_sql(l_filaconcepto["codigo"].ToString()) + "' AND codigo = codigoigual)");
                         if (l_filas.Length > 0)
                         {
-                            DataTable l_tb = (DataTable)function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, porcentaje, precio, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigo = '" + texto_sql(l_filaconcepto["codigo"].ToString()) + "'", "articulo");
+                            DataTable l_tb = (DataTable)function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, porcentaje, precio, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigo = '" + texto_sql(l_filas[0]["codigo"].ToString()) + "'", "articulo");
                             if (l_tb.Rows.Count > 0)
                             {
                                 DataRow l_fila = m_tbautomatico.NewRow();
-                                l_fila["codigo"] = l_filaconcepto["codigo"].ToString();
+                                l_fila["codigo"] = l_tb.Rows[0]["codigo"].ToString();
                                 l_fila["descripcion"] = l_tb.Rows[0]["descripcion"].ToString();
                                 l_fila["unidad"] = l_tb.Rows[0]["unidad"].ToString();
                                 l_fila["claveunidadsat"] = l_filaconcepto["claveunidadsat"].ToString();
@@ -868,6 +868,7 @@ namespace TeldaLor
             GridManual.RowHeadersVisible = false;
             GridManual.Size = new Size(727, 172);
             GridManual.TabIndex = 14;
+            GridManual.DoubleClick += new EventHandler(GridManual_DoubleClick);
             groupBox1.Controls.Add(b_modificar);
             groupBox1.Controls.Add(GridAutomatico);
             groupBox1.Location = new Point(14, 51);
@@ -922,6 +923,7 @@ namespace TeldaLor
             b_agregar.TabIndex = 15;
             b_agregar.Text = "&Agregar";
             b_agregar.UseVisualStyleBackColor = true;
+            b_agregar.Click += new EventHandler(GridManual_DoubleClick);
             b_cancelar.DialogResult = DialogResult.Cancel;
             b_cancelar.Font = new Font("Arial", 10F);
             b_cancelar.Location = new Point(526, 548);
