@@ -114,13 +114,13 @@ namespace TeldaLor
                         {
                             if (eb.guarda_dato_grilla("SELECT codigo FROM articulos ORDER BY codigo",
                                                    "INSERT INTO articulos (codigo, descripcion, unidad, minimo, costo, precio, gravado, grupo, descuento, tipodescuento, porcentaje, proveedor, ultimacompra, maximo, marca, clasificacion, sininventario, caducidad, observaciones, piezas, preciopieza, codigocaja, cantidadcaja, ieps, existencia, existencia1) VALUES ('" +
-                                                   Globales.mp_codigo + "', '" + Globales.mp_descripcion + "', '" + Globales.mp_unidad + "', '" + Globales.mp_minimo + "', '" +
-                                                   Globales.mp_costo + "', '" + Globales.mp_precio + "', " + Globales.mp_causa_iva + ", '" + Globales.mp_grupo + "', '" + Globales.mp_descuento + "', '" +
-                                                   Globales.mp_tipo_descuento + "', '" +
-                                                   Globales.mp_utilidad + "', '" + Globales.mp_proveedor + "', '" + Globales.mp_fech_ultimacompra + "', '" + Globales.mp_maximo + "', '" + Globales.mp_marca + "', '" +
-                                                   Globales.mp_clasificacion + "', " + Globales.mp_sininventario + ", " + Globales.mp_caducidad + ", '" + Globales.mp_observaciones + "', '" +
-                                                   Globales.mp_piezas + "', '" + Globales.mp_preciopieza + "', '" +
-                                                   Globales.mp_codigocaja + "', '" + Globales.mp_cantidadcaja + "', '" + Globales.mp_ieps + "','0','0')",
+                                                   function.FormatoCadenaSql(Globales.mp_codigo) + "', '" + function.FormatoCadenaSql(Globales.mp_descripcion) + "', '" + function.FormatoCadenaSql(Globales.mp_unidad) + "', '" + function.FormatoCadenaSql(Globales.mp_minimo) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_costo) + "', '" + function.FormatoCadenaSql(Globales.mp_precio) + "', " + Globales.mp_causa_iva + ", '" + function.FormatoCadenaSql(Globales.mp_grupo) + "', '" + function.FormatoCadenaSql(Globales.mp_descuento) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_tipo_descuento) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_utilidad) + "', '" + function.FormatoCadenaSql(Globales.mp_proveedor) + "', '" + function.FormatoCadenaSql(Globales.mp_fech_ultimacompra) + "', '" + function.FormatoCadenaSql(Globales.mp_maximo) + "', '" + function.FormatoCadenaSql(Globales.mp_marca) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_clasificacion) + "', " + Globales.mp_sininventario + ", " + Globales.mp_caducidad + ", '" + function.FormatoCadenaSql(Globales.mp_observaciones) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_piezas) + "', '" + function.FormatoCadenaSql(Globales.mp_preciopieza) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_codigocaja) + "', '" + function.FormatoCadenaSql(Globales.mp_cantidadcaja) + "', '" + function.FormatoCadenaSql(Globales.mp_ieps) + "','0','0')",
                                                    Globales.mp_codigo.ToUpper(), "articulos", "codigo") == false)
                             {
                                 t_codigo.Text = Globales.mp_codigo;
@@ -131,13 +131,13 @@ namespace TeldaLor
                         {
                             if (eb.guarda_dato_grilla("SELECT codigo FROM articulos ORDER BY codigo",
                                                        "INSERT INTO articulos (codigo, descripcion, unidad, minimo, costo, precio, gravado, grupo, descuento, tipodescuento, porcentaje, proveedor, ultimacompra, maximo, marca, clasificacion, sininventario, caducidad, observaciones, piezas, preciopieza, codigocaja, cantidadcaja, ieps, existencia, existencia1) VALUES ('" +
-                                                       Globales.mp_codigo + "', '" + Globales.mp_descripcion + "', '" + Globales.mp_unidad + "', '" + Globales.mp_minimo + "', '" +
-                                                       Globales.mp_costo + "', '" + Globales.mp_precio + "', " + Globales.mp_causa_iva + ", '" + Globales.mp_grupo + "', '" + Globales.mp_descuento + "', '" +
-                                                       Globales.mp_tipo_descuento + "', '" +
-                                                       Globales.mp_utilidad + "', '" + Globales.mp_proveedor + "', " + Globales.mp_fech_ultimacompra + ", '" + Globales.mp_maximo + "', '" + Globales.mp_marca + "', '" +
-                                                       Globales.mp_clasificacion + "', " + Globales.mp_sininventario + ", " + Globales.mp_caducidad + ", '" + Globales.mp_observaciones + "', '" +
-                                                       Globales.mp_piezas + "', '" + Globales.mp_preciopieza + "', '" +
-                                                       Globales.mp_codigocaja + "', '" + Globales.mp_cantidadcaja + "', '" + Globales.mp_ieps + "','0','0')",
+                                                       function.FormatoCadenaSql(Globales.mp_codigo) + "', '" + function.FormatoCadenaSql(Globales.mp_descripcion) + "', '" + function.FormatoCadenaSql(Globales.mp_unidad) + "', '" + function.FormatoCadenaSql(Globales.mp_minimo) + "', '" +
+                                                       function.FormatoCadenaSql(Globales.mp_costo) + "', '" + function.FormatoCadenaSql(Globales.mp_precio) + "', " + Globales.mp_causa_iva + ", '" + function.FormatoCadenaSql(Globales.mp_grupo) + "', '" + function.FormatoCadenaSql(Globales.mp_descuento) + "', '" +
+                                                       function.FormatoCadenaSql(Globales.mp_tipo_descuento) + "', '" +
+                                                       function.FormatoCadenaSql(Globales.mp_utilidad) + "', '" + function.FormatoCadenaSql(Globales.mp_proveedor) + "', " + Globales.mp_fech_ultimacompra + ", '" + function.FormatoCadenaSql(Globales.mp_maximo) + "', '" + function.FormatoCadenaSql(Globales.mp_marca) + "', '" +
+                                                       function.FormatoCadenaSql(Globales.mp_clasificacion) + "', " + Globales.mp_sininventario + ", " + Globales.mp_caducidad + ", '" + function.FormatoCadenaSql(Globales.mp_observaciones) + "', '" +
+                                                       function.FormatoCadenaSql(Globales.mp_piezas) + "', '" + function.FormatoCadenaSql(Globales.mp_preciopieza) + "', '" +
+                                                       function.FormatoCadenaSql(Globales.mp_codigocaja) + "', '" + function.FormatoCadenaSql(Globales.mp_cantidadcaja) + "', '" + function.FormatoCadenaSql(Globales.mp_ieps) + "','0','0')",
                                                        Globales.mp_codigo.ToUpper(), "articulos", "codigo") == false)
                             {
                                 t_codigo.Text = Globales.mp_codigo;
@@ -503,17 +503,17 @@ namespace TeldaLor
                     #region guardar articulo
                     if (operacion.guarda_dato_grilla("SELECT codigo FROM articulos ORDER BY codigo",
                                            "INSERT INTO articulos (codigo, descripcion, unidad, minimo, costo, precio, gravado, grupo, descuento, tipodescuento, porcentaje, proveedor, ultimacompra, maximo, marca, clasificacion, sininventario, caducidad, observaciones, piezas, preciopieza, codigocaja, cantidadcaja, ieps, existencia, existencia1, ish, retencioniva, retencionisr, cuentapredial, claveproductosat, claveunidadsat, factorieps, cantidadmayoreo, preciomayoreo, consumointerno) VALUES ('" +
-                                           Globales.mp_codigo + "', '" + Globales.mp_descripcion + "', '" + Globales.mp_unidad + "', '" + Globales.mp_minimo + "', '" +
-                                           Globales.mp_costo + "', '" + Globales.mp_precio + "', " + Globales.mp_causa_iva + ", '" + Globales.mp_grupo + "', '" + Globales.mp_descuento + "', '" +
-                                           Globales.mp_tipo_descuento + "', '" +
-                                           Globales.mp_utilidad + "', '" + Globales.mp_proveedor + "', '" + Globales.mp_fech_ultimacompra + "', '" + Globales.mp_maximo + "', '" + Globales.mp_marca + "', '" +
-                                           Globales.mp_clasificacion + "', " + Globales.mp_sininventario + ", " + Globales.mp_caducidad + ", '" + Globales.mp_observaciones + "', '" +
-                                           Globales.mp_piezas + "', '" + Globales.mp_preciopieza + "', '" +
-                                           Globales.mp_codigocaja + "', '" + Globales.mp_cantidadcaja + "', '" + Globales.mp_ieps + "','0','0', '" +
-                                           Globales.mp_ish + "', '" + Globales.mp_retencioniva + "', '" + Globales.mp_retencionisr + "', '" +
-                                           Globales.mp_llevacuentapredial + "', '" + Globales.mp_claveproductosat + "', '" + 
-                                           Globales.mp_claveunidadsat + "', '" + Globales.mp_factorieps + "', '" +
-                                           Globales.mp_cantidadmayoreo + "', '" + Globales.mp_preciomayoreo + "', " + Globales.mp_consumo_interno + ")",
+                                           function.FormatoCadenaSql(Globales.mp_codigo) + "', '" + function.FormatoCadenaSql(Globales.mp_descripcion) + "', '" + function.FormatoCadenaSql(Globales.mp_unidad) + "', '" + function.FormatoCadenaSql(Globales.mp_minimo) + "', '" +
+                                           function.FormatoCadenaSql(Globales.mp_costo) + "', '" + function.FormatoCadenaSql(Globales.mp_precio) + "', " + Globales.mp_causa_iva + ", '" + function.FormatoCadenaSql(Globales.mp_grupo) + "', '" + function.FormatoCadenaSql(Globales.mp_descuento) + "', '" +
+                                           function.FormatoCadenaSql(Globales.mp_tipo_descuento) + "', '" +
+                                           function.FormatoCadenaSql(Globales.mp_utilidad) + "', '" + function.FormatoCadenaSql(Globales.mp_proveedor) + "', '" + function.FormatoCadenaSql(Globales.mp_fech_ultimacompra) + "', '" + function.FormatoCadenaSql(Globales.mp_maximo) + "', '" + function.FormatoCadenaSql(Globales.mp_marca) + "', '" +
+                                           function.FormatoCadenaSql(Globales.mp_clasificacion) + "', " + Globales.mp_sininventario + ", " + Globales.mp_caducidad + ", '" + function.FormatoCadenaSql(Globales.mp_observaciones) + "', '" +
+                                           function.FormatoCadenaSql(Globales.mp_piezas) + "', '" + function.FormatoCadenaSql(Globales.mp_preciopieza) + "', '" +
+                                           function.FormatoCadenaSql(Globales.mp_codigocaja) + "', '" + function.FormatoCadenaSql(Globales.mp_cantidadcaja) + "', '" + function.FormatoCadenaSql(Globales.mp_ieps) + "','0','0', '" +
+                                           function.FormatoCadenaSql(Globales.mp_ish) + "', '" + function.FormatoCadenaSql(Globales.mp_retencioniva) + "', '" + function.FormatoCadenaSql(Globales.mp_retencionisr) + "', '" +
+                                           function.FormatoCadenaSql(Globales.mp_llevacuentapredial) + "', '" + function.FormatoCadenaSql(Globales.mp_claveproductosat) + "', '" + 
+                                           function.FormatoCadenaSql(Globales.mp_claveunidadsat) + "', '" + function.FormatoCadenaSql(Globales.mp_factorieps) + "', '" +
+                                           function.FormatoCadenaSql(Globales.mp_cantidadmayoreo) + "', '" + function.FormatoCadenaSql(Globales.mp_preciomayoreo) + "', " + Globales.mp_consumo_interno + ")",
                                            Globales.mp_codigo.ToUpper(), "articulos", "codigo") == false)
                     {
                         llena_datos(Globales.mp_barra_codigo);
@@ -525,17 +525,17 @@ namespace TeldaLor
                     #region guardar articulo
                     if (operacion.guarda_dato_grilla("SELECT codigo FROM articulos ORDER BY codigo",
                                                    "INSERT INTO articulos (codigo, descripcion, unidad, minimo, costo, precio, gravado, grupo, descuento, tipodescuento, porcentaje, proveedor, ultimacompra, maximo, marca, clasificacion, sininventario, caducidad, observaciones, piezas, preciopieza, codigocaja, cantidadcaja, ieps, existencia, existencia1, ish, retencioniva, retencionisr, cuentapredial, claveproductosat, claveunidadsat, factorieps, cantidadmayoreo, preciomayoreo, consumointerno) VALUES ('" +
-                                                   Globales.mp_codigo + "', '" + Globales.mp_descripcion + "', '" + Globales.mp_unidad + "', '" + Globales.mp_minimo + "', '" +
-                                                   Globales.mp_costo + "', '" + Globales.mp_precio + "', " + Globales.mp_causa_iva + ", '" + Globales.mp_grupo + "', '" + Globales.mp_descuento + "', '" +
-                                                   Globales.mp_tipo_descuento + "', '" +
-                                                   Globales.mp_utilidad + "', '" + Globales.mp_proveedor + "', " + Globales.mp_fech_ultimacompra + ", '" + Globales.mp_maximo + "', '" + Globales.mp_marca + "', '" +
-                                                   Globales.mp_clasificacion + "', " + Globales.mp_sininventario + ", " + Globales.mp_caducidad + ", '" + Globales.mp_observaciones + "', '" +
-                                                   Globales.mp_piezas + "', '" + Globales.mp_preciopieza + "', '" +
-                                                   Globales.mp_codigocaja + "', '" + Globales.mp_cantidadcaja + "', '" + Globales.mp_ieps + "','0','0', '" +
-                                                   Globales.mp_ish + "', '" + Globales.mp_retencioniva + "', '" + Globales.mp_retencionisr + "', '" +
-                                                   Globales.mp_llevacuentapredial + "', '" + Globales.mp_claveproductosat + "', '" +
-                                                   Globales.mp_claveunidadsat + "', '" + Globales.mp_factorieps + "', '" +
-                                                   Globales.mp_cantidadmayoreo + "', '" + Globales.mp_preciomayoreo + "', " + Globales.mp_consumo_interno + ")",
+                                                   function.FormatoCadenaSql(Globales.mp_codigo) + "', '" + function.FormatoCadenaSql(Globales.mp_descripcion) + "', '" + function.FormatoCadenaSql(Globales.mp_unidad) + "', '" + function.FormatoCadenaSql(Globales.mp_minimo) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_costo) + "', '" + function.FormatoCadenaSql(Globales.mp_precio) + "', " + Globales.mp_causa_iva + ", '" + function.FormatoCadenaSql(Globales.mp_grupo) + "', '" + function.FormatoCadenaSql(Globales.mp_descuento) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_tipo_descuento) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_utilidad) + "', '" + function.FormatoCadenaSql(Globales.mp_proveedor) + "', " + Globales.mp_fech_ultimacompra + ", '" + function.FormatoCadenaSql(Globales.mp_maximo) + "', '" + function.FormatoCadenaSql(Globales.mp_marca) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_clasificacion) + "', " + Globales.mp_sininventario + ", " + Globales.mp_caducidad + ", '" + function.FormatoCadenaSql(Globales.mp_observaciones) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_piezas) + "', '" + function.FormatoCadenaSql(Globales.mp_preciopieza) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_codigocaja) + "', '" + function.FormatoCadenaSql(Globales.mp_cantidadcaja) + "', '" + function.FormatoCadenaSql(Globales.mp_ieps) + "','0','0', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_ish) + "', '" + function.FormatoCadenaSql(Globales.mp_retencioniva) + "', '" + function.FormatoCadenaSql(Globales.mp_retencionisr) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_llevacuentapredial) + "', '" + function.FormatoCadenaSql(Globales.mp_claveproductosat) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_claveunidadsat) + "', '" + function.FormatoCadenaSql(Globales.mp_factorieps) + "', '" +
+                                                   function.FormatoCadenaSql(Globales.mp_cantidadmayoreo) + "', '" + function.FormatoCadenaSql(Globales.mp_preciomayoreo) + "', " + Globales.mp_consumo_interno + ")",
                                                    Globales.mp_codigo.ToUpper(), "articulos", "codigo") == false)
                     {
                         llena_datos(Globales.mp_barra_codigo);
@@ -582,9 +582,18 @@ namespace TeldaLor
 
             try
             {
-                t_codigo.Text = leer.Trim();
-                if (t_codigo.Text.Trim() != "")
-                    t_codigo_Leave(sender, e);
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    try
+                    {
+                        t_codigo.Text = leer.Trim();
+                        if (t_codigo.Text.Trim() != "")
+                            t_codigo_Leave(sender, e);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                });
             }
             catch (Exception)
             {
