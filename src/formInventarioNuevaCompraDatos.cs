@@ -413,7 +413,7 @@ namespace TeldaLor {
             Globales.mp_codigo = m_tabla_db.Rows[0]["codigo"].ToString();
             Globales.mp_descripcion = m_tabla_db.Rows[0]["descripcion"].ToString();
             Globales.mp_cantidad = dgv_compras_articulos.Rows[dgv_compras_articulos.CurrentRow.Index].Cells["cantidad"].Value.ToString();
-            Globales.mp_costo = m_tabla_db.Rows[0]["costo"].ToString();
+            Globales.mp_costo = dgv_compras_articulos.Rows[dgv_compras_articulos.CurrentRow.Index].Cells["precio"].Value.ToString();
             if (Globales.mp_inventario == "0")
             {
                 m_costo_promedio_articulo = m_tabla_db.Rows[0]["costopromedio"].ToString() != "" ? Convert.ToDouble(m_tabla_db.Rows[0]["costopromedio"].ToString()) : 0;
@@ -662,6 +662,8 @@ namespace TeldaLor {
                         {
                             comando = "SELECT * FROM articulos WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
                             proveedor = (DataTable)function.inicia(comando, "articulos");
+                            if (proveedor.Rows[0]["sininventario"].ToString() != "False")
+                                continue;
                             if (Globales.mp_inventario == "0")
                             {
                                 existencia = Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString());
@@ -671,7 +673,7 @@ namespace TeldaLor {
                                 // left across both columns. For example, (40 × 11 − 14 × 10) / 30
                                 // = 10. When no stock would remain, the cost becomes 0.
                                 if (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0") > 0)
-                                    costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()) + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString())) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) - (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0"));
+                                    costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()) + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0")) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) - (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0"));
                                 else
                                     costo = 0;
                                 comando = "UPDATE articulos SET existencia=" + existencia_resultante + ", costopromedio=" + costo + " WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
@@ -700,6 +702,8 @@ namespace TeldaLor {
                         {
                             comando = "SELECT * FROM articulos WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
                             proveedor = (DataTable)function.inicia(comando, "articulos");
+                            if (proveedor.Rows[0]["sininventario"].ToString() != "False")
+                                continue;
                             if (Globales.mp_inventario == "0")
                             {
                                 existencia = Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString());
