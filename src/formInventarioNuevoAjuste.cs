@@ -312,17 +312,20 @@ namespace TeldaLor
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // ReadLine blocks until the port's newline arrives, so a scanner must end each code
-            // with that newline; the read sits outside the try, so its exceptions are not
-            // swallowed here.
-            string com = serialPort1.ReadLine();
+            // with that newline; the read sits inside the try, so its exceptions are swallowed
+            // here.
             try
             {
-                // Runs on the serial port's worker thread, not the UI thread, so this sets the
-                // text box from outside the UI thread; only a trimmed, non-empty line goes on to
-                // the same code lookup as leaving the code box by hand.
-                t_codigo.Text = com.Trim();
-                if (t_codigo.Text.Trim() != "")
-                    t_codigo_Leave(sender, e);
+                string com = serialPort1.ReadLine();
+                // Runs on the serial port's worker thread, not the UI thread, so the text box is
+                // set through BeginInvoke on the UI thread; only a trimmed, non-empty line goes on
+                // to the same code lookup as leaving the code box by hand.
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    t_codigo.Text = com.Trim();
+                    if (t_codigo.Text.Trim() != "")
+                        t_codigo_Leave(sender, e);
+                });
             }
             catch (Exception)
             {
