@@ -326,9 +326,18 @@ namespace TeldaLor
                 string result = serialPort1.ReadLine();
                 try
                 {
-                    t_codigo.Text = result.Trim();
-                    if (t_codigo.Text.Trim() != "")
-                        t_codigo_Leave(sender, e);
+                    this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try
+                        {
+                            t_codigo.Text = result.Trim();
+                            if (t_codigo.Text.Trim() != "")
+                                t_codigo_Leave(sender, e);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    });
                 }
                 catch (Exception ex)
                 {
