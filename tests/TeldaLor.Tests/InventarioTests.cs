@@ -395,6 +395,12 @@ namespace TeldaLor.Tests
             Assert.Equal("6|4|10", Fila("SELECT existencia, existencia1, costopromedio FROM articulos WHERE codigo='A1'"));
             Assert.Equal("0|1|A1|4|ADMIN", Fila("SELECT almacen1, almacen2, codigo, cantidad, usuario FROM traspasos"));
             Assert.Equal(new[] { "Punto de venta|Almacén 1|A1|4" }, Renglones(Rejilla(traspasos, "dgv_traspasos_hoy"), "almacen1", "almacen2", "codigo", "cantidad"));
+
+            // The same transfer again: deleting one row deletes both, and gives both back.
+            Guion(() => Clic(traspasos, "b_nueva_compra"), En("formInventarioNuevoTraspaso", f => { Escribe(f, "t_codigo", "A1"); Escribe(f, "t_cantidad", "4"); Clic(f, "b_aceptar"); }));
+            Guion(() => Clic(traspasos, "b_eliminar"));
+            Assert.Equal("10|0", Fila("SELECT existencia, existencia1 FROM articulos WHERE codigo='A1'"));
+            Assert.Equal(0, Num("SELECT COUNT(*) FROM traspasos"));
             traspasos.Close();
         }
 
