@@ -105,6 +105,11 @@ namespace TeldaLor
                     MessageBox.Show("El saldo anterior del pago debe ser mayor a 0.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     t_importe.Focus();
                 }
+                else if (Convert.ToDouble(t_saldoanterior.Text) - Convert.ToDouble(t_importe.Text) < 0)
+                {
+                    MessageBox.Show("El saldoinsoluto no puede ser menor a 0.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    t_importe.Focus();
+                }
                 else if (function.Islong(t_parcialidad.Text) == false || Convert.ToInt32(t_parcialidad.Text) <= 0)
                 {
                     MessageBox.Show("El numero de parcialidad debe ser mayor a 0.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Error);
