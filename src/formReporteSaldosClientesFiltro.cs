@@ -88,6 +88,12 @@ namespace TeldaLor
         /// </summary>
         private void b_imprimir_Click(object sender, EventArgs e)
         {
+            if (r_fecha.Checked == true && !function.IsDate(t_fecha.Text))
+            {
+                MessageBox.Show("Capture una fecha válida");
+                t_fecha.Focus();
+                return;
+            }
             FormReporteGenerico formulario = new FormReporteGenerico();
 
             if (r_concentrado.Checked == true)
