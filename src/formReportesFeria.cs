@@ -166,6 +166,7 @@ namespace TeldaLor
                                 {
                                     newRow[tipo] = Convert.ToDouble(abonos[i]["importe"].ToString()) * porcentaje;
                                     abonado += (Convert.ToDouble(abonos[i]["importe"].ToString()) * porcentaje);
+                                    newRow["grupo"] = grupo;
                                 }
                             }
                         }
@@ -201,9 +202,9 @@ namespace TeldaLor
                     sql = "SELECT caja.folio, caja.serie, caja.fecha, caja.codigo, caja.descripcion, caja.cantidad, iif(caja.descuento>0,(caja.precio - (caja.precio * (caja.descuento / 100))),caja.precio) AS precio, caja.iva, caja.ieps, caja.factorieps, cajacomplemento.formapago, clientes.nombre, clientes.nombre2, clientes.calle, clientes.colonia, clientes.telefono, cajacomplemento.total, cajacomplemento.cobrado FROM (caja INNER JOIN cajacomplemento ON (caja.folio=cajacomplemento.folio AND caja.serie = cajacomplemento.serie)) INNER JOIN clientes ON cajacomplemento.clave=clientes.clave WHERE caja.canceladofecha is null AND caja.fecha < #" + fecha_aux.ToString("MM/dd/yyyy") + "# ORDER BY caja.fecha";
 
                 DataTable data = (DataTable)function.inicia(sql, "productos");
-                // This query has no ORDER BY, so the installment index used below to pick the
-                // 50/80/settled column depends on the order in which the rows are returned.
-                DataTable cobros = (DataTable)function.inicia("SELECT folio, serie, fecha, importe FROM cobranza WHERE fecha < #" + fecha_aux.ToString("MM/dd/yyyy") + "#", "cobranza");
+                // Sorting by date gives each sale's installments their 50/80/settled order, which
+                // the installment index used below relies on to pick the column.
+                DataTable cobros = (DataTable)function.inicia("SELECT folio, serie, fecha, importe FROM cobranza WHERE fecha < #" + fecha_aux.ToString("MM/dd/yyyy") + "# ORDER BY folio, fecha, importe DESC", "cobranza");
 
                 string leyenda = "", tipo = "";
                 DataRow[] rows;
