@@ -591,7 +591,7 @@ namespace TeldaLor
                             + Entrecomillado(row, "caja", "'1'") + ", "
                             + Entrecomillado(row, "fecha", "null") + ", "
                             + Entrecomillado(row, "turno", "'1'") + ", '"
-                            + Valor(row, "turno") + "', "
+                            + Valor(row, "concepto") + "', "
                             + Entrecomillado(row, "importe", "'0'") + ", '"
                             + Valor(row, "usuario") + "', "
                             + fechasistema + ")";
@@ -831,7 +831,7 @@ namespace TeldaLor
                 flag = false;
                 Globales.mp_caja = "";
             }
-            if (!flag || ((((Globales.mp_caja == "") || !function.isInt(Globales.mp_caja)) || (Convert.ToInt32(Globales.mp_caja) < 1)) || ((Convert.ToInt32(Globales.mp_caja) >= 5) && (Convert.ToInt32(Globales.mp_caja) < 90))))
+            if (!flag || ((((Globales.mp_caja == "") || !function.isInt(Globales.mp_caja)) || (Convert.ToInt32(Globales.mp_caja) < 1)) || ((Convert.ToInt32(Globales.mp_caja) > 5) && (Convert.ToInt32(Globales.mp_caja) < 90))))
             {
                 formConfigurarCajas cajas = new formConfigurarCajas();
                 cajas.ShowDialog();
@@ -1190,7 +1190,7 @@ namespace TeldaLor
             string str = this.serialPort1.ReadLine();
             try
             {
-                this.t_codigo.Text = str.Trim();
+                this.t_codigo.BeginInvoke((MethodInvoker) delegate { this.t_codigo.Text = str.Trim(); });
             }
             catch (Exception)
             {
