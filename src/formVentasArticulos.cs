@@ -682,7 +682,7 @@ namespace TeldaLor
                     // The "C" factor takes a different path from every other factor value. Any
                     // other value treats ieps as a percentage of the net line amount.
                     if(tipofactor=="C"){
-                    factorieps = Math.Round(m_importe_item + m_ieps, 2);
+                    factorieps = Math.Round(m_cantidad * m_ieps, 2);
                     }else{
 	                    // Percentage factor example: net 100.00 with ieps 8 gives 8.00 of excise
 	                    // tax.

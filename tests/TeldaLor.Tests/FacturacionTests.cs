@@ -72,6 +72,23 @@ namespace TeldaLor.Tests
         }
 
         [Fact]
+        public void IepsPorCuotaSeCobraPorCadaUnidad()
+        {
+            function.ejecuta("INSERT INTO articulos (codigo, descripcion, unidad, precio, gravado, iva, ieps, factorieps, claveproductosat, claveunidadsat, existencia) VALUES " +
+                "('REF01', 'REFRESCO', 'PZA', 119.48, True, 16, 3, 'C', '01010101', 'H87', 10)");
+            string ieps = null, total = null;
+            Cfdi.NuevaFactura("1", false, va =>
+            {
+                Cfdi.Agrega(va, "REF01", "2");
+                ieps = Apoyo.Campo<TextBox>(va, "t_totalieps").Text;
+                total = Apoyo.Campo<TextBox>(va, "t_total").Text;
+            });
+            // 2 × (119.48 / 1.16 − 3) = 200.00 with 2 × 3.00 of IEPS and 16 % of IVA on 206.00.
+            Assert.Equal("6.00", ieps);
+            Assert.Equal((36150 + 238.96).ToString("#####,0.00"), total);
+        }
+
+        [Fact]
         public void FacturaTimbradaSeEnviaPorCorreoConXmlYPdfYSeGuardaEnZip()
         {
             string correos = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Cfdi).Assembly.Location), "..", "smtp", "correo"));
