@@ -187,6 +187,7 @@ namespace TeldaLor
                 return;
             if (tabla_articulos.Rows.Count > 0)
             {
+                if (m_codigo != "" && m_codigo != tabla_articulos.Rows[0]["codigo"].ToString()) m_preciosinimpuestos = 0;
                 m_codigo = tabla_articulos.Rows[0]["codigo"].ToString();
                 cb_descripcion.Text = tabla_articulos.Rows[0]["descripcion"].ToString();
                 t_existencia.Text = "";
@@ -234,9 +235,9 @@ namespace TeldaLor
                 t_porcentajeish.Text = "0";
                 m_ish = tabla_articulos.Rows[0]["ish"].ToString().Trim() == "True" ? "0" : "0";
                 double preciomayoreo = 0;
-                // The list price is derived only while m_preciosinimpuestos is 0. A nonzero value,
-                // whether set by the caller or left by an earlier article chosen in this dialog,
-                // is kept as it is and only reformatted below.
+                // The list price is derived only while m_preciosinimpuestos is 0. A nonzero value
+                // set by the caller is kept as it is and only reformatted below. Choosing a
+                // different article in this dialog resets it to 0 first.
                 if (m_preciosinimpuestos == 0)
                 {
                     m_preciosinimpuestos = 0;
@@ -510,10 +511,16 @@ namespace TeldaLor
             if (f.DialogResult == DialogResult.OK)
             {
                 m_iepsarticuloseleccionado = t_porcentajeieps.Text.Trim()!=""? Convert.ToDouble(t_porcentajeieps.Text):0;
-                // The rates are added, not compounded. Example: price with taxes 124, IVA 16, IEPS
+                // Factor "T" and "C" remove IEPS as CargaDatosArticulo does. For any other factor
+                // the rates are added, not compounded. Example: price with taxes 124, IVA 16, IEPS
                 // 8 gives 124 / (1 + 0.16 + 0.08) = 100. This uses m_ivaventa rather than
                 // m_ivaarticulo.
-                if(m_gravado=="1")
+                double preciosiniva = m_gravado == "1" ? f.m_precioconimpuestos / (1 + Convert.ToDouble(m_ivaventa) * 0.01) : f.m_precioconimpuestos;
+                if (m_iepsarticuloseleccionado > 0 && m_factorieps == "T")
+                    m_precio = Convert.ToString(preciosiniva / (1 + m_iepsarticuloseleccionado * 0.01));
+                else if (m_iepsarticuloseleccionado > 0 && m_factorieps == "C")
+                    m_precio = Convert.ToString(preciosiniva - m_iepsarticuloseleccionado);
+                else if(m_gravado=="1")
                     m_precio = Convert.ToString(f.m_precioconimpuestos / (1 + Convert.ToDouble(m_ivaventa) * 0.01 + m_iepsarticuloseleccionado * 0.01));
                 else
                     m_precio = Convert.ToString(f.m_precioconimpuestos / (1 + m_iepsarticuloseleccionado * 0.01));
@@ -538,14 +545,17 @@ namespace TeldaLor
             // each code with that terminator.
             string input = serialPort1.ReadLine();
 
-            try
+            BeginInvoke((MethodInvoker)delegate
             {
-                t_codigo.Text = input.Trim();
-                // Reuses the Leave logic so a scanned code loads exactly like a typed one.
-                if(t_codigo.Text.Trim()!="")
-                    t_codigo_Leave(sender, e);
-            }
-            catch (Exception) {}
+                try
+                {
+                    t_codigo.Text = input.Trim();
+                    // Reuses the Leave logic so a scanned code loads exactly like a typed one.
+                    if(t_codigo.Text.Trim()!="")
+                        t_codigo_Leave(sender, e);
+                }
+                catch (Exception) {}
+            });
 
         }
     }
