@@ -197,13 +197,14 @@ namespace TeldaLor {
                             if (!m_transaccion.EjecutaCommandTransaction(sql))
                                 return;
                             //INSERT COBRANZA
-                            sql = "INSERT INTO cobranza(folio,serie,clave,fecha,importe,caja,usuario,fechasistema,turno,formapago) VALUES('" + texto_sql(dr.Cells["folio"].Value.ToString()) + "', '" + texto_sql(dr.Cells["serie"].Value.ToString()) + "', '" + texto_sql(t_clave.Text) + "', '" + texto_sql(t_fecha.Text) + "', '" + texto_sql(dr.Cells["abono"].Value.ToString()) + "', '" + texto_sql(Globales.mp_caja) + "', '" + texto_sql(Globales.mp_usuario) + "', '" + DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss") + "', '" + texto_sql(t_turno.Text) + "', '" + texto_sql(dr.Cells["formapago"].Value.ToString()) + "')";
+                            sql = "INSERT INTO cobranza(folio,serie,clave,fecha,importe,caja,usuario,fechasistema,turno,formapago) VALUES('" + texto_sql(dr.Cells["folio"].Value.ToString()) + "', '" + texto_sql(dr.Cells["serie"].Value.ToString()) + "', '" + texto_sql(t_clave.Text) + "', '" + texto_sql(t_fecha.Text) + "', '" + texto_sql(dr.Cells["abono"].Value.ToString()) + "', '" + texto_sql(Globales.mp_caja) + "', '" + texto_sql(Globales.mp_usuario) + "', '" + DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + "', '" + texto_sql(t_turno.Text) + "', '" + texto_sql(dr.Cells["formapago"].Value.ToString()) + "')";
                             if (!m_transaccion.EjecutaCommandTransaction(sql))
                                 return;
                         }
                     }
                     m_transaccion.CommitTransaction();
-                }
+                } else
+                    return;
                 if (MessageBox.Show("¿Esta lista la impresora de tickets?", Globales.titulo_mensaje, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
                     if (Globales.mp_impresoraticket != "")
