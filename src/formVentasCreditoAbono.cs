@@ -88,7 +88,7 @@ namespace TeldaLor
                     + EscaparSql(t_abono.Text) + "', '"
                     + Globales.mp_caja + "', '"               
                     + Globales.mp_usuario + "', '"
-                    + System.DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss") + "', '"
+                    + System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + "', '"
                     + Globales.mp_turno + "', '"
                     + EscaparSql(t_formapago.Text) + "')";
                     function.inicia(l_cadena, "agregar");
