@@ -70,7 +70,7 @@ namespace TeldaLor
         private void t_clave_Leave(object sender, EventArgs e)
         {
             t_clave.Text = function.formato_textbox(t_clave.Text);
-            if (m_tbclientes.Rows.Count > 0)
+            if (m_tbclientes != null && m_tbclientes.Rows.Count > 0)
             {
                 if (t_clave.Text == "")
                 {
@@ -92,9 +92,9 @@ namespace TeldaLor
             DataRow[] temprow = m_tbclientes.Select("clave='" + t_clave.Text.Replace("'", "''") + "'");
             if (temprow.Length > 0)
             {
-                // Setting Text selects the first item with that name, which fires
+                // Setting SelectedValue selects the item with that key, which fires
                 // SelectedIndexChanged and copies its key back into t_clave.
-                cb_nombrecliente.Text = temprow[0]["nombre"].ToString();
+                cb_nombrecliente.SelectedValue = temprow[0]["clave"];
             }
             else
             {
