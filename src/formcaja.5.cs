@@ -104,9 +104,9 @@ namespace TeldaLor {
             m_iva.Append(System.Convert.ToDouble(m_fila_articulo["iva"].ToString()) > 0 ? "Si" : "No");
             m_ieps.Append(m_fila_articulo["factorieps"].ToString());
 
-            // m_precio_b is the ticket's own price and is what the merge match compares against;
-            // m_precio may hold the piece or wholesale price and only goes into the later column.
-            m_precio_b = System.Convert.ToDouble(m_fila_articulo["precio"].ToString());
+            // m_precio_b is the price actually charged (ticket, piece or wholesale) and is what the
+            // merge match compares against; m_precio also goes into the later column.
+            m_precio_b = m_precio;
             m_precio_f = System.Convert.ToDouble(m_fila_articulo["factorinventario"].ToString());
             m_fechacad.Append(m_fila_articulo["fechacaducidad"].ToString() != "" ? function.fechacorta(m_fila_articulo["fechacaducidad"].ToString()) : "");
 
@@ -141,9 +141,11 @@ namespace TeldaLor {
                     {
                         // si se agrupan los productos anteriores a este punto
                         m_repetido = true;
-                        // Without an expiry match the scan does not stop, so the last matching
-                        // line's quantity is kept as the base.
+                        // Without an expiry date the scan stops at the first matching line, whose
+                        // quantity is kept as the base; with one it keeps looking for a date match.
                         m_cantidad = System.Convert.ToDouble(m_fila.Cells["cantidad"].Value.ToString());
+                        if (m_fechacad.ToString() == "")
+                            break;
                     }
                     else
                     {
@@ -238,7 +240,7 @@ namespace TeldaLor {
                 m_folio = System.Convert.ToInt32(m_folio).ToString();
                 // Rows come in weighing order, so the wholesale threshold and merging see items in
                 // the order they were weighed.
-                DataTable m_tabla = inicia("SELECT cajabascula.codigo,cajabascula.descripcion,cajabascula.cantidad,cajabascula.precio,cajabascula.descuento,cajabascula.preciolista,cajabascula.iva,cajabascula.usuario,cajabascula.turno,cajabascula.caja,cajabascula.costoultimo,cajabascula.fechasistema,cajabascula.fechacaducidad,cajabascula.factorinventario,cajabascula.ieps,cajabascula.factorieps, articulos.existencia, articulos.costopromedio, articulos.cantidadmayoreo, articulos.preciomayoreo, articulos.sininventario FROM cajabascula LEFT JOIN articulos ON (cajabascula.codigo = articulos.codigo) WHERE cajabascula.folio = " + m_folio + " ORDER BY cajabascula.fechasistema", "cajabascula");
+                DataTable m_tabla = inicia("SELECT cajabascula.codigo,cajabascula.descripcion,cajabascula.cantidad,cajabascula.precio,cajabascula.descuento,cajabascula.preciolista,cajabascula.iva,cajabascula.usuario,cajabascula.turno,cajabascula.caja,cajabascula.costoultimo,cajabascula.fechasistema,cajabascula.fechacaducidad,cajabascula.factorinventario,cajabascula.ieps,cajabascula.factorieps, articulos.existencia, articulos.costopromedio, articulos.cantidadmayoreo, articulos.preciomayoreo, articulos.sininventario, articulos.codigocaja, articulos.cantidadcaja, articulos.preciopieza, articulos.piezas, articulos.costo FROM cajabascula LEFT JOIN articulos ON (cajabascula.codigo = articulos.codigo) WHERE cajabascula.folio = " + m_folio + " ORDER BY cajabascula.fechasistema", "cajabascula");
                 foreach (DataRow m_fila_articulo in m_tabla.Rows)
                 {
                     // Selling without stock overrides the per-item flag; otherwise items flagged
