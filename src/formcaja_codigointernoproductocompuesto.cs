@@ -35,19 +35,26 @@ namespace TeldaLor
                     m_consulta = "SELECT * FROM articulos WHERE (codigo='" + m_articulo.Replace("'", "''") + "' OR " +
                         "codigocaja='" + m_articulo.Replace("'", "''") + "')";
                     table2 = inicia(m_consulta, "complementos");
+                    if (table2.Rows.Count == 0)
+                        continue;
 
                     if (Convert.ToDouble(table2.Rows[0]["existencia"].ToString() != "" ? table2.Rows[0]["existencia"].ToString() : "0") < 0)
                         MessageBox.Show("El producto " + table2.Rows[0]["descripcion"].ToString() + " su existencia es de " 
                             + table2.Rows[0]["existencia"].ToString(), Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
+                    if (t_cantidad.Text == "")
+                    {
+                        t_cantidad.Text = "1";
+                    }
                     PreciodeLista_ = Convert.ToDouble(Row["cantidad"].ToString()) * Convert.ToDouble(t_cantidad.Text);
 
                     m_preciolista = 0; m_importe_pieza = 0;
+                    m_pieza = false; modifica = false; m_cantidad = 0;
 
                     if (m_articulo == table2.Rows[0]["codigocaja"].ToString() 
                         && Convert.ToDouble(table2.Rows[0]["cantidadcaja"].ToString() != "" ? table2.Rows[0]["cantidadcaja"].ToString() : "0") > 0)
                     {
-                        PreciodeLista_ = Convert.ToDouble(t_cantidad.Text) * Convert.ToDouble(table2.Rows[0]["cantidadcaja"].ToString());
+                        PreciodeLista_ = Convert.ToDouble(Row["cantidad"].ToString()) * Convert.ToDouble(t_cantidad.Text) * Convert.ToDouble(table2.Rows[0]["cantidadcaja"].ToString());
                         m_articulo = table2.Rows[0]["codigo"].ToString();
                     }
                     else
