@@ -529,7 +529,14 @@ namespace TeldaLor
         /// </summary>
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            m_cadenaleida = serialPort1.ReadLine();
+            try
+            {
+                m_cadenaleida = serialPort1.ReadLine();
+            }
+            catch (Exception)
+            {
+                return;
+            }
             this.Invoke(new EventHandler(ActualizarTexto));
         }
 

@@ -136,7 +136,7 @@ namespace TeldaLor
                         serialPortBascula.StopBits = StopBits.Two;
                         break;
                     case "ninguno":
-                        serialPortBascula.StopBits = StopBits.None;
+                        serialPortBascula.StopBits = StopBits.One;
                         break;
                 }
                 serialPortBascula.Open();

@@ -58,6 +58,8 @@ namespace TeldaLor
                 DataTable e_articulos_comple = inicia("SELECT codigo, descripcion, existencia, precio, descuento, tipodescuento, gravado, caducidad, costopromedio, ieps, factorieps, codigocaja, cantidadcaja, piezas, preciopieza,cantidadmayoreo,preciomayoreo FROM articulos WHERE (codigo = '" + row["complemento"].ToString().Replace("'", "''") + "')", "articulos");
                 if (e_articulos_comple.Rows.Count == 0)
                     e_articulos_comple = inicia("SELECT codigo, descripcion, existencia, precio, descuento, tipodescuento, gravado, caducidad, costopromedio, ieps, factorieps, codigocaja, cantidadcaja, piezas, preciopieza,cantidadmayoreo,preciomayoreo FROM articulos WHERE (codigocaja='" + row["complemento"].ToString().Replace("'", "''") + "')", "articulos");
+                if (e_articulos_comple.Rows.Count == 0)
+                    continue;
 
                 // With concentrar on, only the last matching grid line counts, because each match
                 // replaces the value. With it off, the matching lines are summed. m_cantidad_ant

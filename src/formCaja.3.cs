@@ -55,11 +55,13 @@ namespace TeldaLor
 
                 if (dt_complemento.Rows.Count == 0)
                     dt_complemento = inicia("SELECT codigo, descripcion, existencia, precio, descuento, tipodescuento, gravado, caducidad, costopromedio, ieps, factorieps, codigocaja, cantidadcaja, piezas, preciopieza, cantidadmayoreo, preciomayoreo FROM articulos WHERE (codigocaja='" + texto_sql(dr["complemento"].ToString()) + "')", "articulos");
+                if (dt_complemento.Rows.Count == 0)
+                    continue;
 
                 foreach (DataGridViewRow dgr in dgv_articulos.Rows)
                 {
-                    // Takes the first matching product for the linked item, so each linked code
-                    // has to exist in articulos.
+                    // Takes the first matching product for the linked item. A linked code with
+                    // no product in articulos was skipped above.
                     if (dgr.Cells["codigo"].Value.ToString() == dt_complemento.Rows[0]["codigo"].ToString())
                         if (Globales.mp_concentrar)
                         {
@@ -129,8 +131,8 @@ namespace TeldaLor
 
             // Wholesale pricing applies once the earlier quantity plus the new quantity reaches
             // cantidadmayoreo. Example: threshold 10, 7 already on the sale, 3 added gives 10 ≤
-            // 10, so it applies. It also overrides a per-piece choice made above.
-            if ((Convert.ToDouble(dt.Rows[0]["preciomayoreo"].ToString() != "" ? dt.Rows[0]["preciomayoreo"].ToString() : "0") > 0) && (Convert.ToDouble(dt.Rows[0]["cantidadmayoreo"].ToString() != "" ? dt.Rows[0]["cantidadmayoreo"].ToString() : "0") > 0) && (Convert.ToDouble(dt.Rows[0]["cantidadmayoreo"].ToString() != "" ? dt.Rows[0]["cantidadmayoreo"].ToString() : "0") <= (cantidadprevia + m_preciolista)))
+            // 10, so it applies. It does not apply to a per-piece choice made above.
+            if (!m_porpieza && (Convert.ToDouble(dt.Rows[0]["preciomayoreo"].ToString() != "" ? dt.Rows[0]["preciomayoreo"].ToString() : "0") > 0) && (Convert.ToDouble(dt.Rows[0]["cantidadmayoreo"].ToString() != "" ? dt.Rows[0]["cantidadmayoreo"].ToString() : "0") > 0) && (Convert.ToDouble(dt.Rows[0]["cantidadmayoreo"].ToString() != "" ? dt.Rows[0]["cantidadmayoreo"].ToString() : "0") <= (cantidadprevia + m_preciolista)))
             {
                 preciodatagriadsiva = dt.Rows[0]["preciomayoreo"].ToString() != "" ? Convert.ToDouble(dt.Rows[0]["preciomayoreo"].ToString()) : 0;
                 m_preciosiivad = dt.Rows[0]["preciomayoreo"].ToString() != "" ? Convert.ToDouble(dt.Rows[0]["preciomayoreo"].ToString()) : 0;

@@ -38,6 +38,7 @@ namespace TeldaLor {
         foreach(DataRow m_row in m_complementos.Rows) {
 			  DataTable m_datos1=inicia("SELECT codigo, descripcion, existencia, precio, descuento, tipodescuento, gravado, caducidad, costopromedio, ieps, factorieps, codigocaja, cantidadcaja, piezas, preciopieza, costo, cantidadmayoreo,preciomayoreo FROM articulos WHERE (codigo = '" + sql_texto(m_row["complemento"].ToString()) + "')", "articulos");
 			  if(m_datos1.Rows.Count==0) m_datos1=inicia("SELECT codigo, descripcion, existencia, precio, descuento, tipodescuento, gravado, caducidad, costopromedio, ieps, factorieps, codigocaja, cantidadcaja, piezas, preciopieza, costo, cantidadmayoreo,preciomayoreo FROM articulos WHERE (codigocaja='" + sql_texto(m_row["complemento"].ToString()) + "')", "articulos");
+			  if(m_datos1.Rows.Count==0) continue;
 			  foreach (DataGridViewRow row in dgv_articulos.Rows) {
 					if(row.Cells["codigo"].Value.ToString()==m_datos1.Rows[0]["codigo"].ToString()) {
                         if (Globales.mp_concentrar)
@@ -89,7 +90,7 @@ namespace TeldaLor {
 					m_cantidad_agregar+=Convert.ToDouble(dgv_articulos.Rows[x].Cells["cantidad"].Value.ToString());
 				}
 			}
-			if(Convert.ToDouble(m_datos.Rows[0]["preciomayoreo"].ToString()!=""?m_datos.Rows[0]["preciomayoreo"].ToString():"0")>0&&Convert.ToDouble(m_datos.Rows[0]["cantidadmayoreo"].ToString()!=""?m_datos.Rows[0]["cantidadmayoreo"].ToString():"0")>0&&Convert.ToDouble(m_datos.Rows[0]["cantidadmayoreo"].ToString()!=""?m_datos.Rows[0]["cantidadmayoreo"].ToString():"0")<=m_cantidad_agregar+m_cantidad) {
+			if(!m_bandera&&Convert.ToDouble(m_datos.Rows[0]["preciomayoreo"].ToString()!=""?m_datos.Rows[0]["preciomayoreo"].ToString():"0")>0&&Convert.ToDouble(m_datos.Rows[0]["cantidadmayoreo"].ToString()!=""?m_datos.Rows[0]["cantidadmayoreo"].ToString():"0")>0&&Convert.ToDouble(m_datos.Rows[0]["cantidadmayoreo"].ToString()!=""?m_datos.Rows[0]["cantidadmayoreo"].ToString():"0")<=m_cantidad_agregar+m_cantidad) {
 					m_precio_lista=(m_datos.Rows[0]["preciomayoreo"].ToString()!=""?Convert.ToDouble(m_datos.Rows[0]["preciomayoreo"].ToString()):0);
 					m_preciofinal=(m_datos.Rows[0]["preciomayoreo"].ToString()!=""?Convert.ToDouble(m_datos.Rows[0]["preciomayoreo"].ToString()):0);
 					//cambiamos precio de los articulos agregados

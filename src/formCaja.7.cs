@@ -43,10 +43,11 @@ namespace TeldaLor
                     m_cod_complemento = row["complemento"].ToString();
                     // The companion is matched by either its unit code or its box code
                     // ("codigocaja"), so a companion stored as a box code still resolves to its
-                    // article. Every later step reads Rows[0], so each companion code must exist
-                    // in articulos.
+                    // article. A companion code with no article in articulos is skipped.
                     m_consulta_complementos = "SELECT * FROM articulos WHERE (codigo='" + texto_sql_complemento(m_cod_complemento) + "' OR codigocaja='" + texto_sql_complemento(m_cod_complemento) + "')";
                     m_existencia = inicia(m_consulta_complementos, "complementos");
+                    if (m_existencia.Rows.Count == 0)
+                        continue;
                     // Negative stock only raises a warning and the sale goes on. An empty
                     // existencia reads as 0, so it never triggers the warning.
                     if (Convert.ToDouble(m_existencia.Rows[0]["existencia"].ToString() != "" ? m_existencia.Rows[0]["existencia"].ToString() : "0") < 0)
@@ -58,11 +59,11 @@ namespace TeldaLor
                     m_precio_promedio2 = 0;
                     m_confirma_vender_por_pieza = false;
                     // When the companion was found by its box code and cantidadcaja is above 0,
-                    // the quantity becomes typed quantity × units per box. For example, 3 × 12
-                    // gives 36. The companion's own "cantidad" is not used in this case.
+                    // the quantity becomes per-unit quantity × typed quantity × units per box.
+                    // For example, 2 × 3 × 12 gives 72.
                     if (m_cod_complemento == m_existencia.Rows[0]["codigocaja"].ToString() && Convert.ToDouble(m_existencia.Rows[0]["cantidadcaja"].ToString() != "" ? m_existencia.Rows[0]["cantidadcaja"].ToString() : "0") > 0)
                     {
-                        m_cantidad2 = Convert.ToDouble(t_cantidad.Text == "" ? "1" : t_cantidad.Text) * Convert.ToDouble(m_existencia.Rows[0]["cantidadcaja"].ToString());
+                        m_cantidad2 = Convert.ToDouble(row["cantidad"].ToString()) * Convert.ToDouble(t_cantidad.Text == "" ? "1" : t_cantidad.Text) * Convert.ToDouble(m_existencia.Rows[0]["cantidadcaja"].ToString());
                         // The code is switched to the unit code so that grid lines, table-bill
                         // rows and inventory all key on the same article code, whether it was
                         // found by unit or by box.
@@ -110,18 +111,18 @@ namespace TeldaLor
                             m_precio_sin_iva = m_precio;
                             if (m_aplicar_ieps1 == "T")
                             {
-                                // Factor "T" divides by (100 + ieps) / 100 on both lines. For
-                                // example, with ieps 8, 116.64 / 1.08 = 108 and then 108 / 1.08 =
-                                // 100.
+                                // Factor "T" divides by (100 + ieps) / 100 and then by
+                                // (100 + iva) / 100. For example, with ieps 8 and IVA 16,
+                                // 125.28 / 1.08 = 116 and then 116 / 1.16 = 100.
                                 m_precio_sin_iva_ri = m_precio_sin_iva / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
-                                m_precio_sin_iva_ri = m_precio_sin_iva_ri / ((Convert.ToDouble("100") + m_ieps) / 100);
+                                m_precio_sin_iva_ri = m_precio_sin_iva_ri / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
                             }
                             else if (m_aplicar_ieps1 == "C")
                             {
-                                // Factor "C" divides by (100 + ieps) / 100 and then subtracts ieps
-                                // as a flat amount. For example, with ieps 8, 108 / 1.08 = 100 and
-                                // then 100 − 8 = 92.
-                                m_precio_sin_iva_ri = m_precio_sin_iva / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
+                                // Factor "C" divides by (100 + iva) / 100 and then subtracts ieps
+                                // as a flat amount. For example, with IVA 16 and ieps 8,
+                                // 125.28 / 1.16 = 108 and then 108 − 8 = 100.
+                                m_precio_sin_iva_ri = m_precio_sin_iva / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
                                 m_precio_sin_iva_ri = m_precio_sin_iva_ri - m_ieps;
                             }
                             else

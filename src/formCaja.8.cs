@@ -77,8 +77,8 @@ namespace TeldaLor
             m_total_iva = 0;
             foreach (DataGridViewRow m_fila in dgv_articulos.Rows)
             {
-                // Rows with an empty importe are left out of the total, the discount and nothing
-                // else. The iva test below still reads their importe.
+                // Rows with an empty importe are left out of the total, the discount and the
+                // tax.
                 if (m_fila.Cells["importe"].Value.ToString() != "")
                     m_importe = m_importe + Convert.ToDouble(m_fila.Cells["importe"].Value.ToString());
 
@@ -90,7 +90,7 @@ namespace TeldaLor
                         m_numero = Convert.ToDouble(m_fila.Cells["cantidad"].Value.ToString()) * Convert.ToDouble(m_fila.Cells["precio"].Value.ToString()) / 100 * Convert.ToDouble(m_fila.Cells["descuento"].Value.ToString());
                         m_descuento = m_descuento + m_numero;
                     }
-                if (m_fila.Cells["iva"].Value.ToString() == "Si")
+                if (m_fila.Cells["iva"].Value.ToString() == "Si" && m_fila.Cells["importe"].Value.ToString() != "")
                 {
                     // Tax is taken on importe, which already has the discount removed. For
                     // example, an importe of 54.00 with mp_iva at 16 adds 8.64.
@@ -672,7 +672,7 @@ namespace TeldaLor
                         serialPort1.StopBits = StopBits.Two;
                         break;
                      case "ninguno":
-                        serialPort1.StopBits = StopBits.None;
+                        serialPort1.StopBits = StopBits.One;
                         break;
                     default:
                         break;

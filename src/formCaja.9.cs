@@ -174,7 +174,7 @@ namespace TeldaLor {
                     }
                     else if(pb_logotelrorex.Image.Width>206||pb_logotelrorex.Image.Height>206) {
                         // Para ajustar las imagenes grandes
-                        if(pb_logotelrorex.Image.Height>206)
+                        if(pb_logotelrorex.Image.Width>=pb_logotelrorex.Image.Height)
                             m_result2=(20600)/pb_logotelrorex.Image.Width;
                         else
                             m_result2=(20600)/pb_logotelrorex.Image.Height;

@@ -91,7 +91,7 @@ namespace TeldaLor
                     else if (ListaFotos[i].Image.Width > 69 || ListaFotos[i].Image.Height > 69)
                     {
                         // The division is integer division, so the percentage is truncated.
-                        if (ListaFotos[i].Image.Height > 69)
+                        if (ListaFotos[i].Image.Width >= ListaFotos[i].Image.Height)
                             por = 6900 / ListaFotos[i].Image.Width;
                         else
                             por = 6900 / ListaFotos[i].Image.Height;
@@ -189,7 +189,7 @@ namespace TeldaLor
                         serialPortBascula.StopBits = StopBits.Two;
                         break;
                     case "ninguno":
-                        serialPortBascula.StopBits = StopBits.None;
+                        serialPortBascula.StopBits = StopBits.One;
                         break;
                     default:
                         break;
@@ -217,7 +217,15 @@ namespace TeldaLor
         {
             // ReadLine waits for a full line. The loop below copies it while leaving out carriage
             // returns and line feeds.
-            string data = serialPortBascula.ReadLine();
+            string data;
+            try
+            {
+                data = serialPortBascula.ReadLine();
+            }
+            catch (Exception)
+            {
+                return;
+            }
             this.BeginInvoke((MethodInvoker)delegate
             {
             t_lectura.Text = data; //Kilograms
@@ -503,7 +511,7 @@ namespace TeldaLor
                     spPuerto.StopBits = StopBits.Two;
                     break;
                 case "ninguno":
-                    spPuerto.StopBits = StopBits.None;
+                    spPuerto.StopBits = StopBits.One;
                     break;
                 default:
                     break;

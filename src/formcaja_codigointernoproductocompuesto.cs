@@ -93,11 +93,11 @@ namespace TeldaLor
                             if (m_factor_ieps == "T")
                             {
                                 val_ieps = m_preciolista / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
-                                val_ieps = val_ieps / ((Convert.ToDouble("100") + m_ieps) / 100);
+                                val_ieps = val_ieps / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
                             }
                             else if (m_factor_ieps == "C")
                             {
-                                val_ieps = m_preciolista / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
+                                val_ieps = m_preciolista / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
                                 val_ieps = val_ieps - m_ieps;
                             }
                             else
@@ -177,7 +177,7 @@ namespace TeldaLor
                         t_cantidad.Text = "1";
                     }
 
-                    if (PreciodeLista_ + Convert.ToDouble(m_cantidad) <= Convert.ToDouble(m_existencia))
+                    if ((PreciodeLista_ + Convert.ToDouble(m_cantidad)) * (m_pieza ? 1 / Convert.ToDouble(table2.Rows[0]["piezas"].ToString()) : 1) <= Convert.ToDouble(m_existencia))
                     {
                         if (modifica)
                         {
