@@ -331,7 +331,7 @@ namespace TeldaLor
                         serialPort1.StopBits = StopBits.Two;
                         break;
                     case "ninguno":
-                        serialPort1.StopBits = StopBits.None;
+                        serialPort1.StopBits = StopBits.One;
                         break;
                 }
                 serialPort1.Open();
@@ -449,10 +449,10 @@ namespace TeldaLor
                     }
                     else if (pb_foto.Image.Width > 280 || pb_foto.Image.Height > 280)
                     {
-                        if (pb_foto.Image.Height > 280)
-                            porcentaje = 28000 / pb_foto.Image.Width;
-                        else
+                        if (pb_foto.Image.Height > pb_foto.Image.Width)
                             porcentaje = 28000 / pb_foto.Image.Height;
+                        else
+                            porcentaje = 28000 / pb_foto.Image.Width;
 
                         pb_foto.Width = pb_foto.Image.Width * porcentaje / 100;
                         pb_foto.Height = pb_foto.Image.Height * porcentaje / 100;
@@ -521,7 +521,7 @@ namespace TeldaLor
                     {
                         DataRow[] info;
                         info = dt_proveedores.Select("clave = '" + Globales.mp_proveedor.Replace("'", "''") + "'");
-                        cb_proveedor.Text = info[0]["nombre"].ToString();
+                        cb_proveedor.SelectedIndex = Array.IndexOf(claves_proveedores, info[0]["clave"].ToString());
                     }
                     catch (Exception)
                     {
@@ -1050,10 +1050,10 @@ namespace TeldaLor
                 }
                 else if (pb_foto.Image.Width > 280 || pb_foto.Image.Height > 280)
                 {
-                    if (pb_foto.Image.Height > 280)
-                        porcentaje = 28000 / pb_foto.Image.Width;
-                    else
+                    if (pb_foto.Image.Height > pb_foto.Image.Width)
                         porcentaje = 28000 / pb_foto.Image.Height;
+                    else
+                        porcentaje = 28000 / pb_foto.Image.Width;
 
                     pb_foto.Width = pb_foto.Image.Width * porcentaje / 100;
                     pb_foto.Height = pb_foto.Image.Height * porcentaje / 100;
@@ -1179,7 +1179,8 @@ namespace TeldaLor
 
         private void dgv_articulos_complementos_DoubleClick(object sender, EventArgs e)
         {
-            modifica_complemento();
+            if (dgv_articulos_complementos.CurrentRow != null)
+                modifica_complemento();
         }
 
         private void t_preciopieza_Leave(object sender, EventArgs e)
@@ -1334,13 +1335,22 @@ namespace TeldaLor
         /// </summary>
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // ReadLine blocks until a newline arrives, so the scanner must end each code with one.
-            string numero_serial = serialPort1.ReadLine();
             try
             {
-                t_codigo.Text = numero_serial.Trim();
-                if (t_codigo.Text.Trim()!="")
-                    t_codigo_Leave(sender, e);
+                // ReadLine blocks until a newline arrives, so the scanner must end each code with one.
+                string numero_serial = serialPort1.ReadLine();
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    try
+                    {
+                        t_codigo.Text = numero_serial.Trim();
+                        if (t_codigo.Text.Trim()!="")
+                            t_codigo_Leave(sender, e);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                });
             }
             catch (Exception)
             {

@@ -151,7 +151,7 @@ namespace TeldaLor
                         this.serialPort1.StopBits = System.IO.Ports.StopBits.Two;
                         break;
                     case "ninguno":
-                        this.serialPort1.StopBits = System.IO.Ports.StopBits.None;
+                        this.serialPort1.StopBits = System.IO.Ports.StopBits.One;
                         break;
                 }
                 this.serialPort1.Open();
@@ -377,15 +377,15 @@ namespace TeldaLor
         /// </summary>
         private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            string s = this.serialPort1.ReadLine();
             try
             {
-                System.IO.File.WriteAllText("\\\\servidor.example\\TeldaLorAlimento\\ArchivoLeido.txt", "Cadena leida: " + s);
-            }
-            catch (Exception ex)
-            {}
-            try
-            {
+                string s = this.serialPort1.ReadLine();
+                try
+                {
+                    System.IO.File.WriteAllText("\\\\servidor.example\\TeldaLorAlimento\\ArchivoLeido.txt", "Cadena leida: " + s);
+                }
+                catch (Exception ex)
+                {}
                 this.BeginInvoke((MethodInvoker)delegate
                 {
                     try

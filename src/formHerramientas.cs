@@ -1317,7 +1317,7 @@ namespace TeldaLor
                 if (!grupos.Contains(grupo) && !grupos_nuevos.Contains(grupo))
                 {
                     string porcentajegrupo = function.isDouble(row["porcentajegrupo"].ToString()) ? row["porcentajegrupo"].ToString() : "0";
-                    r_sql = "INSERT INTO grupos (grupo, descripcion, porcentaje, claveproductosat, claveunidadsat) VALUES ('" + row["grupo"] + "', '" + row["descripciongrupo"]
+                    r_sql = "INSERT INTO grupos (grupo, descripcion, porcentaje, claveproductosat, claveunidadsat) VALUES ('" + row["grupo"] + "', '" + row["descripciongrupo"].ToString().Replace("'", "´")
                         + "', '" + porcentajegrupo + "', '" + row["claveproductosatgrupo"] + "', '" + row["claveunidadsatgrupo"] + "')";
                     if (tg.EjecutaCommandTransaction(r_sql) == false) return false;
                     grupos_nuevos.Add(grupo);
@@ -1368,8 +1368,8 @@ namespace TeldaLor
                         + minimo1 + ", " + minimo2 + ", " + minimo3 + ", " + minimo4 + ", " + minimo5 + ", "
                         + costopromedio1 + ", " + costopromedio2 + ", " + costopromedio3 + ", " + costopromedio4 + ", " + costopromedio5 + ", "
                         + peso + ", " + descuento + ", '" + row["tipodescuento"].ToString() + "', " + porcentaje + ", " + row["proveedor"].ToString() + ", " + ultimacompra + ", " + maximo
-                        + ", '" + row["marca"].ToString() + "', '" + row["clasificacion"].ToString() + "', " + row["sininventario"].ToString() + ", " + row["caducidad"].ToString()
-                        + ", '" + row["observaciones"].ToString() + "', " + row["consumointerno"].ToString() + ", '" + row["codigocaja"].ToString() + "', " + cantidadcaja
+                        + ", '" + row["marca"].ToString().Replace("'", "´") + "', '" + row["clasificacion"].ToString().Replace("'", "´") + "', " + row["sininventario"].ToString() + ", " + row["caducidad"].ToString()
+                        + ", '" + row["observaciones"].ToString().Replace("'", "´") + "', " + row["consumointerno"].ToString() + ", '" + row["codigocaja"].ToString() + "', " + cantidadcaja
                         + ", " + piezas + ", " + preciopieza + ", " + row["ish"].ToString() + ", " + row["retencioniva"].ToString() + ", " + row["retencionisr"].ToString()
                         + ", " + row["cuentapredial"].ToString() + ", '" + row["claveproductosat"].ToString() + "', '" + row["claveunidadsat"].ToString() + "', '" + factorieps + "')";
                     if (tg.EjecutaCommandTransaction(r_sql) == false) return false;

@@ -173,7 +173,7 @@ namespace TeldaLor
                         else
                             cp = 0;
 
-                        cantidadp = ", costopromedio=" + Convert.ToString(cp);
+                        cantidadp = ", costopromedio=" + cp.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     }
                     else
                     {
@@ -189,7 +189,7 @@ namespace TeldaLor
                         else
                             cp = 0;
 
-                        cantidadp = ", costopromedio=" + Convert.ToString(cp);
+                        cantidadp = ", costopromedio=" + cp.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                     // Warehouse names map to 0 and 1, the same numbers the INSERTs store. Any
@@ -202,7 +202,7 @@ namespace TeldaLor
 
                     if (posicion == 0)
                     {
-                        cadena = "UPDATE articulos SET existencia= " + ex_pv + cantidadp + " WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'";
+                        cadena = "UPDATE articulos SET existencia= " + ex_pv.ToString(System.Globalization.CultureInfo.InvariantCulture) + cantidadp + " WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'";
                         // A false result stops here without undoing statements already run, and
                         // skips the reset at the end, so the shared slots and flag stay set.
                         if (!function.ejecuta(cadena))
@@ -210,7 +210,7 @@ namespace TeldaLor
                     }
                     else if (posicion == 1)
                     {
-                        cadena = "UPDATE articulos SET existencia1 = " + ex_a1 + cantidadp + " WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'";
+                        cadena = "UPDATE articulos SET existencia1 = " + ex_a1.ToString(System.Globalization.CultureInfo.InvariantCulture) + cantidadp + " WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'";
                         if (!function.ejecuta(cadena))
                             return;
                     }
@@ -220,7 +220,7 @@ namespace TeldaLor
                     cadena = "DELETE FROM ajustarinventario WHERE almacen=" + posicion +
                         " AND fecha=#" + function.fecha_normal(t_fecha.Text) +
                         "# AND codigo='" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) +
-                        "' AND cantidad=" + dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["cantidad"].Value.ToString() +
+                        "' AND cantidad=" + numero_sql(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["cantidad"].Value.ToString()) +
                         " AND concepto='" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["concepto"].Value.ToString()) + "'";
                     if (!function.ejecuta(cadena))
                         return;
@@ -256,7 +256,7 @@ namespace TeldaLor
                                 else
                                     cp = 0;
 
-                                cantidadp = ", costopromedio=" + Convert.ToString(cp);
+                                cantidadp = ", costopromedio=" + cp.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -283,10 +283,10 @@ namespace TeldaLor
                                 // this value back from the grid's costopromedio column.
                                 cadena = "INSERT INTO ajustarinventario(fecha, almacen, codigo, cantidad, concepto, costopromedio) VALUES ('" +
                                     escapa_comillas(t_fecha.Text) + "', " + almacen_sel + ", '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "', " +
-                                    numero_sql(Globales.mp_ajusteinventario[3]) + ", '" + escapa_comillas(Globales.mp_ajusteinventario[4]) + "', '" + cp_viejo + "')";
+                                    numero_sql(Globales.mp_ajusteinventario[3]) + ", '" + escapa_comillas(Globales.mp_ajusteinventario[4]) + "', '" + cp_viejo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 if (!function.ejecuta(cadena))
                                     return;
-                                cadena = "UPDATE articulos SET existencia= " + ex_pv + cantidadp + " WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'";
+                                cadena = "UPDATE articulos SET existencia= " + ex_pv.ToString(System.Globalization.CultureInfo.InvariantCulture) + cantidadp + " WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'";
                                 if (!function.ejecuta(cadena))
                                     return;
                             }
@@ -294,10 +294,10 @@ namespace TeldaLor
                             {
                                 cadena = "INSERT INTO ajustarinventario(fecha, almacen, codigo, cantidad, concepto, costopromedio) VALUES ('" +
                                     escapa_comillas(t_fecha.Text) + "', " + almacen_sel + ", '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "', " +
-                                    numero_sql(Globales.mp_ajusteinventario[3]) + ", '" + escapa_comillas(Globales.mp_ajusteinventario[4]) + "', '" + cp_viejo + "')";
+                                    numero_sql(Globales.mp_ajusteinventario[3]) + ", '" + escapa_comillas(Globales.mp_ajusteinventario[4]) + "', '" + cp_viejo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 if (!function.ejecuta(cadena))
                                     return;
-                                cadena = "UPDATE articulos SET existencia1 = " + ex_a1 + cantidadp + " WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'";
+                                cadena = "UPDATE articulos SET existencia1 = " + ex_a1.ToString(System.Globalization.CultureInfo.InvariantCulture) + cantidadp + " WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'";
                                 if (!function.ejecuta(cadena))
                                     return;
                             }
@@ -498,7 +498,7 @@ namespace TeldaLor
                         Convert.ToDouble(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["cantidad"].Value.ToString()));
                 else
                     cp = 0;
-                cantidadp = ", costopromedio=" + Convert.ToString(cp);
+                cantidadp = ", costopromedio=" + cp.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             else
             {
@@ -507,7 +507,7 @@ namespace TeldaLor
                 cp = ((Convert.ToDouble(total_ant) * Convert.ToDouble(cp)) - (Convert.ToDouble(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["cantidad"].Value.ToString())
                     * Convert.ToDouble(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["costopromedio"].Value.ToString()))) /
                     (Convert.ToDouble(total_ant) - Convert.ToDouble(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["cantidad"].Value.ToString()));
-                cantidadp = ", costopromedio=" + Convert.ToString(cp);
+                cantidadp = ", costopromedio=" + cp.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if (dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["almacen"].Value.ToString() == "Punto de venta")
@@ -522,19 +522,19 @@ namespace TeldaLor
                 // statements are ignored.
                 if (posicion == 0)
                 {
-                    function.ejecuta("UPDATE articulos SET existencia= " + ex_pv +
+                    function.ejecuta("UPDATE articulos SET existencia= " + ex_pv.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                         cantidadp + " WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'");
                 }
                 else if (posicion == 1)
                 {
-                    function.ejecuta("UPDATE articulos SET existencia1 = " + ex_a1 +
+                    function.ejecuta("UPDATE articulos SET existencia1 = " + ex_a1.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                         cantidadp + " WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'");
                 }
 
                 function.ejecuta("DELETE FROM ajustarinventario WHERE almacen=" + posicion +
                     " AND fecha=#" + function.fecha_normal(t_fecha.Text) + "# AND codigo='" +
                     escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) +
-                    "' AND cantidad=" + dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["cantidad"].Value.ToString() +
+                    "' AND cantidad=" + numero_sql(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["cantidad"].Value.ToString()) +
                     " AND concepto='" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["concepto"].Value.ToString()) + "'");
             }
             // The list is reloaded whether or not the deletion was confirmed.

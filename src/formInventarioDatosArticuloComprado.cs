@@ -230,7 +230,7 @@ namespace TeldaLor
                         break;
 
                     case "ninguno":
-                        serialPort1.StopBits = StopBits.None;
+                        serialPort1.StopBits = StopBits.One;
                         break;
                 }
                 serialPort1.Open();
@@ -571,17 +571,17 @@ namespace TeldaLor
         }
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string leer = serialPort1.ReadLine();
             try
             {
-                System.IO.File.WriteAllText("\\\\servidor\\TeldaLorAlimento\\ArchivoLeido.txt", "Cadena leida: " + leer);
-            }
-            catch (Exception)
-            {
-            }
+                string leer = serialPort1.ReadLine();
+                try
+                {
+                    System.IO.File.WriteAllText("\\\\servidor\\TeldaLorAlimento\\ArchivoLeido.txt", "Cadena leida: " + leer);
+                }
+                catch (Exception)
+                {
+                }
 
-            try
-            {
                 BeginInvoke((MethodInvoker)delegate
                 {
                     try

@@ -710,14 +710,14 @@ namespace TeldaLor {
                                 existencia_resultante = existencia + Convert.ToDouble(row.Cells["cantidad"].Value.ToString());
                                 // For example, with existencia 30, existencia1 0, average 10 and a
                                 // line of 10 at 14: (30 × 10 + 140) / 40 = 11.
-                                costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()) + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString())) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) + (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString()));
+                                costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()) + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0")) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) + (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0"));
                                 comando = "UPDATE articulos SET existencia=" + existencia_resultante + ", costopromedio=" + costo + " WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
                             }
                             else if (Globales.mp_inventario == "1")
                             {
-                                existencia = Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString());
+                                existencia = Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0");
                                 existencia_resultante = existencia + Convert.ToDouble(row.Cells["cantidad"].Value.ToString());
-                                costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString()) + Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString())) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) + (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()));
+                                costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0") + Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString())) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) + (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()));
                                 comando = "UPDATE articulos SET existencia1=" + existencia_resultante + ", costopromedio=" + costo + " WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
                             }
                             function.ejecuta(comando);
@@ -793,7 +793,7 @@ namespace TeldaLor {
                     // textbox never keeps an unknown key.
                     DataRow[] proveedor=m_tabla_proveedor.Select("clave = "+t_clave_proveedor.Text);
                     if(proveedor.Length>0)
-                        cb_proveedor.Text = proveedor[0]["nombre"].ToString();
+                        cb_proveedor.SelectedIndex = Array.IndexOf(claves_proveedores, proveedor[0]["clave"].ToString());
                     else
                         t_clave_proveedor.Text = claves_proveedores[cb_proveedor.SelectedIndex];
                 }
@@ -994,9 +994,9 @@ namespace TeldaLor {
             //Aqui agrego el nuevo proveedor
             DataTable m_tabla_db = (DataTable)function.inicia("SELECT MAX(clave) AS id FROM proveedores", "proveedores");
             string id_max = "";
-            // The next clave is MAX + 1 parsed as Int16, so a largest key above 32766 throws here.
+            // The next clave is MAX + 1 parsed as Int64.
             if (m_tabla_db.Rows.Count > 0)
-                id_max = (Convert.ToInt16(m_tabla_db.Rows[0]["id"].ToString() != "" ? m_tabla_db.Rows[0]["id"].ToString() : "0") + 1).ToString();
+                id_max = (Convert.ToInt64(m_tabla_db.Rows[0]["id"].ToString() != "" ? m_tabla_db.Rows[0]["id"].ToString() : "0") + 1).ToString();
             else
                 id_max = "1";
             formCatalogosClientesAgrega m_form = new formCatalogosClientesAgrega();

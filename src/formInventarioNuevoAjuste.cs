@@ -59,7 +59,7 @@ namespace TeldaLor
                     serialPort1.StopBits = System.IO.Ports.StopBits.Two;
                     break;
                     case "ninguno":
-                    serialPort1.StopBits = System.IO.Ports.StopBits.None;
+                    serialPort1.StopBits = System.IO.Ports.StopBits.One;
                     break;
                 }
 

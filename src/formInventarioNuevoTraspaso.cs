@@ -75,7 +75,7 @@ namespace TeldaLor
                         serialPort1.StopBits = StopBits.Two;
                         break;
                     case "ninguno":
-                        serialPort1.StopBits = StopBits.None;
+                        serialPort1.StopBits = StopBits.One;
                         break;
                 }
 
@@ -323,9 +323,9 @@ namespace TeldaLor
             /// </summary>
             private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
             {
-                string result = serialPort1.ReadLine();
                 try
                 {
+                    string result = serialPort1.ReadLine();
                     this.BeginInvoke((MethodInvoker)delegate
                     {
                         try
