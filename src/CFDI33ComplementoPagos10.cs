@@ -14,7 +14,8 @@ namespace TeldaLor
         public List<CFDI33Pago10> Pago = new List<CFDI33Pago10>();
 
         /// <summary>
-        /// Builds the XML by plain string joining; only NomBancoOrdExt is escaped, so other values containing quotes,
+        /// Builds the XML by plain string joining; only NumOperacion, RfcEmisorCtaOrd, NomBancoOrdExt,
+        /// RfcEmisorCtaBen and the related documents' Serie and Folio are escaped, so other values containing quotes,
         /// &lt; or &amp; go into the output as they are. The xsi prefix is used here but not
         /// declared, so the enclosing document must declare it.
         /// </summary>
@@ -41,10 +42,10 @@ namespace TeldaLor
                 tmp += "Monto=\"" + p.Monto + "\" ";
 
                 if (p.NumOperacion != "")
-                    tmp += "NumOperacion=\"" + p.NumOperacion + "\" ";
+                    tmp += "NumOperacion=\"" + SecurityElement.Escape(p.NumOperacion) + "\" ";
 
                 if (p.RfcEmisorCtaOrd != "")
-                    tmp += "RfcEmisorCtaOrd=\"" + p.RfcEmisorCtaOrd + "\" ";
+                    tmp += "RfcEmisorCtaOrd=\"" + SecurityElement.Escape(p.RfcEmisorCtaOrd) + "\" ";
 
                 if (p.NomBancoOrdExt != "")
                     tmp += "NomBancoOrdExt=\"" + SecurityElement.Escape(p.NomBancoOrdExt) + "\" ";
@@ -53,7 +54,7 @@ namespace TeldaLor
                     tmp += "CtaOrdenante=\"" + p.CtaOrdenante + "\" ";
 
                 if (p.RfcEmisorCtaBen != "")
-                    tmp += "RfcEmisorCtaBen=\"" + p.RfcEmisorCtaBen + "\" ";
+                    tmp += "RfcEmisorCtaBen=\"" + SecurityElement.Escape(p.RfcEmisorCtaBen) + "\" ";
 
                 if (p.CtaBeneficiario != "")
                     tmp += "CtaBeneficiario=\"" + p.CtaBeneficiario + "\" ";
@@ -83,10 +84,10 @@ namespace TeldaLor
                         tmp += "IdDocumento=\"" + d.IdDocumento + "\" ";
 
                         if (d.Serie != "")
-                            tmp += "Serie=\"" + d.Serie + "\" ";
+                            tmp += "Serie=\"" + SecurityElement.Escape(d.Serie) + "\" ";
 
                         if (d.Folio != "")
-                            tmp += "Folio=\"" + d.Folio + "\" ";
+                            tmp += "Folio=\"" + SecurityElement.Escape(d.Folio) + "\" ";
 
                         tmp += "MonedaDR=\"" + d.MonedaDR + "\" ";
 

@@ -875,7 +875,7 @@ namespace TeldaLor
 
                         rtb.Text += "RfcProvCertif=\"" + Complemento.TimbreFiscalDigital.RfcProvCertif + "\" ";
 
-                        if (Complemento.TimbreFiscalDigital.Leyenda != "") rtb.Text += "Leyenda=\"" + Complemento.TimbreFiscalDigital.Leyenda + "\" ";
+                        if (Complemento.TimbreFiscalDigital.Leyenda != "") rtb.Text += "Leyenda=\"" + FormatoCadenaXML(Complemento.TimbreFiscalDigital.Leyenda) + "\" ";
 
                         rtb.Text += "SelloCFD=\"" + Complemento.TimbreFiscalDigital.SelloCFD + "\" ";
 

@@ -997,7 +997,9 @@ namespace TeldaLor
 
             long Ent = System.Convert.ToInt64(Math.Truncate(pReal));
 
-            n1 = Convert.ToInt64(Ent).ToString();
+            // This is only used to count integer digits for the padding, so the value rounded to two
+            // decimals, as FormatoDoble writes it, is what sets the width.
+            n1 = Convert.ToInt64(Math.Truncate(Convert.ToDouble(FormatoDoble(x_numero)))).ToString();
 
             string pent = "";
             for (int i = 0; i < 9 - n1.Length; i++)

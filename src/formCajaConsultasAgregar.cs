@@ -250,9 +250,9 @@ namespace TeldaLor
             //Agregar clientes
             DataTable tbclave = (DataTable)function.inicia("SELECT MAX(clave) AS id FROM clientes", "clientes");
             String lp_clave = "";
-            // Same MAX+1 rule as the folio: an empty customers table yields key 1, and a maximum
-            // above 32766 makes Convert.ToInt16 throw before the customer form opens.
-            if (tbclave.Rows.Count > 0) lp_clave = (Convert.ToInt16((tbclave.Rows[0]["id"].ToString() != "") ? tbclave.Rows[0]["id"].ToString() : "0") + 1).ToString(); else lp_clave = "1";
+            // Same MAX+1 rule as the folio: an empty customers table yields key 1, and the maximum
+            // is read as a 64-bit integer, so the key is not bounded by a short.
+            if (tbclave.Rows.Count > 0) lp_clave = (Convert.ToInt64((tbclave.Rows[0]["id"].ToString() != "") ? tbclave.Rows[0]["id"].ToString() : "0") + 1).ToString(); else lp_clave = "1";
 
             formCatalogosClientesAgrega formNuevo = new formCatalogosClientesAgrega();
             formNuevo.mp_titulo = "Datos del cliente";

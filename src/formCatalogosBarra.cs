@@ -85,9 +85,9 @@ namespace TeldaLor
 
             // MAX(orden) on an empty table returns one row holding NULL, which prints as "", so
             // the first product gets order 1; otherwise it gets max + 1 (max 5 gives "6").
-            // Convert.ToInt16 throws once the maximum passes 32767.
+            // The maximum is read as a 64-bit integer, so the order is not bounded by a short.
             if (consulta.Rows.Count > 0 && consulta.Rows[0]["id"].ToString() != "")
-                id = (Convert.ToInt16(consulta.Rows[0]["id"].ToString()) + 1).ToString();
+                id = (Convert.ToInt64(consulta.Rows[0]["id"].ToString()) + 1).ToString();
             else
                 id = "1";
 

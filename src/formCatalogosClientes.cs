@@ -265,7 +265,7 @@ namespace TeldaLor
             dt_cliente = (DataTable)function.inicia("SELECT MAX(clave) AS id FROM clientes", "clientes");
             p_id = "";
             if (dt_cliente.Rows.Count > 0)
-                p_id = (Convert.ToInt16((dt_cliente.Rows[0]["id"].ToString() != "") ? dt_cliente.Rows[0]["id"].ToString() : "0") + 1).ToString();
+                p_id = (Convert.ToInt64((dt_cliente.Rows[0]["id"].ToString() != "") ? dt_cliente.Rows[0]["id"].ToString() : "0") + 1).ToString();
             else p_id = "1";
 
             formCatalogosClientesAgrega form_detalle_clientes = new formCatalogosClientesAgrega();

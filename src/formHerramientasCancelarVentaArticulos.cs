@@ -163,6 +163,7 @@ namespace TeldaLor
 
         private void dgv_articulos_DoubleClick(object sender, EventArgs e)
         {
+            if (dgv_articulos.CurrentRow == null) return;
             if (dgv_articulos.Rows[dgv_articulos.CurrentRow.Index].Cells["cancelar"].Value.ToString() == "")
             {
                 dgv_articulos.Rows[dgv_articulos.CurrentRow.Index].Cells["cancelar"].Value = "Si";

@@ -112,10 +112,10 @@ namespace TeldaLor
                 }
                 else if (t_imagenarticulo.Image.Width > 125 || t_imagenarticulo.Image.Height > 125)
                 {
-                    if (t_imagenarticulo.Image.Height > 125)
-                        rpor = 12500 / t_imagenarticulo.Image.Width;
-                    else
+                    if (t_imagenarticulo.Image.Height > t_imagenarticulo.Image.Width)
                         rpor = 12500 / t_imagenarticulo.Image.Height;
+                    else
+                        rpor = 12500 / t_imagenarticulo.Image.Width;
                     t_imagenarticulo.Width = (t_imagenarticulo.Image.Width * rpor) / 100;
                     t_imagenarticulo.Height = (t_imagenarticulo.Image.Height * rpor) / 100;
                     t_imagenarticulo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -953,7 +953,7 @@ namespace TeldaLor
                 System.IO.FileInfo NewFile = new System.IO.FileInfo(m_ruta);
                 if(NewFile.Name != "Thumbs.db")
                 {
-                    if (NewFile.Extension == ".jpg" || NewFile.Extension == ".jpeg" || NewFile.Extension == ".png" || NewFile.Extension == ".bmp" || NewFile.Extension == ".gif")
+                    if (NewFile.Extension.ToLowerInvariant() == ".jpg" || NewFile.Extension.ToLowerInvariant() == ".jpeg" || NewFile.Extension.ToLowerInvariant() == ".png" || NewFile.Extension.ToLowerInvariant() == ".bmp" || NewFile.Extension.ToLowerInvariant() == ".gif")
                     {
                         t_imagenarticulo.Image = System.Drawing.Image.FromFile(m_ruta);
                         t_imagenarticulo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -966,10 +966,10 @@ namespace TeldaLor
                         }
                         else if (t_imagenarticulo.Image.Width > 125 || t_imagenarticulo.Image.Height > 125)
                         {
-                            if (t_imagenarticulo.Image.Height > 125)
-                                rpor = 12500 / t_imagenarticulo.Image.Width;
-                            else
+                            if (t_imagenarticulo.Image.Height > t_imagenarticulo.Image.Width)
                                 rpor = 12500 / t_imagenarticulo.Image.Height;
+                            else
+                                rpor = 12500 / t_imagenarticulo.Image.Width;
                             t_imagenarticulo.Width = (t_imagenarticulo.Image.Width * rpor) / 100;
                             t_imagenarticulo.Height = (t_imagenarticulo.Image.Height * rpor) / 100;
                             t_imagenarticulo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;

@@ -228,7 +228,7 @@ namespace TeldaLor
                 }
 
             }
-            else if (this.TabPrincipal.SelectedIndex == 1)
+            else if (this.TabPrincipal.SelectedIndex == 1 && cb_cliente.SelectedValue != null)
             {
                 // The client key is concatenated as a bare number, so it depends on a selected
                 // client. LLenaCmbClientes selects the first client whenever the table has rows.

@@ -80,9 +80,9 @@ namespace TeldaLor
 
                 if (rows.Length > 0)
                 {
-                    // In a DropDownList combo, setting Text selects the first item with that name.
+                    // Setting SelectedValue selects the item with that key.
                     // If the index is unchanged, no event fires, so this does not loop.
-                    cb_nombreproveedor.Text = rows[0]["nombre"].ToString();                    
+                    cb_nombreproveedor.SelectedValue = rows[0]["clave"];                    
                 }
                 else
                 {

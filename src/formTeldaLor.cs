@@ -89,7 +89,7 @@ namespace TeldaLor
                         this.serialPort1.StopBits = StopBits.Two;
                         break;
                     case "ninguno":
-                        this.serialPort1.StopBits = StopBits.None;
+                        this.serialPort1.StopBits = StopBits.One;
                         break;
                 }
                 this.serialPort1.Open();
@@ -1070,9 +1070,9 @@ namespace TeldaLor
                             this.t_imagenarticulo.Height = 100;
                             this.t_imagenarticulo.SizeMode = PictureBoxSizeMode.CenterImage;
                         }
-                        else if ((width > 147) || (height > 100))
+                        else if ((width >= 147) || (height >= 100))
                         {
-                            if (height > 100)
+                            if ((width * 100) > (height * 147))
                             {
                                 num = 14700 / width;
                             }
@@ -1187,9 +1187,9 @@ namespace TeldaLor
 
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string str = this.serialPort1.ReadLine();
             try
             {
+                string str = this.serialPort1.ReadLine();
                 this.t_codigo.BeginInvoke((MethodInvoker) delegate { this.t_codigo.Text = str.Trim(); });
             }
             catch (Exception)

@@ -98,9 +98,9 @@ namespace TeldaLor
                     string _factor = m_tbfacturaarticulos.Rows[_r]["factorieps"].ToString();
                     if (_factor == "C")
                     {
-                        // For factor "C", the ieps column is added to the discounted subtotal
-                        // rather than applied as a percentage.
-                        _iepssimpuestos = Math.Round(_subtotalsimpuestos + _ieps, 2);
+                        // For factor "C", the ieps column is a fixed amount per unit, so the
+                        // tax is the quantity times that amount rather than a percentage.
+                        _iepssimpuestos = Math.Round(_cantidad * _ieps, 2);
                     }
                     else
                     {

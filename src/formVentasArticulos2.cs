@@ -161,7 +161,7 @@ namespace TeldaLor
             // genera una clave
             string nuevaclave = "";
             DataTable Claves = (DataTable)function.inicia("SELECT MAX(clave) AS id FROM clientes", "clientes");
-            if (Claves.Rows.Count > 0) nuevaclave = (Convert.ToInt16(Claves.Rows[0]["id"].ToString() != "" ? Claves.Rows[0]["id"].ToString() : "0") + 1).ToString();
+            if (Claves.Rows.Count > 0) nuevaclave = (Convert.ToInt64(Claves.Rows[0]["id"].ToString() != "" ? Claves.Rows[0]["id"].ToString() : "0") + 1).ToString();
             else nuevaclave = "1";
             formCatalogosClientesAgrega rc = new formCatalogosClientesAgrega();
             rc.mp_titulo = "Datos del cliente";

@@ -112,7 +112,7 @@ namespace TeldaLor
                         serialPort1.StopBits = System.IO.Ports.StopBits.Two ;
                         break;
                     case "ninguno":
-                        serialPort1.StopBits = System.IO.Ports.StopBits.None;
+                        serialPort1.StopBits = System.IO.Ports.StopBits.One;
                         break;
                 }
                 serialPort1.Open();
@@ -543,19 +543,23 @@ namespace TeldaLor
         {
             // ReadLine blocks until the port's NewLine sequence arrives, so the scanner must end
             // each code with that terminator.
-            string input = serialPort1.ReadLine();
-
-            BeginInvoke((MethodInvoker)delegate
+            try
             {
-                try
+                string input = serialPort1.ReadLine();
+
+                BeginInvoke((MethodInvoker)delegate
                 {
-                    t_codigo.Text = input.Trim();
-                    // Reuses the Leave logic so a scanned code loads exactly like a typed one.
-                    if(t_codigo.Text.Trim()!="")
-                        t_codigo_Leave(sender, e);
-                }
-                catch (Exception) {}
-            });
+                    try
+                    {
+                        t_codigo.Text = input.Trim();
+                        // Reuses the Leave logic so a scanned code loads exactly like a typed one.
+                        if(t_codigo.Text.Trim()!="")
+                            t_codigo_Leave(sender, e);
+                    }
+                    catch (Exception) {}
+                });
+            }
+            catch (Exception) {}
 
         }
     }
