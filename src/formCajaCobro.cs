@@ -89,7 +89,7 @@ namespace TeldaLor
             l_abono.Visible = t_abono.Visible = l_formapagoabono.Visible = credito;
             cb_formapagoabono.Visible = credito && !feria;
             t_formapagoabonoferia.Visible = feria;
-            // The 0307 setup always books half the total as the down-payment (formCaja.13).
+            // The 0307 setup always books half the total as the down-payment (formCaja.Impresion.cs).
             t_abono.Enabled = !feria;
             t_abono.Text = feria ? function.format_double((m_total / 2).ToString()) : "0.00";
             calcula_cambio();

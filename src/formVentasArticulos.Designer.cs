@@ -6,7 +6,7 @@ namespace TeldaLor
 
         /// <summary>
         /// Controles de la ventana y sus eventos. Los campos de los controles y components están
-        /// declarados en formVentasArticulos.cs y Dispose en formVentasArticulos.5.cs.
+        /// declarados en formVentasArticulos.cs y Dispose en formVentasArticulos.ReporteFactura33.cs.
         /// </summary>
         private void InitializeComponent()
         {
