@@ -21,8 +21,6 @@ namespace TeldaLor
             // fallbacks in the helpers.
             double pReal = Convert.ToDouble(x_numero);
 
-            long Ent = System.Convert.ToInt64(Math.Truncate(pReal));
-
             // This is only used to count integer digits for the padding, so the value rounded to two
             // decimals, as FormatoDoble writes it, is what sets the width.
             n1 = Convert.ToInt64(Math.Truncate(Convert.ToDouble(FormatoDoble(x_numero)))).ToString();
@@ -994,8 +992,6 @@ namespace TeldaLor
             long ent1, ent2;
 
             double pReal = Convert.ToDouble(x_numero);
-
-            long Ent = System.Convert.ToInt64(Math.Truncate(pReal));
 
             // This is only used to count integer digits for the padding, so the value rounded to two
             // decimals, as FormatoDoble writes it, is what sets the width.

@@ -81,7 +81,6 @@ namespace TeldaLor
             // Lines are matched below against the final price (the row's "precio", or the
             // wholesale price when it applies), formatted "###0.00" (12.5 becomes "12.50"). A
             // grid price cell written in any other format never matches.
-            m_precio_original = Convert.ToDouble(m_fila_articulo["precio"].ToString());
             m_precio_original = m_preciofinal;
             m_factorinventario = Convert.ToDouble(m_fila_articulo["factorinventario"].ToString());
 
@@ -314,7 +313,6 @@ namespace TeldaLor
             m_ieps = m_fila_articulo["ieps"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["ieps"].ToString()) : 0;
             m_tasaiva.Append(Convert.ToDouble(m_fila_articulo["iva"].ToString()) > 0 ? "Si" : "No");
             m_tasaieps.Append(m_fila_articulo["factorieps"].ToString());
-            m_precio_original = Convert.ToDouble(m_fila_articulo["precio"].ToString());
             m_precio_original = m_preciofinal;
             m_factorinventario = Convert.ToDouble(m_fila_articulo["factorinventario"].ToString());
 
