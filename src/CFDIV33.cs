@@ -298,8 +298,8 @@ namespace TeldaLor
 
             // Both catalogues are loaded in full on every validation call. The emptiness checks
             // come after Select, so an empty key is looked up first and only then rejected.
-            DataTable dtp = (DataTable)function.iniciasat("SELECT * FROM productossat", "productossat");
-            DataTable dtu = (DataTable)function.iniciasat("SELECT * FROM c_claveunidad", "unidadessat");
+            DataTable dtp = function.iniciasat("SELECT * FROM productossat", "productossat");
+            DataTable dtu = function.iniciasat("SELECT * FROM c_claveunidad", "unidadessat");
 
             DataRow[] foundRows3;
 

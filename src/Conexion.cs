@@ -16,8 +16,7 @@ namespace TeldaLor
         public bool guarda_dato_grilla(string m_select, string m_insert, string m_valor, string m_nombre_tabla, string m_campo)
         {
             bool existe = false;
-            DataTable dt = new DataTable();
-            dt = (DataTable)function.inicia(m_select, m_nombre_tabla );
+            DataTable dt = function.inicia(m_select, m_nombre_tabla );
 
             // Every row is checked even after a match is found; the result is the same either way.
             foreach (DataRow dr in dt.Rows)
@@ -53,8 +52,7 @@ namespace TeldaLor
         public bool guarda_complemento(string m_select, string m_insert, string m_valor, string m_nombre_tabla, string m_campo)
         {
             bool existe = false;
-            DataTable dt = new DataTable();
-            dt = (DataTable)function.inicia(m_select, m_nombre_tabla);
+            DataTable dt = function.inicia(m_select, m_nombre_tabla);
 
             foreach (DataRow dr in dt.Rows)
             {
@@ -84,8 +82,7 @@ namespace TeldaLor
         public bool guarda_caducidad(string m_select, string m_insert, string m_valor, string m_nombre_tabla, string m_campo)
         {
             bool existe = false;
-            DataTable dt = new DataTable();
-            dt = (DataTable)function.inicia(m_select, m_nombre_tabla);
+            DataTable dt = function.inicia(m_select, m_nombre_tabla);
 
             foreach (DataRow dr in dt.Rows)
             {

@@ -199,7 +199,7 @@ namespace TeldaLor
 
                     if (m_sql_aux != "")
                     {
-                        dt_aux = (DataTable)function.inicia(m_sql_aux, "reporteexistencia");
+                        dt_aux = function.inicia(m_sql_aux, "reporteexistencia");
                     }
                     else
                     {
@@ -385,7 +385,7 @@ namespace TeldaLor
             // This runs after the switch for every report type, so m_sql is always executed,
             // including for the cash-register closing report that also binds its own auxiliary
             // table.
-            DataTable dt = (DataTable)function.inicia(m_sql, "reporteexistencia");
+            DataTable dt = function.inicia(m_sql, "reporteexistencia");
 
             DataView dv = new DataView(dt);
 

@@ -25,7 +25,7 @@ namespace TeldaLor
         private void formAsignacionCodigoSAT_Load(object sender, EventArgs e)
         {
             crea_columnas();
-            m_grupos = (DataTable)function.inicia("SELECT grupo, descripcion, claveproductosat, claveunidadsat FROM grupos ORDER BY descripcion", "grupos");
+            m_grupos = function.inicia("SELECT grupo, descripcion, claveproductosat, claveunidadsat FROM grupos ORDER BY descripcion", "grupos");
             cb_grupo.Items.Add("(Todos)");
             if (m_grupos != null)
                 foreach (DataRow row in m_grupos.Rows)

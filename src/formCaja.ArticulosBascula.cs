@@ -94,7 +94,7 @@ namespace TeldaLor
                 //Productos con Fecha de Caducidad (Productos de Frío)
                 if (f.Cells["codigo"].Value.ToString() == m_codigo && m_fechacaducidad.ToString() != ""
                         && f.Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString()
-                        && f.Cells["precio"].Value.ToString() == Convert.ToString(m_precio_original.ToString("###0.00")))
+                        && f.Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
                 {
                     // When merging is on, the quantity of the first line with the same code,
                     // expiry date and price is taken and the search stops there.
@@ -114,7 +114,7 @@ namespace TeldaLor
                     }
                 }
                 else if (f.Cells["codigo"].Value.ToString() == m_codigo
-                          && f.Cells["precio"].Value.ToString() == Convert.ToString(m_precio_original.ToString("###0.00")))
+                          && f.Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
                 {
                     // This branch has no break. When merging is on, each later matching line
                     // overwrites the quantity, so the last match wins. When merging is off, the
@@ -152,7 +152,7 @@ namespace TeldaLor
                             if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo && (m_fechacaducidad.ToString() != "")
                                 && dgv_articulos.Rows[f].Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString()
                                  &&
-                                 dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == Convert.ToString(m_precio_original.ToString("###0.00")))
+                                 dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
                             {
                                 m_registro = f;
                                 break;
@@ -202,7 +202,7 @@ namespace TeldaLor
                         for (int f = 0; f < dgv_articulos.Rows.Count; f++)
                         {
                             if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo &&
-                                dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == Convert.ToString(m_precio_original.ToString("###0.00")))
+                                dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
                             {
                                 m_registro = f;
                                 break;
@@ -325,7 +325,7 @@ namespace TeldaLor
                 if (f.Cells["codigo"].Value.ToString() == m_codigo
                         && m_fechacaducidad.ToString() != ""
                         && f.Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString()
-                        && f.Cells["precio"].Value.ToString() == Convert.ToString(m_precio_original.ToString("###0.00")))
+                        && f.Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
                 {
                     if (Globales.mp_concentrar)
                     {
@@ -341,7 +341,7 @@ namespace TeldaLor
                     }
                 }
                 else if (f.Cells["codigo"].Value.ToString() == m_codigo
-                          && f.Cells["precio"].Value.ToString() == Convert.ToString(m_precio_original.ToString("###0.00")))
+                          && f.Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
                 {
                     // There is no break here either. When merging is on, the last matching line's
                     // quantity is kept.
@@ -372,7 +372,7 @@ namespace TeldaLor
                             if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo && (m_fechacaducidad.ToString() != "")
                                 && dgv_articulos.Rows[f].Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString()
                                  &&
-                                 dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == Convert.ToString(m_precio_original.ToString("###0.00")))
+                                 dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
                             {
                                 m_registro = f;
                                 break;
@@ -412,7 +412,7 @@ namespace TeldaLor
                         for (int f = 0; f < dgv_articulos.Rows.Count; f++)
                         {
                             if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo &&
-                                dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == Convert.ToString(m_precio_original.ToString("###0.00")))
+                                dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
                             {
                                 m_registro = f;
                                 break;

@@ -114,20 +114,20 @@ namespace TeldaLor
                                 // Factor "T" divides by (100 + ieps) / 100 and then by
                                 // (100 + iva) / 100. For example, with ieps 8 and IVA 16,
                                 // 125.28 / 1.08 = 116 and then 116 / 1.16 = 100.
-                                m_precio_sin_iva_ri = m_precio_sin_iva / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
-                                m_precio_sin_iva_ri = m_precio_sin_iva_ri / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                                m_precio_sin_iva_ri = m_precio_sin_iva / ((100.0 + Convert.ToDouble(m_ieps)) / 100);
+                                m_precio_sin_iva_ri = m_precio_sin_iva_ri / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                             }
                             else if (m_aplicar_ieps1 == "C")
                             {
                                 // Factor "C" divides by (100 + iva) / 100 and then subtracts ieps
                                 // as a flat amount. For example, with IVA 16 and ieps 8,
                                 // 125.28 / 1.16 = 108 and then 108 − 8 = 100.
-                                m_precio_sin_iva_ri = m_precio_sin_iva / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                                m_precio_sin_iva_ri = m_precio_sin_iva / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                                 m_precio_sin_iva_ri = m_precio_sin_iva_ri - m_ieps;
                             }
                             else
                             {
-                                m_precio_sin_iva_ri = m_precio_sin_iva / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                                m_precio_sin_iva_ri = m_precio_sin_iva / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                             }
                             // Both amounts are percentages of the base computed above. For
                             // example, a base of 100 with IVA 16 and IEPS 8 gives 16 and 8.
@@ -149,7 +149,7 @@ namespace TeldaLor
                         // For example, 100 × (16 / 100 + 1) = 116.
                         if (m_gravado1 == "Si")
                         {
-                            m_precio = m_precio * ((Convert.ToDouble(Globales.mp_iva) / Convert.ToDouble("100")) + Convert.ToDouble("1"));
+                            m_precio = m_precio * ((Convert.ToDouble(Globales.mp_iva) / 100.0) + 1.0);
                         }
                         else
                         {
@@ -181,7 +181,7 @@ namespace TeldaLor
                     // found and a new line is added.
                     foreach (DataGridViewRow row2 in dgv_articulos.Rows)
                     {
-                        if (row2.Cells["codigo"].Value.ToString() == m_cod_complemento && m_fecha_caducidad1 != null && row2.Cells["fecha_caducidad"].Value.ToString() == m_fecha_caducidad1 && row2.Cells["precio"].Value.ToString() == Convert.ToString(m_precio.ToString("###0.00")))
+                        if (row2.Cells["codigo"].Value.ToString() == m_cod_complemento && m_fecha_caducidad1 != null && row2.Cells["fecha_caducidad"].Value.ToString() == m_fecha_caducidad1 && row2.Cells["precio"].Value.ToString() == m_precio.ToString("###0.00"))
                         {
                             // With concentrar on, the quantity already on that line becomes the
                             // base that the new quantity is added to, and the search stops at the
@@ -207,7 +207,7 @@ namespace TeldaLor
                             // The fallback match ignores the expiry date and does not stop. Under
                             // concentrar, the last line with the same code and price sets the base
                             // quantity.
-                            if (row2.Cells["codigo"].Value.ToString() == m_cod_complemento && row2.Cells["precio"].Value.ToString() == Convert.ToString(m_precio.ToString("###0.00")))
+                            if (row2.Cells["codigo"].Value.ToString() == m_cod_complemento && row2.Cells["precio"].Value.ToString() == m_precio.ToString("###0.00"))
                             {
                                 if (Globales.mp_concentrar)
                                 {
@@ -237,7 +237,7 @@ namespace TeldaLor
                         {
                             for (int i = 0; i < dgv_articulos.Rows.Count; i++)
                             {
-                                if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_cod_complemento && m_fecha_caducidad1 != null && dgv_articulos.Rows[i].Cells["fecha_caducidad"].Value.ToString() == m_fecha_caducidad1 && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == Convert.ToString(m_precio.ToString("###0.00")))
+                                if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_cod_complemento && m_fecha_caducidad1 != null && dgv_articulos.Rows[i].Cells["fecha_caducidad"].Value.ToString() == m_fecha_caducidad1 && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == m_precio.ToString("###0.00"))
                                 {
                                     m_pos_art = i;
                                     break;
@@ -407,7 +407,7 @@ namespace TeldaLor
                                 for (int i = 0; i < dgv_articulos.Rows.Count; i++)
                                 {
                                     // This match checks code and price only, not the expiry date.
-                                    if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_cod_complemento && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == Convert.ToString(m_precio.ToString("###0.00")))
+                                    if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_cod_complemento && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == m_precio.ToString("###0.00"))
                                     {
                                         m_pos_art = i;
                                         break;

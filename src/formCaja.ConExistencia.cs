@@ -152,7 +152,7 @@ namespace TeldaLor
                 {
                     if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo)
                     {
-                        dgv_articulos.Rows[i].Cells["precio"].Value = (Globales.mp_inva_incluido == false && e_articulos.Rows[0]["gravado"].ToString() == "True" ? m_precioivainvalido * (Convert.ToDouble(Globales.mp_iva) / Convert.ToDouble("100") + Convert.ToDouble("1")) : Convert.ToDouble(m_precioivainvalido)).ToString("####0.00");
+                        dgv_articulos.Rows[i].Cells["precio"].Value = (Globales.mp_inva_incluido == false && e_articulos.Rows[0]["gravado"].ToString() == "True" ? m_precioivainvalido * (Convert.ToDouble(Globales.mp_iva) / 100.0 + 1.0) : Convert.ToDouble(m_precioivainvalido)).ToString("####0.00");
                         // Cantidad * precio - (cantidad * precio /100) * descuento = Importe
                         dgv_articulos.Rows[i].Cells["importe"].Value = function.format_double(((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString())) - ((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString()) / 100) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["descuento"].Value.ToString()))).ToString());
                     }
@@ -190,22 +190,22 @@ namespace TeldaLor
                         {
                             // Factor "T" divides by (100+ieps)/100 and then by (100+iva)/100,
                             // which removes the IEPS rate and the VAT rate.
-                            m_precio_inva = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
-                            m_precio_inva = m_precio_inva / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                            m_precio_inva = m_precio / ((100.0 + Convert.ToDouble(m_ieps)) / 100);
+                            m_precio_inva = m_precio_inva / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                         }
                         else if (m_factorieps.ToString() == "C")
                         {
                             // Factor "C" removes VAT as a percent and then subtracts the
                             // ieps value as a fixed amount. Example: 116 with IVA 16 and ieps 16
                             // gives 116/1.16 = 100, and then 100 - 16 = 84.
-                            m_precio_inva = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                            m_precio_inva = m_precio / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                             m_precio_inva = m_precio_inva - m_ieps;
                         }
                         else
                         {
                             // With no IEPS factor, VAT alone is backed out. Example: 116 with IVA
                             // 16 gives 100, and m_inva then becomes 16.
-                            m_precio_inva = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                            m_precio_inva = m_precio / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                         }
 
                         m_inva = (m_precio_inva / 100) * Convert.ToDouble(Globales.mp_iva);
@@ -224,7 +224,7 @@ namespace TeldaLor
                     if (m_gravado.ToString() == "Si")
                     {
                         // VAT is added on top, so a list price of 100 with IVA 16 becomes 116.
-                        m_precio = m_preciolista * (Convert.ToDouble(Globales.mp_iva) / Convert.ToDouble("100") + Convert.ToDouble("1"));
+                        m_precio = m_preciolista * (Convert.ToDouble(Globales.mp_iva) / 100.0 + 1.0);
                     }
                     else
                     {
@@ -264,7 +264,7 @@ namespace TeldaLor
             // m_cantidad_ant without stopping.
             foreach (DataGridViewRow fila in dgv_articulos.Rows)
             {
-                if (fila.Cells["codigo"].Value.ToString() == m_codigo && m_fcaducidad.ToString() != "" && fila.Cells["fecha_caducidad"].Value.ToString() == m_fcaducidad.ToString() && fila.Cells["precio"].Value.ToString() == Convert.ToString(m_precio.ToString("###0.00")))
+                if (fila.Cells["codigo"].Value.ToString() == m_codigo && m_fcaducidad.ToString() != "" && fila.Cells["fecha_caducidad"].Value.ToString() == m_fcaducidad.ToString() && fila.Cells["precio"].Value.ToString() == m_precio.ToString("###0.00"))
                 {
                     if (Globales.mp_concentrar == true)
                     {
@@ -279,7 +279,7 @@ namespace TeldaLor
                         break;
                     }
                 }
-                else if (fila.Cells["codigo"].Value.ToString() == m_codigo && fila.Cells["precio"].Value.ToString() == Convert.ToString(m_precio.ToString("###0.00")))
+                else if (fila.Cells["codigo"].Value.ToString() == m_codigo && fila.Cells["precio"].Value.ToString() == m_precio.ToString("###0.00"))
                 {
                     if (Globales.mp_concentrar == true)
                     {
@@ -315,7 +315,7 @@ namespace TeldaLor
                         // dates stay apart.
                         for (int i = 0; i < dgv_articulos.Rows.Count; i++)
                         {
-                            if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo && m_fcaducidad.ToString() != "" && dgv_articulos.Rows[i].Cells["fecha_caducidad"].Value.ToString() == m_fcaducidad.ToString() && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == Convert.ToString(m_precio.ToString("###0.00")))
+                            if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo && m_fcaducidad.ToString() != "" && dgv_articulos.Rows[i].Cells["fecha_caducidad"].Value.ToString() == m_fcaducidad.ToString() && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == m_precio.ToString("###0.00"))
                             {
                                 resultado = i;
                                 break;
@@ -447,7 +447,7 @@ namespace TeldaLor
                         {
                             for (int i = 0; i < dgv_articulos.Rows.Count; i++)
                             {
-                                if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == Convert.ToString(m_precio.ToString("###0.00")))
+                                if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == m_precio.ToString("###0.00"))
                                 {
                                     resultado = i;
                                     break;

@@ -136,7 +136,7 @@ namespace TeldaLor
         {
           // The consultation is looked up by sale date and client key. Only the first returned row
           // is used.
-          DataTable dtconsultas = (DataTable)function.inicia("SELECT folio, observaciones, od_esf, od_cil, od_eje, oi_esf, oi_cil, oi_eje, observaciones1, observaciones2, observaciones3 FROM consultas WHERE fecha = #" + function.fecha_normal(Globales.mp_fecha) + "# AND clave = " + Globales.mp_clavecliente, "consultas");
+          DataTable dtconsultas = function.inicia("SELECT folio, observaciones, od_esf, od_cil, od_eje, oi_esf, oi_cil, oi_eje, observaciones1, observaciones2, observaciones3 FROM consultas WHERE fecha = #" + function.fecha_normal(Globales.mp_fecha) + "# AND clave = " + Globales.mp_clavecliente, "consultas");
           if (dtconsultas.Rows.Count > 0)
           {
             // The esf/cil/eje column heading prints only when all six eye values are present.

@@ -294,7 +294,7 @@ namespace TeldaLor
                 posy += height;
                 if (Globales.mp_giro == "OPTICA" && Globales.mp_captura_cliente)
                 {
-                    DataTable consultas = (DataTable)function.inicia("SELECT folio, observaciones, od_esf, od_cil, od_eje, od_add, oi_esf, oi_cil, oi_eje, oi_add, observaciones1, observaciones2, observaciones3 FROM consultas WHERE fecha = #" + function.fecha_normal(Globales.mp_fecha) + "# AND clave = " + Globales.mp_clavecliente, "consultas");
+                    DataTable consultas = function.inicia("SELECT folio, observaciones, od_esf, od_cil, od_eje, od_add, oi_esf, oi_cil, oi_eje, oi_add, observaciones1, observaciones2, observaciones3 FROM consultas WHERE fecha = #" + function.fecha_normal(Globales.mp_fecha) + "# AND clave = " + Globales.mp_clavecliente, "consultas");
                     if (consultas.Rows.Count > 0)
                     {
                         if (consultas.Rows[0]["od_esf"].ToString() != "" && consultas.Rows[0]["od_cil"].ToString() != "" && consultas.Rows[0]["od_eje"].ToString() != "" && consultas.Rows[0]["oi_esf"].ToString() != "" && consultas.Rows[0]["oi_cil"].ToString() != "" && consultas.Rows[0]["oi_eje"].ToString() != "")

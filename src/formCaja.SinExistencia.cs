@@ -143,7 +143,7 @@ namespace TeldaLor
                 {
                     if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo)
                     {
-                        dgv_articulos.Rows[i].Cells["precio"].Value = Convert.ToDouble((!Globales.mp_inva_incluido && dt.Rows[0]["gravado"].ToString() == "True") ? preciodatagriadsiva * ((Convert.ToDouble(Globales.mp_iva) / Convert.ToDouble("100")) + Convert.ToDouble("1")) : preciodatagriadsiva).ToString("####0.00");
+                        dgv_articulos.Rows[i].Cells["precio"].Value = Convert.ToDouble((!Globales.mp_inva_incluido && dt.Rows[0]["gravado"].ToString() == "True") ? preciodatagriadsiva * ((Convert.ToDouble(Globales.mp_iva) / 100.0) + 1.0) : preciodatagriadsiva).ToString("####0.00");
                         // Amount = quantity × price − (quantity × price / 100 × discount %).
                         // Example: 4 × 25 = 100, and a 10% discount leaves 90.
                         dgv_articulos.Rows[i].Cells["importe"].Value = function.format_double(((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString())) - ((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString())) / 100 * Convert.ToDouble(dgv_articulos.Rows[i].Cells["descuento"].Value.ToString()))).ToString());
@@ -181,21 +181,21 @@ namespace TeldaLor
                     {
                         // Factor "T" divides by (100+ieps)/100 and then by (100+iva)/100.
                         // Example: 125.28 with ieps 8 and 16% VAT gives 116, then 100.
-                        m_preciosiniva = m_preciografico / (((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100));
-                        m_preciosiniva /= ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                        m_preciosiniva = m_preciografico / (((100.0 + Convert.ToDouble(m_ieps)) / 100));
+                        m_preciosiniva /= ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                     }
                     else if (m_stringbuilderfactorieps.ToString() == "C")
                     {
                         // Factor "C" divides once by (100+iva)/100 and then subtracts ieps as a
                         // flat amount. Example: 116 at 16% with ieps 8 gives 100, then 100 − 8 = 92.
-                        m_preciosiniva = m_preciografico / (((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100));
+                        m_preciosiniva = m_preciografico / (((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100));
                         m_preciosiniva -= m_ieps;
                     }
                     else
                     {
                         // With no excise factor, only VAT is removed. Example: 116 at 16% gives
                         // 116/1.16 = 100.
-                        m_preciosiniva = m_preciografico / (((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100));
+                        m_preciosiniva = m_preciografico / (((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100));
                     }
 
                     // Both VAT and excise here are percentages of the net price. Example: a net
@@ -216,7 +216,7 @@ namespace TeldaLor
                 if (m_stringbuildergravado.ToString() == "Si")
                 {
                     // Adds VAT to the list price. Example: 100 at 16% gives 100 × 1.16 = 116.
-                    m_preciografico = preciodatagriadsiva * ((Convert.ToDouble(Globales.mp_iva) / Convert.ToDouble("100")) + Convert.ToDouble("1"));
+                    m_preciografico = preciodatagriadsiva * ((Convert.ToDouble(Globales.mp_iva) / 100.0) + 1.0);
                 }
                 else
                 {
@@ -244,7 +244,7 @@ namespace TeldaLor
             {
                 // A match on the expiry date wins and ends the search. In concentrar mode the
                 // matched row's quantity is taken on its own. Otherwise the quantities are summed.
-                if (dgr.Cells["codigo"].Value.ToString() == m_codigo && m_caducidad.ToString() != "" && dgr.Cells["fecha_caducidad"].Value.ToString() == m_caducidad.ToString() && dgr.Cells["precio"].Value.ToString() == Convert.ToString(m_preciografico.ToString("###0.00")))
+                if (dgr.Cells["codigo"].Value.ToString() == m_codigo && m_caducidad.ToString() != "" && dgr.Cells["fecha_caducidad"].Value.ToString() == m_caducidad.ToString() && dgr.Cells["precio"].Value.ToString() == m_preciografico.ToString("###0.00"))
                     if (Globales.mp_concentrar)
                     {
                         m_esconcentrelinea = true;
@@ -257,7 +257,7 @@ namespace TeldaLor
                         m_cantidaddataGridView += Convert.ToDouble(dgr.Cells["cantidad"].Value.ToString());
                         break;
                     }
-                else if (dgr.Cells["codigo"].Value.ToString() == m_codigo && dgr.Cells["precio"].Value.ToString() == Convert.ToString(m_preciografico.ToString("###0.00")))
+                else if (dgr.Cells["codigo"].Value.ToString() == m_codigo && dgr.Cells["precio"].Value.ToString() == m_preciografico.ToString("###0.00"))
                     if (Globales.mp_concentrar)
                     {
                         m_esconcentrelinea = true;
@@ -287,7 +287,7 @@ namespace TeldaLor
                     // updated with the merged quantity.
                     for (int i = 0; i < dgv_articulos.Rows.Count; i++)
                     {
-                        if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo && m_caducidad.ToString() != "" && dgv_articulos.Rows[i].Cells["fecha_caducidad"].Value.ToString() == m_caducidad.ToString() && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == Convert.ToString(m_preciografico.ToString("###0.00")))
+                        if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo && m_caducidad.ToString() != "" && dgv_articulos.Rows[i].Cells["fecha_caducidad"].Value.ToString() == m_caducidad.ToString() && dgv_articulos.Rows[i].Cells["precio"].Value.ToString() == m_preciografico.ToString("###0.00"))
                         {
                             renglon = i;
                             break;
@@ -414,7 +414,7 @@ namespace TeldaLor
                         {
                             // Here the grid price is reformatted before comparing, so a row
                             // matches on price even when its text format differs.
-                            if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo && Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString()).ToString("####0.00") == Convert.ToString(m_preciografico.ToString("###0.00")))
+                            if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo && Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString()).ToString("####0.00") == m_preciografico.ToString("###0.00"))
                             {
                                 renglon = i;
                                 break;

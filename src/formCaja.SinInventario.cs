@@ -96,7 +96,7 @@ namespace TeldaLor {
 					//cambiamos precio de los articulos agregados
 					for(int x=0;x<dgv_articulos.Rows.Count;x++) {
 						if(dgv_articulos.Rows[x].Cells["codigo"].Value.ToString()==m_codigo) {
-							dgv_articulos.Rows[x].Cells["precio"].Value=Convert.ToDouble((!Globales.mp_inva_incluido&&m_datos.Rows[0]["gravado"].ToString()=="True")?m_precio_lista*((Convert.ToDouble(Globales.mp_iva)/Convert.ToDouble("100"))+Convert.ToDouble("1")):m_precio_lista).ToString("####0.00");
+							dgv_articulos.Rows[x].Cells["precio"].Value=Convert.ToDouble((!Globales.mp_inva_incluido&&m_datos.Rows[0]["gravado"].ToString()=="True")?m_precio_lista*((Convert.ToDouble(Globales.mp_iva)/100.0)+1.0):m_precio_lista).ToString("####0.00");
 							dgv_articulos.Rows[x].Cells["importe"].Value=function.format_double((Convert.ToDouble(dgv_articulos.Rows[x].Cells["cantidad"].Value.ToString())*Convert.ToDouble(dgv_articulos.Rows[x].Cells["precio"].Value.ToString())-Convert.ToDouble(dgv_articulos.Rows[x].Cells["cantidad"].Value.ToString())*Convert.ToDouble(dgv_articulos.Rows[x].Cells["precio"].Value.ToString())/100*Convert.ToDouble(dgv_articulos.Rows[x].Cells["descuento"].Value.ToString())).ToString());
 						}
 					}
@@ -117,13 +117,13 @@ namespace TeldaLor {
 				if(m_gravada.ToString()=="Si") {
 					m_preciofinal=m_precio_lista;
 					if(m_factorieps.ToString()=="T") {
-						m_preciosiniva=m_preciofinal/((Convert.ToDouble("100")+Convert.ToDouble(m_ieps))/100);
-						m_preciosiniva=m_preciosiniva/((Convert.ToDouble("100")+Convert.ToDouble(Globales.mp_iva))/100);
+						m_preciosiniva=m_preciofinal/((100.0+Convert.ToDouble(m_ieps))/100);
+						m_preciosiniva=m_preciosiniva/((100.0+Convert.ToDouble(Globales.mp_iva))/100);
 					} else if(m_factorieps.ToString()=="C") {
-						m_preciosiniva=m_preciofinal/((Convert.ToDouble("100")+Convert.ToDouble(Globales.mp_iva))/100);
+						m_preciosiniva=m_preciofinal/((100.0+Convert.ToDouble(Globales.mp_iva))/100);
 						m_preciosiniva=m_preciosiniva-m_ieps;
 					} else {
-						m_preciosiniva=m_preciofinal/((Convert.ToDouble("100")+Convert.ToDouble(Globales.mp_iva))/100);
+						m_preciosiniva=m_preciofinal/((100.0+Convert.ToDouble(Globales.mp_iva))/100);
 					}
 					m_piva=(m_preciosiniva/100)*Convert.ToDouble(Globales.mp_iva);
 					m_pieps=(m_preciosiniva/100)*m_ieps;
@@ -135,7 +135,7 @@ namespace TeldaLor {
 				}
 			} else {
 				if(m_gravada.ToString()=="Si") {
-					m_preciofinal=m_precio_lista*((Convert.ToDouble(Globales.mp_iva)/Convert.ToDouble("100"))+Convert.ToDouble("1"));
+					m_preciofinal=m_precio_lista*((Convert.ToDouble(Globales.mp_iva)/100.0)+1.0);
 				} else {
 					m_preciofinal=m_precio_lista;
 				}
@@ -152,7 +152,7 @@ namespace TeldaLor {
 				m_fechacaducidad=new StringBuilder();
 			}
 			foreach(DataGridViewRow row in dgv_articulos.Rows) {
-                if (row.Cells["codigo"].Value.ToString() == m_codigo && m_fechacaducidad.ToString() != "" && row.Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString() && row.Cells["precio"].Value.ToString() == Convert.ToString(m_preciofinal.ToString("###0.00")))
+                if (row.Cells["codigo"].Value.ToString() == m_codigo && m_fechacaducidad.ToString() != "" && row.Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString() && row.Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                 {
                     if (Globales.mp_concentrar)
                     {
@@ -167,7 +167,7 @@ namespace TeldaLor {
                         break;
                     }
                 }
-				else if(row.Cells["codigo"].Value.ToString()==m_codigo&&row.Cells["precio"].Value.ToString()==Convert.ToString(m_preciofinal.ToString("###0.00"))) {
+				else if(row.Cells["codigo"].Value.ToString()==m_codigo&&row.Cells["precio"].Value.ToString()==m_preciofinal.ToString("###0.00")) {
 					if(Globales.mp_concentrar) {
 						m_concentrar=true;
 						m_cantidad_anterior=Convert.ToDouble(row.Cells["cantidad"].Value.ToString());
@@ -188,7 +188,7 @@ namespace TeldaLor {
                 {
                     for (int x = 0; x < dgv_articulos.Rows.Count; x++)
                     {
-                        if (dgv_articulos.Rows[x].Cells["codigo"].Value.ToString() == m_codigo && m_fechacaducidad.ToString() != "" && dgv_articulos.Rows[x].Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString() && dgv_articulos.Rows[x].Cells["precio"].Value.ToString() == Convert.ToString(m_preciofinal.ToString("###0.00")))
+                        if (dgv_articulos.Rows[x].Cells["codigo"].Value.ToString() == m_codigo && m_fechacaducidad.ToString() != "" && dgv_articulos.Rows[x].Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString() && dgv_articulos.Rows[x].Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                         {
                             m_fila = x;
                             break;
@@ -268,7 +268,7 @@ namespace TeldaLor {
 					// agregamos el producto con el mismo precio
 					if(m_caduca.ToString()=="No"||(m_caduca.ToString()=="Si"&&m_fechacaducidad.ToString()!="")) {
 						for(int x=0;x<dgv_articulos.Rows.Count;x++) {
-                            if (dgv_articulos.Rows[x].Cells["codigo"].Value.ToString() == m_codigo && dgv_articulos.Rows[x].Cells["precio"].Value.ToString() == Convert.ToString(m_preciofinal.ToString("###0.00"))) {
+                            if (dgv_articulos.Rows[x].Cells["codigo"].Value.ToString() == m_codigo && dgv_articulos.Rows[x].Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00")) {
 								m_fila=x;
 								break;
 							}

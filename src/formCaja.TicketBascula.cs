@@ -115,7 +115,7 @@ namespace TeldaLor {
             foreach (DataGridViewRow m_fila in dgv_articulos.Rows)
             {
                 if (m_fila.Cells["codigo"].Value.ToString() == m_codigo && m_fechacad.ToString() != "" &&
-                    m_fila.Cells["fecha_caducidad"].Value.ToString() == m_fechacad.ToString() && m_fila.Cells["precio"].Value.ToString() == Convert.ToString(m_precio_b.ToString("###0.00")))
+                    m_fila.Cells["fecha_caducidad"].Value.ToString() == m_fechacad.ToString() && m_fila.Cells["precio"].Value.ToString() == m_precio_b.ToString("###0.00"))
                 {
                     // With mp_concentrar on, the matching line's quantity is taken as the base so
                     // the new amount is added to it; with it off, m_repetido stays false and a new
@@ -135,7 +135,7 @@ namespace TeldaLor {
                         break;
                     }
                 }
-                else if (m_fila.Cells["codigo"].Value.ToString() == m_codigo && m_fila.Cells["precio"].Value.ToString() == Convert.ToString(m_precio_b.ToString("###0.00")))
+                else if (m_fila.Cells["codigo"].Value.ToString() == m_codigo && m_fila.Cells["precio"].Value.ToString() == m_precio_b.ToString("###0.00"))
                 {
                     if (Globales.mp_concentrar == true)
                     {
@@ -166,7 +166,7 @@ namespace TeldaLor {
                     for (int m_contador = 0; m_contador < dgv_articulos.Rows.Count; m_contador++)
                     {
                         if (dgv_articulos.Rows[m_contador].Cells["codigo"].Value.ToString() == m_codigo && m_fechacad.ToString() != "" &&
-                            dgv_articulos.Rows[m_contador].Cells["fecha_caducidad"].Value.ToString() == m_fechacad.ToString() && dgv_articulos.Rows[m_contador].Cells["precio"].Value.ToString() == Convert.ToString(m_precio_b.ToString("###0.00")))
+                            dgv_articulos.Rows[m_contador].Cells["fecha_caducidad"].Value.ToString() == m_fechacad.ToString() && dgv_articulos.Rows[m_contador].Cells["precio"].Value.ToString() == m_precio_b.ToString("###0.00"))
                         {
                             m_numero_fila = m_contador;
                             break;
@@ -199,7 +199,7 @@ namespace TeldaLor {
                     // match is expected because m_repetido was set from it.
                     for (int m_contador = 0; m_contador < dgv_articulos.Rows.Count; m_contador++)
                     {
-                        if (dgv_articulos.Rows[m_contador].Cells["codigo"].Value.ToString() == m_codigo && dgv_articulos.Rows[m_contador].Cells["precio"].Value.ToString() == Convert.ToString(m_precio_b.ToString("###0.00")))
+                        if (dgv_articulos.Rows[m_contador].Cells["codigo"].Value.ToString() == m_codigo && dgv_articulos.Rows[m_contador].Cells["precio"].Value.ToString() == m_precio_b.ToString("###0.00"))
                         {
                             m_numero_fila = m_contador;
                             break;

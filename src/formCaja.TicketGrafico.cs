@@ -259,7 +259,7 @@ namespace TeldaLor
                     long.TryParse(Convert.ToString(Globales.mp_clavecliente), out m_clave);
                     // Only the first consultation found for this client on the sale date is
                     // printed. If none is found, the whole prescription block is skipped.
-                    DataTable m_rs = (DataTable)function.inicia("SELECT folio, observaciones, od_esf, od_cil, od_eje, od_add, oi_esf, oi_cil, oi_eje, oi_add, observaciones1, observaciones2, observaciones3 FROM consultas WHERE fecha = #" + function.fecha_normal(Globales.mp_fecha) + "# AND clave = " + m_clave, "consultas");
+                    DataTable m_rs = function.inicia("SELECT folio, observaciones, od_esf, od_cil, od_eje, od_add, oi_esf, oi_cil, oi_eje, oi_add, observaciones1, observaciones2, observaciones3 FROM consultas WHERE fecha = #" + function.fecha_normal(Globales.mp_fecha) + "# AND clave = " + m_clave, "consultas");
                     if (m_rs.Rows.Count > 0)
                     {
                         // The column header is printed only when all eight eye values are present.

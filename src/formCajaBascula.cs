@@ -55,7 +55,7 @@ namespace TeldaLor
             ListaFotos = new PictureBox[] { pb_foto1, pb_foto2, pb_foto3, pb_foto4, pb_foto5, pb_foto6, pb_foto7,
                 pb_foto8, pb_foto9, pb_foto10, pb_foto11, pb_foto12,pb_foto13, pb_foto14, pb_foto15, pb_foto16, pb_foto17,
                 pb_foto18, pb_foto19, pb_foto20, pb_foto21, pb_foto22};
-            DataTable f = (DataTable)function.inicia("SELECT barra.codigo,articulos.imagen, articulos.descripcion, articulos.precio " +
+            DataTable f = function.inicia("SELECT barra.codigo,articulos.imagen, articulos.descripcion, articulos.precio " +
                 "FROM barra INNER JOIN articulos ON barra.codigo=articulos.codigo WHERE articulos.unidad = 'KG' OR articulos.unidad = 'KGS'" +
                 " OR articulos.unidad = 'KGM' OR articulos.unidad = 'KILO' OR articulos.unidad = 'KILOGRAMO' OR articulos.unidad = 'KILOGRAMOS'" +
                 " ORDER BY barra.codigo", "barra");
@@ -375,14 +375,14 @@ namespace TeldaLor
                             if (m_factorieps == "T")
                             {//Factor IEPS con porcentaje
                                
-                                m_precio_sin_impuestos = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
-                                m_precio_sin_impuestos = m_precio_sin_impuestos / ((Convert.ToDouble("100") + m_ieps) / 100);
+                                m_precio_sin_impuestos = m_precio / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
+                                m_precio_sin_impuestos = m_precio_sin_impuestos / ((100.0 + m_ieps) / 100);
 
                             }
                             else if (m_factorieps == "C")
                             {
                                 //Factor IEPS con cuota fija
-                                m_precio_sin_impuestos = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                                m_precio_sin_impuestos = m_precio / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                                 // With a fixed-quota IEPS ("C"), the quota is subtracted after the
                                 // percentage division.
                                 m_precio_sin_impuestos = m_precio_sin_impuestos - m_ieps;
@@ -391,7 +391,7 @@ namespace TeldaLor
                             else
                             {
                                 //Sin factor IEPS
-                                m_precio_sin_impuestos = m_precio / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                                m_precio_sin_impuestos = m_precio / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                                 
                             }
                             m_iva_precio = (m_precio_sin_impuestos / 100) * Convert.ToDouble(Globales.mp_iva);
@@ -412,7 +412,7 @@ namespace TeldaLor
                         {
                             // When IVA is not included, it is added on top. For example, 100 *
                             // (16/100 + 1) = 116.
-                            m_precio = m_precio_BD * (Convert.ToDouble(Globales.mp_iva) / Convert.ToDouble("100") + Convert.ToDouble("1"));
+                            m_precio = m_precio_BD * (Convert.ToDouble(Globales.mp_iva) / 100.0 + 1.0);
                         }
                         else
                         {

@@ -127,7 +127,7 @@ namespace TeldaLor
         {
             try
             {
-                DataTable m_muestra_grupos = (DataTable)function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
+                DataTable m_muestra_grupos = function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
                 if (m_muestra_grupos.Rows.Count > 0)
                 {
                     list_grupos.Items.Add("Todos");
@@ -149,7 +149,7 @@ namespace TeldaLor
         public void listar_articulos()
         {
             list_productos.Items.Clear();
-            DataTable m_muestra_articulos = (DataTable)function.inicia("SELECT * FROM articulos " + m_condicion + " ORDER BY descripcion", "articulos");
+            DataTable m_muestra_articulos = function.inicia("SELECT * FROM articulos " + m_condicion + " ORDER BY descripcion", "articulos");
 
 
             if (m_muestra_articulos.Rows.Count > 0)

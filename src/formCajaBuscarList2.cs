@@ -125,7 +125,7 @@ namespace TeldaLor
         {
             try
             {
-                DataTable tgrupos = (DataTable)function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
+                DataTable tgrupos = function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
                 if (tgrupos.Rows.Count > 0)
                 {
                     list_grupos.Items.Add("Todos");
@@ -147,7 +147,7 @@ namespace TeldaLor
             list_productos.DataSource = null;
             // m_condicion is pasted as-is between the table name and ORDER BY, so it must be empty
             // or a complete clause that starts with WHERE. An empty value lists every product.
-            DataTable tconsulta = (DataTable)function.inicia("SELECT codigo, descripcion, ROUND(existencia,3) AS existencia, precio FROM articulos " + m_condicion + " ORDER BY descripcion", "articulos");
+            DataTable tconsulta = function.inicia("SELECT codigo, descripcion, ROUND(existencia,3) AS existencia, precio FROM articulos " + m_condicion + " ORDER BY descripcion", "articulos");
             if ((tconsulta.Rows.Count > 0))
             {
                 // The columns are built before binding so the fixed four columns take the table

@@ -63,7 +63,7 @@ namespace TeldaLor
 
         private void LlenaCmbClientes()
         {
-            m_tbclientes = (DataTable)function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre", "clientes");
+            m_tbclientes = function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre", "clientes");
             // The first entry is the counter sale, kept under client key 0 as the till does when
             // no client is captured.
             DataRow m_mostrador = m_tbclientes.NewRow();

@@ -223,7 +223,7 @@ namespace TeldaLor
                     "LEFT JOIN clientes ON(clientes.clave = consultas.clave) " + 
                     "WHERE fecha = #" + function.fecha_normal(Globales.mp_fecha) + "# "+ 
                     "ORDER BY folio DESC";
-                mitabla = (DataTable)function.inicia(m_orden, "hoy");
+                mitabla = function.inicia(m_orden, "hoy");
                 this.GridVentasHoy.DataSource = mitabla;
             }
             else if (this.TabPrincipal.SelectedIndex == 1)
@@ -233,7 +233,7 @@ namespace TeldaLor
                     "LEFT JOIN clientes ON(clientes.clave = consultas.clave) " +
                     "WHERE consultas.clave=" + (this.cb_cliente.SelectedIndex >= 0 ? this.cb_cliente.SelectedValue.ToString() : "0") + " "+
                     "ORDER BY folio DESC"; 
-                mitabla = (DataTable)function.inicia(m_orden, "nombre");
+                mitabla = function.inicia(m_orden, "nombre");
                 this.GridVentasCliente.DataSource = mitabla;
             }
             else if (this.TabPrincipal.SelectedIndex == 2)
@@ -243,7 +243,7 @@ namespace TeldaLor
                     "LEFT JOIN clientes ON(clientes.clave = consultas.clave) " +
                     "WHERE YEAR(fecha)="+this.cb_anio.Text+" AND MONTH(fecha) = " + (this.cb_mes.SelectedIndex+1)+ " "+
                     "ORDER BY folio DESC";
-                mitabla = (DataTable)function.inicia(m_orden, "mes");
+                mitabla = function.inicia(m_orden, "mes");
                 this.GridVentasMes.DataSource = mitabla;
             }
         }
@@ -261,7 +261,7 @@ namespace TeldaLor
 
         private void LLenaCmbClientes()
         {
-            m_tabla_cliente = (DataTable)function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre, clave", "clientes");
+            m_tabla_cliente = function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre, clave", "clientes");
             try
             {
                 // ValueMember and DisplayMember are set before DataSource. Binding raises

@@ -45,7 +45,7 @@ namespace TeldaLor
             // Rebuilds the combo from scratch on every call; it runs at load and again after a
             // customer is added, so Claves is cleared first to keep it aligned with the combo
             // rows.
-            DataTable lo_tbclientes = (DataTable)function.inicia("SELECT * from clientes ORDER BY nombre", "clientes");
+            DataTable lo_tbclientes = function.inicia("SELECT * from clientes ORDER BY nombre", "clientes");
             m_tbclientes = null;
             // Clone copies only the schema, so the blank placeholder row can be put ahead of the
             // real customers.
@@ -109,7 +109,7 @@ namespace TeldaLor
             // folio or UPDATE of m_folio.
             if (!m_modifica)//Si es Agregar se genera un nuevo folio
             {
-                DataTable tbID = (DataTable)function.inicia("SELECT MAX(folio) AS id FROM consultas", "consultas");
+                DataTable tbID = function.inicia("SELECT MAX(folio) AS id FROM consultas", "consultas");
                 // New folio is MAX(folio)+1, with an empty MAX (no rows yet) read as 0, so the
                 // first consultation gets folio 1. The maximum folio is read as a 64-bit integer,
                 // so the numbering range is not bounded by a short.
@@ -248,7 +248,7 @@ namespace TeldaLor
         private void b_agregar_cliente_Click(object sender, EventArgs e)
         {
             //Agregar clientes
-            DataTable tbclave = (DataTable)function.inicia("SELECT MAX(clave) AS id FROM clientes", "clientes");
+            DataTable tbclave = function.inicia("SELECT MAX(clave) AS id FROM clientes", "clientes");
             String lp_clave = "";
             // Same MAX+1 rule as the folio: an empty customers table yields key 1, and the maximum
             // is read as a 64-bit integer, so the key is not bounded by a short.

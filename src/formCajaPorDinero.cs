@@ -52,7 +52,7 @@ namespace TeldaLor
             try
             {
                 //articulos
-                m_tabla_articulos = (DataTable)function.inicia("SELECT codigo, descripcion,codigocaja FROM articulos WHERE unidad LIKE 'K%' ORDER BY descripcion", "articulos");
+                m_tabla_articulos = function.inicia("SELECT codigo, descripcion,codigocaja FROM articulos WHERE unidad LIKE 'K%' ORDER BY descripcion", "articulos");
                 // Both arrays are one longer than the row count so that slot 0 lines up with the
                 // "Ninguna" entry and combo index i maps to row i-1.
                 codigos = new string[m_tabla_articulos.Rows.Count + 1];
@@ -82,10 +82,10 @@ namespace TeldaLor
             DataTable tabla, tabla1;
             // Doubling single quotes keeps a typed code inside the SQL string literal.
             string codigo_sql = (codigo ?? "").Replace("'", "''");
-            tabla = (DataTable)function.inicia("SELECT * FROM articulos WHERE (codigo = '" + codigo_sql + "' OR codigocaja='" + codigo_sql + "') AND unidad LIKE 'K%'", "articulos");
+            tabla = function.inicia("SELECT * FROM articulos WHERE (codigo = '" + codigo_sql + "' OR codigocaja='" + codigo_sql + "') AND unidad LIKE 'K%'", "articulos");
             if (tabla.Rows.Count > 0)
             {
-                tabla1 = (DataTable)function.inicia("SELECT clave, nombre FROM proveedores WHERE clave = " + tabla.Rows[0]["proveedor"].ToString(), "proveedores");
+                tabla1 = function.inicia("SELECT clave, nombre FROM proveedores WHERE clave = " + tabla.Rows[0]["proveedor"].ToString(), "proveedores");
                 cb_descripcion.Text = tabla.Rows[0]["descripcion"].ToString();
                 // An empty precio becomes 0, and the weight is then money divided by zero.
                 m_precio = tabla.Rows[0]["precio"].ToString() != "" ? Convert.ToDouble(tabla.Rows[0]["precio"].ToString()) : 0.00;

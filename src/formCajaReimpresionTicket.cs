@@ -923,7 +923,7 @@ namespace TeldaLor
                 // The report receives a copy, so the viewer works on its own table.
                 m_reporte.TablaOrigen = m_tabla.Copy();
 
-                DataTable m_datosclientereporte = (DataTable)function.inicia("SELECT * FROM clientes WHERE clave = " + m_claveclientefactura, "clienteferia");
+                DataTable m_datosclientereporte = function.inicia("SELECT * FROM clientes WHERE clave = " + m_claveclientefactura, "clienteferia");
 
                 StringBuilder calle = new StringBuilder();
                 StringBuilder noext = new StringBuilder();
@@ -973,7 +973,7 @@ namespace TeldaLor
 
                     // Payments applied to this folio, series and client. Each one adds "date form
                     // $amount" after a "Pagos realizados:" heading, separated by spaces.
-                    DataTable m_aplicados = (DataTable)function.inicia("SELECT Id, fecha, turno, importe, caja,formapago, foliocfdi AS cfdi, comprobantep, comprobantepserie FROM cobranza WHERE folio=" + t_folio.Text.Trim() + " AND serie='" + cb_serie.Text.Trim().Replace("'", "''") + "' AND clave=" + m_claveclientefactura, "clienteferia");
+                    DataTable m_aplicados = function.inicia("SELECT Id, fecha, turno, importe, caja,formapago, foliocfdi AS cfdi, comprobantep, comprobantepserie FROM cobranza WHERE folio=" + t_folio.Text.Trim() + " AND serie='" + cb_serie.Text.Trim().Replace("'", "''") + "' AND clave=" + m_claveclientefactura, "clienteferia");
                     for (int i = 0; i < m_aplicados.Rows.Count; i++)
                     {
                         if (regimen == "")
@@ -1045,11 +1045,11 @@ namespace TeldaLor
                 string m_serie = cb_serie.Text.Replace("'", "''");
 
                 //CONSULTA PARA MAESTRO EN CAJA
-                m_cajacomplemento = (DataTable)function.inicia("SELECT clave,total, cobrado, formapago" + (Globales.mp_clave == "0307" ? ", observaciones" : "") + ", abono FROM cajacomplemento" + (Convert.ToInt16(Globales.mp_caja) >= 90 ? "bascula" : "") + " WHERE folio=" + m_numfolio + " AND serie='" + m_serie.Trim() + "'", "cajacomplemento");
+                m_cajacomplemento = function.inicia("SELECT clave,total, cobrado, formapago" + (Globales.mp_clave == "0307" ? ", observaciones" : "") + ", abono FROM cajacomplemento" + (Convert.ToInt16(Globales.mp_caja) >= 90 ? "bascula" : "") + " WHERE folio=" + m_numfolio + " AND serie='" + m_serie.Trim() + "'", "cajacomplemento");
                 // Lines with a cancellation date are left out. A sale whose lines are all
                 // cancelled still has its complemento row but an empty m_caja. The printers then
                 // show no date and no items, and imprimeFeria reports the sale as cancelled.
-                m_caja = (DataTable)function.inicia("SELECT * FROM caja" + (Convert.ToInt16(Globales.mp_caja) >= 90 ? "bascula" : "") + " WHERE folio=" + m_numfolio + " AND serie='" + m_serie + "' AND canceladofecha is null", "caja");
+                m_caja = function.inicia("SELECT * FROM caja" + (Convert.ToInt16(Globales.mp_caja) >= 90 ? "bascula" : "") + " WHERE folio=" + m_numfolio + " AND serie='" + m_serie + "' AND canceladofecha is null", "caja");
 
                 // The complemento row alone decides whether the ticket exists. Everything below,
                 // including every print handler, relies on Rows[0] of m_cajacomplemento being
@@ -1058,7 +1058,7 @@ namespace TeldaLor
                 {
                     // m_clientes has to be loaded before any printing, because largopapel and all
                     // three print handlers read it. No client row prints "Público en general".
-                    m_clientes = (DataTable)function.inicia("SELECT nombre FROM clientes WHERE clave=" + m_cajacomplemento.Rows[0]["clave"], "caja");
+                    m_clientes = function.inicia("SELECT nombre FROM clientes WHERE clave=" + m_cajacomplemento.Rows[0]["clave"], "caja");
 
                     if (Globales.mp_clave == "0307")
                     {
@@ -1326,7 +1326,7 @@ namespace TeldaLor
                 // The prescription is looked up by the sale date and the client key. The #
                 // delimiters are Access/Jet date-literal syntax. Only the first matching
                 // consultation is printed.
-                DataTable m_datos = (DataTable)function.inicia("SELECT folio, observaciones, od_esf, od_cil, od_eje, od_add, oi_esf, oi_cil, oi_eje, oi_add, observaciones1, observaciones2, observaciones3 FROM consultas WHERE fecha = #" + function.fecha_normal(m_caja.Rows[0]["fecha"].ToString()) + "# AND clave = " + m_cajacomplemento.Rows[0]["clave"].ToString(), "consultas");
+                DataTable m_datos = function.inicia("SELECT folio, observaciones, od_esf, od_cil, od_eje, od_add, oi_esf, oi_cil, oi_eje, oi_add, observaciones1, observaciones2, observaciones3 FROM consultas WHERE fecha = #" + function.fecha_normal(m_caja.Rows[0]["fecha"].ToString()) + "# AND clave = " + m_cajacomplemento.Rows[0]["clave"].ToString(), "consultas");
                 if (m_datos.Rows.Count > 0)
                 {
                     // The sph/cyl/axis/add heading appears only when sphere, cylinder and axis are

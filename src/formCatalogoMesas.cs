@@ -51,7 +51,7 @@ public partial class formCatalogoMesas : Form
     }
     public void actualiza()
     {
-        dgv_mesas.DataSource = (System.Data.DataTable)function.inicia("SELECT mesa,descripcion,seccion FROM mesas ORDER BY mesa", "mesas");
+        dgv_mesas.DataSource = function.inicia("SELECT mesa,descripcion,seccion FROM mesas ORDER BY mesa", "mesas");
         // The buttons follow the row count because both handlers read CurrentRow, which has no row
         // to point at on an empty list.
         if (dgv_mesas.Rows.Count > 0)

@@ -82,7 +82,7 @@ namespace TeldaLor
                 MessageBox.Show("La clave de la mesa no puede quedar vacía", TeldaLor.Globales.titulo_mensaje, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
             }
-            DataTable tabla = (DataTable)function.inicia("SELECT mesa FROM mesas WHERE mesa='" + escapa(t_mesa.Text) + "'", "existe");
+            DataTable tabla = function.inicia("SELECT mesa FROM mesas WHERE mesa='" + escapa(t_mesa.Text) + "'", "existe");
 
             if (tabla.Rows.Count > 0)
             {

@@ -47,7 +47,7 @@ public partial class formCatalogoMeseros : Form
     {
         // SELECT * binds every table column; since the grid auto-generates columns by default, any
         // column besides mesero and nombre shows up as an extra grid column.
-        dgv_meseros.DataSource = (System.Data.DataTable)function.inicia("SELECT * FROM meseros ORDER BY mesero", "meseros");
+        dgv_meseros.DataSource = function.inicia("SELECT * FROM meseros ORDER BY mesero", "meseros");
         // The buttons follow the row count because edit and delete read CurrentRow, which has no
         // row on an empty list.
         if (dgv_meseros.Rows.Count > 0)

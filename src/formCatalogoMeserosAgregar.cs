@@ -102,7 +102,7 @@ namespace TeldaLor
          {
             // Proposes the next number as MAX+1, for example 7 becomes 8. Convert.ToInt16 throws
             // if the stored maximum is above 32767.
-            DataTable dt_datos = (DataTable)function.inicia("SELECT MAX(mesero) AS Id FROM meseros","meseros");
+            DataTable dt_datos = function.inicia("SELECT MAX(mesero) AS Id FROM meseros","meseros");
             if(dt_datos.Rows.Count > 0)
             {
                // On an empty table MAX still returns one row, holding NULL, whose ToString is "",

@@ -919,7 +919,7 @@ namespace TeldaLor
         {
             try
             {
-                DataTable dataTable = (DataTable)function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
+                DataTable dataTable = function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
                 this.grupos = new string[dataTable.Rows.Count + 1];
                 this.grupos[0] = "0";
                 this.cb_grupos.Items.Add((object)"[SELECCIONE UN GRUPO]");
@@ -1060,7 +1060,7 @@ namespace TeldaLor
             new formCatalogosArticulosBuscarCodigo().ShowDialog();
             if (!(Globales.mp_codigo != ""))
                 return;
-            DataTable dataTable = (DataTable)function.inicia("SELECT grupos.descripcion FROM (articulos INNER JOIN grupos ON articulos.grupo=grupos.grupo)WHERE codigo='" + Globales.mp_codigo + "'", "grupos");
+            DataTable dataTable = function.inicia("SELECT grupos.descripcion FROM (articulos INNER JOIN grupos ON articulos.grupo=grupos.grupo)WHERE codigo='" + Globales.mp_codigo + "'", "grupos");
             if (dataTable.Rows.Count > 0)
                 this.cb_grupos.Text = dataTable.Rows[0]["descripcion"].ToString();
             if (this.tabControl1.SelectedIndex == 0)

@@ -220,9 +220,9 @@ namespace TeldaLor
                             // Example (Tasa): price 116 with VAT 16 gives a base of 116 / 1.16 =
                             // 100.00 and VAT of 16.00. With t_ieps at 8, the base then becomes 100
                             // / 1.08 = 92.59, and the special tax is 7.41.
-                            base_calculo = Convert.ToDouble(t_precio.Text) / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                            base_calculo = Convert.ToDouble(t_precio.Text) / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                             t_iva.Text = Convert.ToDouble(base_calculo / 100 * Convert.ToDouble(Globales.mp_iva)).ToString("####0.00");
-                            base_calculo = base_calculo / ((Convert.ToDouble("100") + Convert.ToDouble(t_ieps.Text)) / 100);
+                            base_calculo = base_calculo / ((100.0 + Convert.ToDouble(t_ieps.Text)) / 100);
                             importe_ieps = base_calculo / 100 * Convert.ToDouble(t_ieps.Text);
                             #endregion
                         }
@@ -231,7 +231,7 @@ namespace TeldaLor
                             #region CUOTA
                             // In Cuota mode t_ieps is a fixed amount and is subtracted from the
                             // base. Example: price 116, VAT 16 and t_ieps 5 give 100 − 5 = 95.00.
-                            base_calculo = Convert.ToDouble(t_precio.Text) / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                            base_calculo = Convert.ToDouble(t_precio.Text) / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                             t_iva.Text = Convert.ToDouble(base_calculo / 100 * Convert.ToDouble(Globales.mp_iva)).ToString("####0.00");
                             base_calculo = base_calculo - Convert.ToDouble(t_ieps.Text);
                             importe_ieps = Convert.ToDouble(t_ieps.Text);
@@ -242,7 +242,7 @@ namespace TeldaLor
                     {
                         // An empty special tax field counts as no special tax; only VAT is
                         // removed.
-                        base_calculo = Convert.ToDouble(t_precio.Text) / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                        base_calculo = Convert.ToDouble(t_precio.Text) / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                         t_iva.Text = Convert.ToDouble(base_calculo / 100 * Convert.ToDouble(Globales.mp_iva)).ToString("####0.00");
                         importe_ieps = 0;
                     }
@@ -259,7 +259,7 @@ namespace TeldaLor
                             #region TASA/ FRONTERA
                             // Example: price 108 with a Tasa of 8 and no VAT gives a base of 108 /
                             // 1.08 = 100.00.
-                            base_calculo = Convert.ToDouble(t_precio.Text) / ((Convert.ToDouble("100") + Convert.ToDouble(t_ieps.Text)) / 100);
+                            base_calculo = Convert.ToDouble(t_precio.Text) / ((100.0 + Convert.ToDouble(t_ieps.Text)) / 100);
                             importe_ieps = base_calculo / 100 * Convert.ToDouble(t_ieps.Text);
                             #endregion
                         }
@@ -368,7 +368,7 @@ namespace TeldaLor
                 l_precio_neto.Text = "Precio antes de impuestos";
             }
             // Inicializa el combobox de grupos
-            DataTable dt_grupos = (DataTable)function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
+            DataTable dt_grupos = function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
             // Inicia el tamaño del array en donde se guardaran las claves
             claves_grupos = new string[dt_grupos.Rows.Count];
             // claves_grupos[i] holds the key for cb_grupo item i. b_aceptar maps the selected
@@ -398,7 +398,7 @@ namespace TeldaLor
             {
             }
             // Inicializa el combobox de proveedores
-            DataTable dt_proveedores = (DataTable)function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
+            DataTable dt_proveedores = function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
             // Inicia el tamaño del array en donde se guardaran las claves
             claves_proveedores = new string[dt_proveedores.Rows.Count + 1];
             // Index 0 is the "Ninguno" entry with key "0", so claves_proveedores is one longer
@@ -423,7 +423,7 @@ namespace TeldaLor
                 if(Globales.mp_version!="Free")gb_complementos.Visible = true;
                 // Stock and image come straight from the table, not from Globales. Rows[0] assumes
                 // the code exists.
-                DataTable dt_articulos = (DataTable)function.inicia("SELECT existencia, imagen FROM articulos WHERE codigo = '" + Globales.mp_codigo.Replace("'", "''") + "'", "articulos");
+                DataTable dt_articulos = function.inicia("SELECT existencia, imagen FROM articulos WHERE codigo = '" + Globales.mp_codigo.Replace("'", "''") + "'", "articulos");
                 int porcentaje = 0;
                 t_codigo.Enabled = false;
                 // Verifica si tiene imagen
@@ -471,14 +471,14 @@ namespace TeldaLor
                 t_descripcion.Text = Globales.mp_descripcion;
 
                 // Muestra el nombre del grupo
-                DataTable dt_grupos_cat = (DataTable)function.inicia("SELECT grupos.descripcion FROM (articulos INNER JOIN grupos ON articulos.grupo=grupos.grupo)" + "WHERE codigo='" + Globales.mp_codigo.Replace("'", "''") + "'", "grupos");
+                DataTable dt_grupos_cat = function.inicia("SELECT grupos.descripcion FROM (articulos INNER JOIN grupos ON articulos.grupo=grupos.grupo)" + "WHERE codigo='" + Globales.mp_codigo.Replace("'", "''") + "'", "grupos");
                 if (dt_grupos_cat.Rows.Count > 0)
                 {
                     cb_grupo.Text = dt_grupos_cat.Rows[0]["descripcion"].ToString();
                 }
                 if (Globales.mp_grupo != "")
                 {
-                    DataTable dt_grupos_cat2 = (DataTable)function.inicia("SELECT grupos.descripcion FROM (articulos INNER JOIN grupos ON articulos.grupo=grupos.grupo)" + "WHERE codigo='" + Globales.mp_codigo.Replace("'", "''") + "'", "grupos");
+                    DataTable dt_grupos_cat2 = function.inicia("SELECT grupos.descripcion FROM (articulos INNER JOIN grupos ON articulos.grupo=grupos.grupo)" + "WHERE codigo='" + Globales.mp_codigo.Replace("'", "''") + "'", "grupos");
                     if (dt_grupos_cat2.Rows.Count > 0)
                     {
                         cb_grupo.Text = dt_grupos_cat2.Rows[0]["descripcion"].ToString();

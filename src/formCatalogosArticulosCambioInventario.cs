@@ -70,7 +70,7 @@ namespace TeldaLor
         {
             DataTable dt;
             // Looks the item up by either code or codigocaja. Only the first row is used.
-            dt = (DataTable)function.inicia("SELECT * FROM articulos WHERE (codigo = '" + texto_sql(codigo) + "' OR codigocaja='" + texto_sql(codigo) + "')", "articulos");
+            dt = function.inicia("SELECT * FROM articulos WHERE (codigo = '" + texto_sql(codigo) + "' OR codigocaja='" + texto_sql(codigo) + "')", "articulos");
             if (dt.Rows.Count > 0)
             {
                 cb_descripcion.Text = dt.Rows[0]["descripcion"].ToString();
@@ -97,7 +97,7 @@ namespace TeldaLor
         {
             try
             {
-                m_tabla_articulos = (DataTable)function.inicia("SELECT codigo, descripcion,codigocaja FROM articulos ORDER BY descripcion", "articulos");
+                m_tabla_articulos = function.inicia("SELECT codigo, descripcion,codigocaja FROM articulos ORDER BY descripcion", "articulos");
                 // Both arrays have one extra slot so they line up with the combo items. Slot 0
                 // matches the "Ninguna" entry.
                 codigos = new string[m_tabla_articulos.Rows.Count + 1];
@@ -173,20 +173,20 @@ namespace TeldaLor
             double m_costo_promedio = 0, m_existencia = 0;
 
             m_consulta = "SELECT fecha, cantidad, costopromedio, canceladofecha FROM caja WHERE codigo='" + texto_sql(t_codigo.Text) + "' ORDER BY fecha";
-            DataTable m_tabla_ventas = (DataTable)function.inicia(m_consulta, "ventas");
+            DataTable m_tabla_ventas = function.inicia(m_consulta, "ventas");
 
             // Sorted by canceladofecha so that the first and last rows give the earliest and
             // latest cancellation dates.
             m_consulta = "SELECT fecha, cantidad, costopromedio, canceladofecha FROM caja WHERE codigo='" + texto_sql(t_codigo.Text) + "' AND canceladofecha is not null ORDER BY canceladofecha";
-            DataTable m_tabla_ventas_cancelar = (DataTable)function.inicia(m_consulta, "ventascanceladas");
+            DataTable m_tabla_ventas_cancelar = function.inicia(m_consulta, "ventascanceladas");
 
             m_consulta = "SELECT fecha, cantidad, costopromedio FROM ajustarinventario WHERE codigo='" + texto_sql(t_codigo.Text) + "' ORDER BY fecha";
-            DataTable m_tabla_ajustarinventario = (DataTable)function.inicia(m_consulta, "ajustarinventario");
+            DataTable m_tabla_ajustarinventario = function.inicia(m_consulta, "ajustarinventario");
 
             // When a discount is present, the cost is precio less descuento percent, otherwise
             // precio. For example, precio 200 with descuento 10 gives 180.
             m_consulta = "SELECT compras.fecha, compraarticulos.cantidad, iif(compraarticulos.descuento > 0, (compraarticulos.precio - (compraarticulos.precio/100)*compraarticulos.descuento), precio) AS costo FROM compraarticulos INNER JOIN compras ON compraarticulos.folio=compras.folio WHERE codigo='" + texto_sql(t_codigo.Text) + "' ORDER BY fecha, compraarticulos.Id";
-            DataTable m_tabla_compras = (DataTable)function.inicia(m_consulta, "compras");
+            DataTable m_tabla_compras = function.inicia(m_consulta, "compras");
 
             //Buscamos y asignamos la fecha inicial en base a las compras, ventas y ajuste de inventario
             if (m_tabla_ventas.Rows.Count > 0)

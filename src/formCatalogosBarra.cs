@@ -48,7 +48,7 @@ namespace TeldaLor
 
             // The inner join with articulos hides barra rows whose code has no article, so the
             // grid count used for the 22 limit can be below the real row count.
-            dgv_barra_articulos.DataSource = (DataTable)function.inicia("SELECT b.codigo, a.descripcion FROM barra AS b, articulos AS a WHERE b.codigo = a.codigo ORDER BY b.orden", "barra");
+            dgv_barra_articulos.DataSource = function.inicia("SELECT b.codigo, a.descripcion FROM barra AS b, articulos AS a WHERE b.codigo = a.codigo ORDER BY b.orden", "barra");
 
             if (dgv_barra_articulos.Rows.Count != 0)
                 b_Eliminar.Enabled = true;
@@ -79,7 +79,7 @@ namespace TeldaLor
          * ----------------------------------------------------------------------------------- */
         private void b_agregar_Click(object sender, EventArgs e)
         {
-            DataTable consulta = (DataTable)function.inicia("SELECT MAX(orden) AS id FROM barra", "barra");
+            DataTable consulta = function.inicia("SELECT MAX(orden) AS id FROM barra", "barra");
 
             String id = "";
 
@@ -131,7 +131,7 @@ namespace TeldaLor
                 // This removes every barra row with that code, not just the selected one.
                 function.ejecuta("DELETE FROM barra WHERE codigo='" + dgv_barra_articulos.Rows[dgv_barra_articulos.CurrentRow.Index].Cells[0].Value.ToString().Replace("'", "''") + "'");
 
-                DataTable datos = (DataTable)function.inicia("SELECT b.codigo, a.descripcion FROM barra AS b, articulos AS a WHERE b.codigo = a.codigo ORDER BY b.orden", "barra");
+                DataTable datos = function.inicia("SELECT b.codigo, a.descripcion FROM barra AS b, articulos AS a WHERE b.codigo = a.codigo ORDER BY b.orden", "barra");
                 dgv_barra_articulos.DataSource = datos;
                 if (dgv_barra_articulos.Rows.Count < 22)
                 {

@@ -65,7 +65,7 @@ namespace TeldaLor
                 + "WHERE nombre LIKE '%" + escapa(t_palabra.Text) + "%' "
                 + "ORDER BY clave";
 
-            datagrid.DataSource = (DataTable)globales.inicia_clientes(query, "clientes");
+            datagrid.DataSource = globales.inicia_clientes(query, "clientes");
             if (datagrid.Rows.Count > 0)
             {
                 b_modificar.Enabled = b_Eliminar.Enabled = true;
@@ -124,7 +124,7 @@ namespace TeldaLor
                 + "WHERE nombre LIKE '" + escapa(t_comienzo.Text) + "%' "
                 + "ORDER BY clave";
 
-            datagrid.DataSource = (DataTable)globales.inicia_clientes(query, "clientes");
+            datagrid.DataSource = globales.inicia_clientes(query, "clientes");
             if (datagrid.Rows.Count > 0)
             {
                 b_modificar.Enabled = b_Eliminar.Enabled = true;
@@ -143,7 +143,7 @@ namespace TeldaLor
             query = "SELECT * FROM clientes WHERE clave = "
                 + datagrid.Rows[datagrid.CurrentRow.Index].Cells[0].Value.ToString();
 
-            dt_produc = (DataTable)function.inicia(query, "clientes");
+            dt_produc = function.inicia(query, "clientes");
 
             Globales.mp_ban_clientes = true;
             Globales.mp_clientes[0] = dt_produc.Rows[0]["clave"].ToString();
@@ -262,7 +262,7 @@ namespace TeldaLor
             string p_id;
             DataTable dt_cliente;
 
-            dt_cliente = (DataTable)function.inicia("SELECT MAX(clave) AS id FROM clientes", "clientes");
+            dt_cliente = function.inicia("SELECT MAX(clave) AS id FROM clientes", "clientes");
             p_id = "";
             if (dt_cliente.Rows.Count > 0)
                 p_id = (Convert.ToInt64((dt_cliente.Rows[0]["id"].ToString() != "") ? dt_cliente.Rows[0]["id"].ToString() : "0") + 1).ToString();

@@ -22,7 +22,7 @@ namespace TeldaLor
                 cb_caja.Items.Add("91");
             }
 
-            m_tabla_usuarios = (DataTable)function.inicia("SELECT usuario, clave FROM usuarios WHERE tipousuario='ADMINISTRADOR' ORDER BY usuario", "usuarios");
+            m_tabla_usuarios = function.inicia("SELECT usuario, clave FROM usuarios WHERE tipousuario='ADMINISTRADOR' ORDER BY usuario", "usuarios");
             foreach (DataRow rw in m_tabla_usuarios.Rows)
                 cb_usuario.Items.Add(rw["usuario"].ToString());
             // Throws if the query returns no administrators.

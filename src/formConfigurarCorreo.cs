@@ -22,7 +22,7 @@ namespace TeldaLor
         {
             cb_servidor.Items.Add(ServidorCorreos.Gmail);
             cb_servidor.Items.Add(ServidorCorreos.Hotmail);
-            DataTable tabla = (DataTable)function.inicia("SELECT * FROM configuraciones", "configuraciones");
+            DataTable tabla = function.inicia("SELECT * FROM configuraciones", "configuraciones");
             if (tabla != null && tabla.Rows.Count > 0)
             {
                 m_existe = true;

@@ -119,7 +119,7 @@ namespace TeldaLor
 		}
 		private void LLenaCmbClientes()
 		{
-			m_tabla_cliente = (System.Data.DataTable)function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre,clave", "clientes");
+			m_tabla_cliente = function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre,clave", "clientes");
 			try
 			{
 				this.cb_cliente.ValueMember = "clave";
@@ -162,7 +162,7 @@ namespace TeldaLor
 			{
 				fecha = function.fecha_normal(Globales.mp_fecha);
 				elQuery = "SELECT cajacomp.folio, cajacomp.serie, cajacomp.fechaf AS fecha, cajacomp.clave, clientes.nombre, cajacomp.total AS importe, cajacomp.formapago AS condicion, cajacomp.cobrado, IIF(cajacomp.canceladaf > 0, 'Si', '') AS cancelada FROM (SELECT cajacomplemento.*, cajaf.fechaf, cajaf.canceladaf FROM cajacomplemento LEFT JOIN (SELECT first(folio) AS foliof, FIRST(serie) AS serief, TRIM(Cstr(folio)+serie) AS folioserief, FIRST(fecha) AS fechaf, MIN(canceladocaja) AS canceladaf FROM caja GROUP BY (Cstr(folio)+serie)) AS cajaf ON (TRIM(Cstr(cajacomplemento.folio)+cajacomplemento.serie) = cajaf.folioserief)) AS cajacomp LEFT JOIN clientes ON (cajacomp.clave = clientes.clave) WHERE cajacomp.fechaf = #" + fecha + "# ORDER BY folio";
-				tabla = (System.Data.DataTable)function.inicia(elQuery, "nombre");
+				tabla = function.inicia(elQuery, "nombre");
 				GridVentasHoy.DataSource = tabla;
 				if (GridVentasHoy.Rows.Count > 0)
 				{
@@ -186,7 +186,7 @@ namespace TeldaLor
 			else if (TabPrincipal.SelectedIndex == 1 && cb_cliente.SelectedValue != null)
 			{
 				elQuery = "SELECT cajacomp.folio, cajacomp.serie, cajacomp.fechaf AS fecha, cajacomp.clave, clientes.nombre, cajacomp.total AS importe, cajacomp.formapago AS condicion, cajacomp.cobrado, IIF(cajacomp.canceladaf > 0, 'Si', '') AS cancelada FROM (SELECT cajacomplemento.*, cajaf.fechaf, cajaf.canceladaf FROM cajacomplemento LEFT JOIN (SELECT first(folio) AS foliof, FIRST(serie) AS serief, TRIM(Cstr(folio)+serie) AS folioserief, FIRST(fecha) AS fechaf, MIN(canceladocaja) AS canceladaf FROM caja GROUP BY (Cstr(folio)+serie)) AS cajaf ON (TRIM(Cstr(cajacomplemento.folio)+cajacomplemento.serie) = cajaf.folioserief)) AS cajacomp LEFT JOIN clientes ON (cajacomp.clave = clientes.clave) WHERE cajacomp.clave = " + cb_cliente.SelectedValue.ToString() + " AND YEAR(cajacomp.fechaf) = " + cb_aniocliente.Text + " ORDER BY folio";
-				tabla = (System.Data.DataTable)function.inicia(elQuery, "nombre");
+				tabla = function.inicia(elQuery, "nombre");
 				GridVentasCliente.DataSource = tabla;
 				if (GridVentasCliente.Rows.Count > 0)
 				{
@@ -210,7 +210,7 @@ namespace TeldaLor
 			else if (TabPrincipal.SelectedIndex == 2)
 			{
 				elQuery = "SELECT cajacomp.folio, cajacomp.serie, cajacomp.fechaf AS fecha, cajacomp.clave, clientes.nombre, cajacomp.total AS importe, cajacomp.formapago AS condicion, cajacomp.cobrado, IIF(cajacomp.canceladaf > 0, 'Si', '') AS cancelada FROM (SELECT cajacomplemento.*, cajaf.fechaf, cajaf.canceladaf FROM cajacomplemento LEFT JOIN (SELECT first(folio) AS foliof, FIRST(serie) AS serief, TRIM(Cstr(folio)+serie) AS folioserief, FIRST(fecha) AS fechaf, MIN(canceladocaja) AS canceladaf FROM caja GROUP BY (Cstr(folio)+serie)) AS cajaf ON (TRIM(Cstr(cajacomplemento.folio)+cajacomplemento.serie) = cajaf.folioserief)) AS cajacomp LEFT JOIN clientes ON (cajacomp.clave = clientes.clave) WHERE MONTH(cajacomp.fechaf)=" + (cb_mes.SelectedIndex + 1) + " AND YEAR(cajacomp.fechaf) = " + cb_anio.Text + " ORDER BY folio";
-				tabla = (System.Data.DataTable)function.inicia(elQuery, "nombre");
+				tabla = function.inicia(elQuery, "nombre");
 				GridVentasMes.DataSource = tabla;
 				if (GridVentasMes.Rows.Count > 0)
 				{

@@ -42,7 +42,7 @@ namespace TeldaLor
                     // Quotes are doubled so a name containing an apostrophe still forms a valid
                     // literal. A null result means the query itself failed, and the click then
                     // ends with no message.
-                    mUsuario = (System.Data.DataTable)function.inicia("SELECT * FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
+                    mUsuario = function.inicia("SELECT * FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
                     if (mUsuario != null)
                     {
                         if (mUsuario.Rows.Count > 0)

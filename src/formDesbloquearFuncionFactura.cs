@@ -43,7 +43,7 @@ namespace TeldaLor
                 System.Data.DataTable mUsuario;
                 // Quotes are doubled so the name stays one SQL literal. On a null table the click
                 // ends silently.
-                mUsuario = (System.Data.DataTable)function.inicia("SELECT * FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
+                mUsuario = function.inicia("SELECT * FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
                 if (mUsuario != null)
                 {
                     if (mUsuario.Rows.Count > 0)

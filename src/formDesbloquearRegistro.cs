@@ -37,7 +37,7 @@ namespace TeldaLor
             {
                 // Doubling single quotes keeps a name containing an apostrophe inside the SQL
                 // string literal.
-                System.Data.DataTable dt = (System.Data.DataTable)function.inicia("SELECT * FROM usuarios WHERE usuario = '"
+                System.Data.DataTable dt = function.inicia("SELECT * FROM usuarios WHERE usuario = '"
                     + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
                 // On a null table no message is shown and the dialog stays open.
                 if (dt != null)

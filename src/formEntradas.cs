@@ -473,10 +473,10 @@ namespace TeldaLor
             List<string> lista_grupos = new List<string>();
             List<string> lista_registros = new List<string>();
             //.Obtiene las tablas que se necisitan
-            DataTable dt_query_productos = (DataTable)function.inicia("SELECT * FROM articulos","articulos");
-            DataTable dt_query_grupos = (DataTable)function.inicia("SELECT * FROM grupos", "grupos");
-            DataTable dt_query_operaciones = (DataTable)function.inicia("SELECT * FROM salidas WHERE fecha >= #" + function.fecha_normal(m_fecha_inicial) + "# AND fecha <= #" + function.fecha_normal(m_fecha_final) + "#", "salidasexportar");
-            DataTable dt_query_detalles = (DataTable)function.inicia("SELECT salidaarticulos.* FROM salidaarticulos INNER JOIN salidas ON(salidas.folio = salidaarticulos.folio) WHERE salidas.fecha >= #" + function.fecha_normal(m_fecha_inicial) + "# AND salidas.fecha <= #" + function.fecha_normal(m_fecha_final) + "#", "salidaarticulosexportar");
+            DataTable dt_query_productos = function.inicia("SELECT * FROM articulos","articulos");
+            DataTable dt_query_grupos = function.inicia("SELECT * FROM grupos", "grupos");
+            DataTable dt_query_operaciones = function.inicia("SELECT * FROM salidas WHERE fecha >= #" + function.fecha_normal(m_fecha_inicial) + "# AND fecha <= #" + function.fecha_normal(m_fecha_final) + "#", "salidasexportar");
+            DataTable dt_query_detalles = function.inicia("SELECT salidaarticulos.* FROM salidaarticulos INNER JOIN salidas ON(salidas.folio = salidaarticulos.folio) WHERE salidas.fecha >= #" + function.fecha_normal(m_fecha_inicial) + "# AND salidas.fecha <= #" + function.fecha_normal(m_fecha_final) + "#", "salidaarticulosexportar");
 
             if (dt_query_detalles.Rows.Count == 0)
             {
@@ -571,10 +571,10 @@ namespace TeldaLor
             //........copia los registros de productos y los que existen, los registra
             List<string> lista_grupos = new List<string>();
             List<string> lista_registros = new List<string>();
-            DataTable dt_query_productos_actuales = (DataTable)function.inicia("SELECT * FROM articulos","articulosexistentes");
+            DataTable dt_query_productos_actuales = function.inicia("SELECT * FROM articulos","articulosexistentes");
             foreach (DataRow dr_registro_productos in dt_query_productos_actuales.Rows)
                 lista_registros.Add(dr_registro_productos["codigo"].ToString());
-            DataTable dt_query_grupos = (DataTable)function.inicia("SELECT * FROM grupos", "gruposexistentes");
+            DataTable dt_query_grupos = function.inicia("SELECT * FROM grupos", "gruposexistentes");
             foreach (DataRow dr_registro_grupos in dt_query_grupos.Rows)
                 lista_grupos.Add(dr_registro_grupos["grupo"].ToString());
 

@@ -114,7 +114,7 @@ namespace TeldaLor
             DataTable dataTable;
             Double total = 0;
 
-            dataTable = (DataTable)function.inicia("SELECT p.codigo AS codigo, p.descripcion AS descripcion, ci.cantidad AS cantidad, ci.costopromedio AS costopromedio, ci.precio AS precio, ci.costo AS costo, (ci.cantidad * ci." + (m_tipooperacion == Globales.m_entradas ? "costopromedio" : "precio") + ") AS importe FROM " + m_tabladetalles + " AS ci, articulos AS p WHERE ci.codigo = p.codigo AND ci.folio = " + mp_folio, "comprainsumos");
+            dataTable = function.inicia("SELECT p.codigo AS codigo, p.descripcion AS descripcion, ci.cantidad AS cantidad, ci.costopromedio AS costopromedio, ci.precio AS precio, ci.costo AS costo, (ci.cantidad * ci." + (m_tipooperacion == Globales.m_entradas ? "costopromedio" : "precio") + ") AS importe FROM " + m_tabladetalles + " AS ci, articulos AS p WHERE ci.codigo = p.codigo AND ci.folio = " + mp_folio, "comprainsumos");
             GridCompraInsumos.DataSource = dataTable;
             foreach (DataRow row in dataTable.Rows)
                 total += Convert.ToDouble(function.isDouble(row["importe"].ToString()) ? row["importe"].ToString() : "0");

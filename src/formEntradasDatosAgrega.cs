@@ -180,7 +180,7 @@ namespace TeldaLor
             if (Globales.m_puertoserial != "") {
                 AbrirPuerto();
             }
-            this.m_tablainsumo = (DataTable)function.inicia("SELECT codigo, descripcion, costo, precio, costopromedio FROM articulos ORDER BY descripcion", "articulos");
+            this.m_tablainsumo = function.inicia("SELECT codigo, descripcion, costo, precio, costopromedio FROM articulos ORDER BY descripcion", "articulos");
             // New line: load every item into the combo. Edit mode (else branch): show only the
             // line being edited and lock the code and description.
             if (!Globales.mp_ban_comprainsumos)

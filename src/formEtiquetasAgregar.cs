@@ -26,7 +26,7 @@ namespace TeldaLor
 
         private void formEtiquetasAgregar_Load(object sender, EventArgs e)
         {
-            DataTable dt = (DataTable)function.inicia("SELECT codigo, descripcion FROM articulos ", "activos");
+            DataTable dt = function.inicia("SELECT codigo, descripcion FROM articulos ", "activos");
             // The blank first item keeps that one-place offset.
             t_numero.Items.Add("");
 

@@ -131,7 +131,7 @@ namespace TeldaLor
             tablaheramientas.Columns.Add("nombre", typeof(System.String));
             tablaheramientas.Columns.Add("activar", typeof(System.String));
 
-            DataTable millo = (DataTable)function.inicia("SELECT ruta, nombre FROM rutas", "rutas");
+            DataTable millo = function.inicia("SELECT ruta, nombre FROM rutas", "rutas");
 
             for (int sch = 0; sch < millo.Rows.Count; sch++)
             {
@@ -271,7 +271,7 @@ namespace TeldaLor
                             select = select + ")";
                         }
 
-                        DataTable telefilisa = (DataTable)function.inicia("SELECT ruta, cuenta, medidor, calle, numero, LTRIM(nombre1 + ' ' + nombre2) AS nombre FROM cuentas" + select + " ORDER BY ruta, cuenta", "cuentas");
+                        DataTable telefilisa = function.inicia("SELECT ruta, cuenta, medidor, calle, numero, LTRIM(nombre1 + ' ' + nombre2) AS nombre FROM cuentas" + select + " ORDER BY ruta, cuenta", "cuentas");
 
                         progressBar1.Minimum = 0;
                         // Budget of rows + 3 steps: the start value of 1, one per inserted

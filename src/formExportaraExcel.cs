@@ -74,7 +74,7 @@ namespace TeldaLor
 
         private void exportararticulos()
         {
-            DataTable table = (DataTable)function.inicia(@"SELECT * FROM articulos" + (cb_grupos.SelectedIndex > 0 ? " WHERE grupo = '" + Grupos[cb_grupos.SelectedIndex].Replace("'", "''") + "'" : "") + " ORDER BY descripcion", "articulos");
+            DataTable table = function.inicia(@"SELECT * FROM articulos" + (cb_grupos.SelectedIndex > 0 ? " WHERE grupo = '" + Grupos[cb_grupos.SelectedIndex].Replace("'", "''") + "'" : "") + " ORDER BY descripcion", "articulos");
 
             if (table == null) return;
 
@@ -157,8 +157,8 @@ namespace TeldaLor
             // 30 - 1.5 = 28.5. It is forced to '0' when cantidad is not positive. Both dates must
             // already be in the form function.fecha_normal returns, because they go between #
             // delimiters.
-            DataTable table = (DataTable)function.inicia(@"SELECT compart.*, compras.clave, compras.fecha FROM (SELECT compraarticulos.id, compraarticulos.folio, compraarticulos.codigo, compraarticulos.descripcion, compraarticulos.cantidad, compraarticulos.precio, compraarticulos.descuento, IIF(compraarticulos.cantidad > 0, (compraarticulos.cantidad * compraarticulos.precio) - (((compraarticulos.cantidad * compraarticulos.precio) / 100) * compraarticulos.descuento), '0') AS importe, IIF(compraarticulos.gravado = true, 'Si', 'No') As gravado, compraarticulos.fechacaducidad, compraarticulos.ieps, articulos.factorieps FROM compraarticulos INNER JOIN articulos ON (compraarticulos.codigo=articulos.codigo)) AS compart INNER JOIN  compras ON(compras.folio = compart.folio) WHERE compras.fecha BETWEEN  #" + function.fecha_normal(t_fecha_inicial.Text) + "# AND #" + function.fecha_normal(t_fecha_final.Text) + "# ORDER BY compras.folio, compart.id", "articulos");
-            DataTable table2 = (DataTable)function.inicia(@"SELECT nombre, clave from proveedores", "proveedores");
+            DataTable table = function.inicia(@"SELECT compart.*, compras.clave, compras.fecha FROM (SELECT compraarticulos.id, compraarticulos.folio, compraarticulos.codigo, compraarticulos.descripcion, compraarticulos.cantidad, compraarticulos.precio, compraarticulos.descuento, IIF(compraarticulos.cantidad > 0, (compraarticulos.cantidad * compraarticulos.precio) - (((compraarticulos.cantidad * compraarticulos.precio) / 100) * compraarticulos.descuento), '0') AS importe, IIF(compraarticulos.gravado = true, 'Si', 'No') As gravado, compraarticulos.fechacaducidad, compraarticulos.ieps, articulos.factorieps FROM compraarticulos INNER JOIN articulos ON (compraarticulos.codigo=articulos.codigo)) AS compart INNER JOIN  compras ON(compras.folio = compart.folio) WHERE compras.fecha BETWEEN  #" + function.fecha_normal(t_fecha_inicial.Text) + "# AND #" + function.fecha_normal(t_fecha_final.Text) + "# ORDER BY compras.folio, compart.id", "articulos");
+            DataTable table2 = function.inicia(@"SELECT nombre, clave from proveedores", "proveedores");
 
             if (table == null) return;
 
@@ -244,7 +244,7 @@ namespace TeldaLor
                         // value left from the previous taxed line.
                         if (item["factorieps"].ToString() == "T")
                         {
-                            base1 = (Convert.ToDouble("100") + Convert.ToDouble(item["ieps"].ToString())) / 100;
+                            base1 = (100.0 + Convert.ToDouble(item["ieps"].ToString())) / 100;
                             costosconivaunitario = costosiniva * base1;
                         }
                         else if (item["factorieps"].ToString() == "C")
@@ -258,7 +258,7 @@ namespace TeldaLor
                     else if (item["gravado"].ToString() == "Si")
                     {
                         costosiniva = Convert.ToDouble(item["importe"].ToString()) / Convert.ToDouble(item["cantidad"].ToString()); //precio sin iva
-                        base1 = (Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100;
+                        base1 = (100.0 + Convert.ToDouble(Globales.mp_iva)) / 100;
                         costosconivaunitario = costosiniva;
                         iva1 += Convert.ToDouble(item["cantidad"].ToString()) * costosconivaunitario * (Convert.ToDouble(Globales.mp_iva) / 100);
                     }
@@ -344,7 +344,7 @@ namespace TeldaLor
 
         private void formExportaraExcel_Load(object sender, EventArgs e)
         {
-            DataTable table = (DataTable)function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
+            DataTable table = function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY descripcion", "grupos");
             // Grupos and the combo items are filled in parallel, so a combo index maps directly to
             // a group key. Both lists must always be added to together.
             Grupos.Add("0");

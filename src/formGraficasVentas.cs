@@ -117,14 +117,14 @@ namespace TeldaLor
             int.TryParse(cb_anio1.Text, out anio1);
             // Applies descuento as a percentage of the unit price. For example, cantidad 2, precio
             // 100 and descuento 10 give 2 * (100 - 10) = 180.
-            m_ventas1 = (DataTable)function.inicia("SELECT MONTH(fecha) AS mes, iif(descuento > 0, (cantidad * (caja.precio - (caja.precio * (caja.descuento / 100)))), (cantidad*precio)) AS importe FROM caja WHERE YEAR(fecha)=" + anio1, "ventas1");
+            m_ventas1 = function.inicia("SELECT MONTH(fecha) AS mes, iif(descuento > 0, (cantidad * (caja.precio - (caja.precio * (caja.descuento / 100)))), (cantidad*precio)) AS importe FROM caja WHERE YEAR(fecha)=" + anio1, "ventas1");
 
             // m_ventas2 is only refreshed in comparison mode. The later uses of it are guarded by
             // the same visibility check.
             if (cb_anio2.Visible)
             {
                 int.TryParse(cb_anio2.Text, out anio2);
-                m_ventas2 = (DataTable)function.inicia("SELECT MONTH(fecha) AS mes, iif(descuento > 0, (cantidad*(caja.precio - (caja.precio * (caja.descuento / 100)))), (cantidad*precio)) AS importe FROM caja WHERE YEAR(fecha)=" + anio2, "ventas2");
+                m_ventas2 = function.inicia("SELECT MONTH(fecha) AS mes, iif(descuento > 0, (cantidad*(caja.precio - (caja.precio * (caja.descuento / 100)))), (cantidad*precio)) AS importe FROM caja WHERE YEAR(fecha)=" + anio2, "ventas2");
             }
 
             grafica.Size = new Size(968 + m_ancho_tabla, 377 + m_alto_tabla);

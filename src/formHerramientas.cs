@@ -1142,7 +1142,7 @@ namespace TeldaLor
                     try
                     {
                         conexion.Connection = oleDbConnection;
-                        DataTable tabla = (DataTable)function.inicia("SELECT * from articulos", "caja");
+                        DataTable tabla = function.inicia("SELECT * from articulos", "caja");
                         for (int i = 0; i < tabla.Rows.Count; i++)
                         {
                             if (function.isDouble(tabla.Rows[i]["ieps"].ToString()))
@@ -1162,7 +1162,7 @@ namespace TeldaLor
                             }
                         }
 
-                        tabla = (DataTable)function.inicia("SELECT * from caja", "caja");
+                        tabla = function.inicia("SELECT * from caja", "caja");
                         for (int i = 0; i < tabla.Rows.Count; i++)
                         {
                             if (function.isDouble(tabla.Rows[i]["ieps"].ToString()))
@@ -1185,7 +1185,7 @@ namespace TeldaLor
                             }
                         }
 
-                        tabla = (DataTable)function.inicia("SELECT * from facturaventaarticulos WHERE folio in (select folio from facturasventa where cfdi = false AND cancelada = false)", "caja");
+                        tabla = function.inicia("SELECT * from facturaventaarticulos WHERE folio in (select folio from facturasventa where cfdi = false AND cancelada = false)", "caja");
                         for (int i = 0; i < tabla.Rows.Count; i++)
                         {
                             if (function.isDouble(tabla.Rows[i]["ieps"].ToString()))
@@ -1297,8 +1297,8 @@ namespace TeldaLor
         private bool importa_aticulos()
         {
             DataTable tabla_origen = (DataTable)iniciamorochos("SELECT articulos.*, grupos.descripcion AS descripciongrupo, grupos.porcentaje AS porcentajegrupo, grupos.claveproductosat AS claveproductosatgrupo, grupos.claveunidadsat AS claveunidadsatgrupo FROM articulos LEFT JOIN grupos ON (grupos.grupo = articulos.grupo) ORDER BY articulos.codigo", "articulos");
-            DataTable tabla_articulos = (DataTable)function.inicia("SELECT codigo FROM articulos ORDER BY codigo", "articulos");
-            DataTable tabla_grupos = (DataTable)function.inicia("SELECT grupo FROM grupos ORDER BY grupo", "articulos");
+            DataTable tabla_articulos = function.inicia("SELECT codigo FROM articulos ORDER BY codigo", "articulos");
+            DataTable tabla_grupos = function.inicia("SELECT grupo FROM grupos ORDER BY grupo", "articulos");
             List<string> codigos = new List<string>();
             foreach (DataRow row in tabla_articulos.Rows)
                 codigos.Add(row["codigo"].ToString());

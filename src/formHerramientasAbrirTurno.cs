@@ -82,7 +82,7 @@ namespace TeldaLor
             if (t_usuario.Text != "" && t_password.Text != "")
             {
                 // Single quotes are doubled so the user name stays inside the SQL string literal.
-                DataTable dt_usuario = (DataTable)function.inicia("SELECT usuario, clave FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
+                DataTable dt_usuario = function.inicia("SELECT usuario, clave FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
                 // Unknown user, wrong password and empty fields all show the same message, so it
                 // never says which check failed.
                 if (dt_usuario.Rows.Count == 0)

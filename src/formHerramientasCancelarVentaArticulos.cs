@@ -30,7 +30,7 @@ namespace TeldaLor
 
         public void Llena_datos()
         {
-            m_articulos = (DataTable)function.inicia("SELECT codigo,descripcion,cantidad,precio,descuento,((cantidad*precio)  - ((cantidad*precio*descuento)/100)) AS importe,fechacaducidad,iif(iva=1,'Si','No') AS causaiva,canceladofecha,costopromedio,factorinventario,usuario FROM caja INNER JOIN cajacomplemento ON (caja.folio=cajacomplemento.folio AND caja.serie=cajacomplemento.serie) WHERE caja.folio=" + m_folio + " AND caja.serie='" + m_serie.Replace("'", "''") + "'", "articulos");
+            m_articulos = function.inicia("SELECT codigo,descripcion,cantidad,precio,descuento,((cantidad*precio)  - ((cantidad*precio*descuento)/100)) AS importe,fechacaducidad,iif(iva=1,'Si','No') AS causaiva,canceladofecha,costopromedio,factorinventario,usuario FROM caja INNER JOIN cajacomplemento ON (caja.folio=cajacomplemento.folio AND caja.serie=cajacomplemento.serie) WHERE caja.folio=" + m_folio + " AND caja.serie='" + m_serie.Replace("'", "''") + "'", "articulos");
             foreach (DataRow row in m_articulos.Rows)
             {
                 string m_codigo = "";
@@ -192,7 +192,7 @@ namespace TeldaLor
         {
             if (Convert.ToInt16(t_para_cancelar.Text) > 0)
             {
-                DataTable m_dtusuarios = (DataTable)function.inicia("SELECT * FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
+                DataTable m_dtusuarios = function.inicia("SELECT * FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
 
                 if (m_dtusuarios.Rows.Count > 0)
                 {
@@ -234,7 +234,7 @@ namespace TeldaLor
                                     {
                                         return;
                                     }
-                                    DataTable m_dtarticulo = (DataTable)function.inicia("SELECT * FROM articulos WHERE codigo = '" + m_codigo.Replace("'", "''") + "'", "articulos");
+                                    DataTable m_dtarticulo = function.inicia("SELECT * FROM articulos WHERE codigo = '" + m_codigo.Replace("'", "''") + "'", "articulos");
                                     double m_costo_promedio_nc = 0;
                                     double m_existencia_nueva = 0;
                                     double m_existencia_caducidad = 0;
@@ -270,7 +270,7 @@ namespace TeldaLor
                                     }
                                     if (m_fecha != " is null")
                                     {
-                                        DataTable m_dtcaducidad = (DataTable)function.inicia("SELECT * FROM caducidad WHERE codigo = '" + m_codigo.Replace("'", "''") + "' AND fecha" + m_fecha, "caducidades");
+                                        DataTable m_dtcaducidad = function.inicia("SELECT * FROM caducidad WHERE codigo = '" + m_codigo.Replace("'", "''") + "' AND fecha" + m_fecha, "caducidades");
                                         if (m_dtcaducidad.Rows.Count > 0)
                                         {
                                             m_existencia_caducidad = (Convert.ToDouble(m_dtcaducidad.Rows[0]["cantidad"].ToString() != "" ? m_dtcaducidad.Rows[0]["cantidad"].ToString() : "0") + Convert.ToDouble(m_cantidad) * Convert.ToDouble(m_factor_inventario));

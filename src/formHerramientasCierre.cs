@@ -271,7 +271,7 @@ namespace TeldaLor {
                         if (t_usuario.Text != "" && t_password.Text != "") {
                             // Quotes in the user name are doubled so the name stays inside the SQL
                             // string literal.
-                            m_tabla_usuario = (DataTable)function.inicia("SELECT usuario, clave FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
+                            m_tabla_usuario = function.inicia("SELECT usuario, clave FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
                             if (m_tabla_usuario.Rows.Count == 0) {
                                 MessageBox.Show("Favor de verificar el nombre de usuario y contraseña.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 t_usuario.Focus();
@@ -393,7 +393,7 @@ namespace TeldaLor {
                     // Other business types do not check tables and go straight to credentials.
                     // From here on the flow matches the restaurant branch.
                     if (t_usuario.Text != "" && t_password.Text != "") {
-                        m_tabla_usuario = (DataTable)function.inicia("SELECT usuario, clave FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
+                        m_tabla_usuario = function.inicia("SELECT usuario, clave FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
                         if (m_tabla_usuario.Rows.Count == 0) {
                             MessageBox.Show("Favor de verificar el nombre de usuario y contraseña.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             t_usuario.Focus();

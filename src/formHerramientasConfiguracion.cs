@@ -45,10 +45,10 @@ namespace TeldaLor
         private void formHerramientasConfiguracion_Load(object sender, EventArgs e)
         {
             LlenaCombos();
-            m_tabla_usuario = (DataTable)function.inicia("SELECT usuario, clave FROM usuarios WHERE tipousuario='ADMINISTRADOR'", "usuarios");
-            m_tabla_propietario = (DataTable)function.inicia("SELECT * FROM empresa", "propietario");
-            m_tabla_turno = (DataTable)function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno");
-            m_tabla_folios = (DataTable)function.inicia("SELECT folio" + Globales.mp_caja + ", serie" + Globales.mp_caja + " FROM folios", "folios");
+            m_tabla_usuario = function.inicia("SELECT usuario, clave FROM usuarios WHERE tipousuario='ADMINISTRADOR'", "usuarios");
+            m_tabla_propietario = function.inicia("SELECT * FROM empresa", "propietario");
+            m_tabla_turno = function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno");
+            m_tabla_folios = function.inicia("SELECT folio" + Globales.mp_caja + ", serie" + Globales.mp_caja + " FROM folios", "folios");
             t_calle.Text = m_tabla_propietario.Rows[0]["calle"].ToString();
             t_num_ext.Text = m_tabla_propietario.Rows[0]["numeroexterior"].ToString();
             t_colonia.Text = m_tabla_propietario.Rows[0]["colonia"].ToString();
@@ -266,7 +266,7 @@ namespace TeldaLor
         {
             DataTable tablahistorialcertificados;
             string sql_act;
-            tablahistorialcertificados = (DataTable)function.inicia("SELECT * FROM historialcertificados WHERE certificadoserie='"+EscapaSql(m_certificadoserie)+"' AND certificadodecodificado='"+EscapaSql(m_certificadodecodificado)+"'", "historialcertificados");
+            tablahistorialcertificados = function.inicia("SELECT * FROM historialcertificados WHERE certificadoserie='"+EscapaSql(m_certificadoserie)+"' AND certificadodecodificado='"+EscapaSql(m_certificadodecodificado)+"'", "historialcertificados");
             if(tablahistorialcertificados.Rows.Count == 0)
             {
                 sql_act = "INSERT INTO historialcertificados (certificado,llave,passwordkey,vigenciadesde,vigenciahasta,noantes,nodespues,serial,certificadoserie,certificadodecodificado,archivocer,archivokey) VALUES ('"+
@@ -283,7 +283,7 @@ namespace TeldaLor
         {
             bool continua = true;
             string sql = "SELECT MAX(folio) AS foliomax FROM caja WHERE serie='"+EscapaSql(cb_serie.Text)+"' AND caja = "+Globales.mp_caja;
-            DataTable tabla = (DataTable)function.inicia(sql, "folios");
+            DataTable tabla = function.inicia(sql, "folios");
             if (tabla.Rows.Count > 0)
             {
                 if (tabla.Rows[0]["foliomax"].ToString() != "" && Convert.ToInt32(tabla.Rows[0]["foliomax"].ToString()) > (t_folio_siguiente.Text != "" ? Convert.ToInt32(t_folio_siguiente.Text) : 0))

@@ -35,7 +35,7 @@ namespace TeldaLor
             cb_fuente.Items.Add("Lucida Console 6.5");
             cb_fuente.Items.Add("Lucida Console 8.5");
             
-            DataTable misdatos = (DataTable)function.inicia("SELECT * FROM opciones ", "opciones");
+            DataTable misdatos = function.inicia("SELECT * FROM opciones ", "opciones");
             
             // Boolean columns are matched against the string "True"; null or any other text leaves
             // the box unchecked. Rows[0] requires opciones to hold at least one row, otherwise

@@ -137,7 +137,7 @@ namespace TeldaLor
 
         private void Modifica()
         {
-            DataTable dt = (DataTable)function.inicia("SELECT * FROM usuarios WHERE usuario = '" + dgv_usuarios.CurrentRow.Cells["usuario"].Value.ToString().Replace("'", "''") + "'", "grupos");
+            DataTable dt = function.inicia("SELECT * FROM usuarios WHERE usuario = '" + dgv_usuarios.CurrentRow.Cells["usuario"].Value.ToString().Replace("'", "''") + "'", "grupos");
             if (dt.Rows.Count > 0)
             {
                 var fhsa = new formHerramientasSeguridadAgregar();

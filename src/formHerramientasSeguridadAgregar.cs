@@ -107,7 +107,7 @@ namespace TeldaLor
                 {
                     // The existence check guards against duplicate user names; the insert only
                     // runs when no row matches.
-                    tabla = (DataTable)function.inicia("SELECT * FROM usuarios WHERE usuario = '" + usuario + "'", "usuarios");
+                    tabla = function.inicia("SELECT * FROM usuarios WHERE usuario = '" + usuario + "'", "usuarios");
                     if (0 == tabla.Rows.Count)
                     {
                         function.ejecuta("INSERT INTO usuarios (usuario, clave, tipousuario) VALUES ('" + usuario + "', '" + clave + "', '" + tipousuario + "')");

@@ -139,7 +139,7 @@ namespace TeldaLor
 
                 // The stock is read by the code of the selected row, the article the reversal
                 // writes to. The article must exist: an empty result throws at Rows[0].
-                tabla_temporal = (DataTable)function.inicia("SELECT existencia, existencia1, costopromedio FROM " +
+                tabla_temporal = function.inicia("SELECT existencia, existencia1, costopromedio FROM " +
                     "articulos WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'", "articulos");
 
                 ex_pv = tabla_temporal.Rows[0]["existencia"].ToString() != "" ?
@@ -225,7 +225,7 @@ namespace TeldaLor
                     if (!function.ejecuta(cadena))
                         return;
 
-                    tabla_temporal = (DataTable)function.inicia("SELECT existencia, existencia1, costopromedio,sininventario FROM " +
+                    tabla_temporal = function.inicia("SELECT existencia, existencia1, costopromedio,sininventario FROM " +
                         "articulos WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'", "articulos");
                     if (tabla_temporal.Rows.Count > 0)
                     {
@@ -252,7 +252,7 @@ namespace TeldaLor
                                 // With total_ant 10, cp 5 and 2 new units: (50 + 0) / 12 ≈ 4.17.
                                 if ((Convert.ToDouble(total_ant) + Convert.ToDouble(Globales.mp_ajusteinventario[3])) > 0)
                                     cp = (Convert.ToDouble(total_ant) * Convert.ToDouble(cp) + Convert.ToDouble(Globales.mp_ajusteinventario[3]) *
-                                        Convert.ToDouble("0")) / (Convert.ToDouble(total_ant) + Convert.ToDouble(Globales.mp_ajusteinventario[3]));
+                                        0.0) / (Convert.ToDouble(total_ant) + Convert.ToDouble(Globales.mp_ajusteinventario[3]));
                                 else
                                     cp = 0;
 
@@ -386,7 +386,7 @@ namespace TeldaLor
             // the results of the statements below are not checked.
             if (Globales.mp_ajusteinventario[0] != "")
             {
-                tabla_temporal = (DataTable)function.inicia("SELECT existencia, existencia1, costopromedio,sininventario FROM " +
+                tabla_temporal = function.inicia("SELECT existencia, existencia1, costopromedio,sininventario FROM " +
                     "articulos WHERE codigo = '" + escapa_comillas(Globales.mp_ajusteinventario[1]) + "'", "articulos");
                 if (tabla_temporal.Rows.Count > 0)
                 {
@@ -414,7 +414,7 @@ namespace TeldaLor
                                 cp = 0;
                             else
                                 cp = ((Convert.ToDouble(total_ant) * Convert.ToDouble(cp)) + Convert.ToDouble(Globales.mp_ajusteinventario[3]) *
-                                    Convert.ToDouble("0")) / (Convert.ToDouble(total_ant) + Convert.ToDouble(Globales.mp_ajusteinventario[3]));
+                                    0.0) / (Convert.ToDouble(total_ant) + Convert.ToDouble(Globales.mp_ajusteinventario[3]));
                             cantidadp = ", costopromedio=" + cp.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         }
                         else
@@ -477,7 +477,7 @@ namespace TeldaLor
             DataTable tabla_temporal;
 
             // The article must exist: an empty result throws at Rows[0].
-            tabla_temporal = (DataTable)function.inicia("SELECT existencia, existencia1, costopromedio FROM articulos WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'", "articulos");
+            tabla_temporal = function.inicia("SELECT existencia, existencia1, costopromedio FROM articulos WHERE codigo = '" + escapa_comillas(dgv_ajustar_inventario.Rows[dgv_ajustar_inventario.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'", "articulos");
 
             ex_pv = tabla_temporal.Rows[0]["existencia"].ToString() != "" ?
                 Convert.ToDouble(tabla_temporal.Rows[0]["existencia"].ToString()) : 0;

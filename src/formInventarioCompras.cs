@@ -325,7 +325,7 @@ namespace TeldaLor
             DataTable m_tabla;
 
             // The store (almacen) is read from compras by folio because no grid shows that column.
-            m_tabla = (DataTable)TeldaLor.function.inicia("SELECT almacen FROM compras WHERE folio = " + datagrid.Rows[datagrid.CurrentRow.Index].Cells["folio"].Value.ToString(), "compras");
+            m_tabla = TeldaLor.function.inicia("SELECT almacen FROM compras WHERE folio = " + datagrid.Rows[datagrid.CurrentRow.Index].Cells["folio"].Value.ToString(), "compras");
 
 
             Globales.mp_ban_compras = true;
@@ -394,10 +394,10 @@ namespace TeldaLor
                 DataTable tabla_turno;
                 // The turno table holds one date and shift column pair per till, named with the
                 // Globales.mp_caja suffix; row 0 gives the date shown on the first tab.
-                tabla_turno = (DataTable)function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno");
+                tabla_turno = function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno");
 
                 //obtiene proveedores:
-                m_tabla_proveedor = (DataTable)function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
+                m_tabla_proveedor = function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
 
                 // proveedores is sized to the supplier rows so that its index matches the position
                 // in cb_proveedor.

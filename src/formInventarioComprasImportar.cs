@@ -285,7 +285,7 @@ namespace TeldaLor
                     m_tbautomatico.Rows.Clear();
                     m_tbmanual.Rows.Clear();
                     DataTable l_tbconceptos = CFDIV33Actual.ConceptosTablaCompra();
-                    DataTable l_tbarticulos = (DataTable)function.inicia("SELECT articulos.codigo, articulos.codigocaja, codigosproveedor.codigoproveedor, codigosproveedor.codigo AS codigoigual FROM articulos LEFT JOIN (SELECT codigoproveedor, codigo FROM codigoproveedor WHERE proveedor = " + (m_proveedor != "" ? m_proveedor : "0") + ") AS codigosproveedor ON (codigosproveedor.codigo = articulos.codigo OR codigosproveedor.codigo = articulos.codigocaja)", "articulos");
+                    DataTable l_tbarticulos = function.inicia("SELECT articulos.codigo, articulos.codigocaja, codigosproveedor.codigoproveedor, codigosproveedor.codigo AS codigoigual FROM articulos LEFT JOIN (SELECT codigoproveedor, codigo FROM codigoproveedor WHERE proveedor = " + (m_proveedor != "" ? m_proveedor : "0") + ") AS codigosproveedor ON (codigosproveedor.codigo = articulos.codigo OR codigosproveedor.codigo = articulos.codigocaja)", "articulos");
                     DataRow[] l_filas;
                     double l_descuento1 = 0;
                     double l_cantidad = 0;
@@ -300,7 +300,7 @@ namespace TeldaLor
                         l_filas = l_tbarticulos.Select("codigo = '" + texto_sql(l_filaconcepto["codigo"].ToString()) + "' OR (codigoproveedor = '" + texto_sql(l_filaconcepto["codigo"].ToString()) + "' AND codigo = codigoigual)");
                         if (l_filas.Length > 0)
                         {
-                            DataTable l_tb = (DataTable)function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, porcentaje, precio, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigo = '" + texto_sql(l_filas[0]["codigo"].ToString()) + "'", "articulo");
+                            DataTable l_tb = function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, porcentaje, precio, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigo = '" + texto_sql(l_filas[0]["codigo"].ToString()) + "'", "articulo");
                             if (l_tb.Rows.Count > 0)
                             {
                                 DataRow l_fila = m_tbautomatico.NewRow();
@@ -354,7 +354,7 @@ namespace TeldaLor
                             l_filas = l_tbarticulos.Select("codigocaja = '" + texto_sql(l_filaconcepto["codigo"].ToString()) + "' OR (codigoproveedor = '" + texto_sql(l_filaconcepto["codigo"].ToString()) + "' AND codigocaja = codigoigual)");
                             if (l_filas.Length > 0)
                             {
-                                DataTable l_tb = (DataTable)function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, precio, porcentaje, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigo = '" + texto_sql(l_filas[0]["codigo"].ToString()) + "'", "articulo");
+                                DataTable l_tb = function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, precio, porcentaje, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigo = '" + texto_sql(l_filas[0]["codigo"].ToString()) + "'", "articulo");
                                 if (l_tb.Rows.Count > 0)
                                 {
                                     DataRow l_fila = m_tbautomatico.NewRow();
@@ -494,7 +494,7 @@ namespace TeldaLor
 
         private bool procesar()
         {
-            DataTable l_tb = (DataTable)function.inicia("Select * from compraarticulos WHERE folio = " + m_folio, "compraarticulosexiste");
+            DataTable l_tb = function.inicia("Select * from compraarticulos WHERE folio = " + m_folio, "compraarticulosexiste");
             if (l_tb.Rows.Count > 0)
             {
                 MessageBox.Show("no se puede procesar el XML porque ya existen artículos en la compra", Globales.titulo_mensaje);
@@ -510,7 +510,7 @@ namespace TeldaLor
             {
                 if (Convert.ToDouble(l_r["cantidad"].ToString()) > 0)
                 {
-                    l_detArticulo = (DataTable)function.inicia("SELECT codigo, costopromedio, existencia, existencia1,cantidadcaja, sininventario FROM articulos WHERE codigo = '" + texto_sql(l_r["codigo"].ToString()) + "'", "articulos");
+                    l_detArticulo = function.inicia("SELECT codigo, costopromedio, existencia, existencia1,cantidadcaja, sininventario FROM articulos WHERE codigo = '" + texto_sql(l_r["codigo"].ToString()) + "'", "articulos");
                     l_cantidad = 0;
                     l_cantidad1 = 0;
                     l_costopromedio = 0;
@@ -559,7 +559,7 @@ namespace TeldaLor
                     if (Indices.Contains(l_fila))
                     {
                         l_indice = Indices.IndexOf(l_fila);
-                        l_tb1 = (DataTable)function.inicia("SELECT * FROM codigoproveedor WHERE codigoproveedor = '" + texto_sql(CodigosProveedor[l_indice]) + "' AND proveedor = " + (m_proveedor != "" ? m_proveedor : "0"), "existecodigo");
+                        l_tb1 = function.inicia("SELECT * FROM codigoproveedor WHERE codigoproveedor = '" + texto_sql(CodigosProveedor[l_indice]) + "' AND proveedor = " + (m_proveedor != "" ? m_proveedor : "0"), "existecodigo");
                         if (l_tb1.Rows.Count > 0)
                         {
                             function.ejecuta("UPDATE codigoproveedor SET codigo = '" + texto_sql(Codigos[l_indice]) + "' WHERE codigoproveedor = '" + texto_sql(CodigosProveedor[l_indice]) + "' AND proveedor = " + (m_proveedor != "" ? m_proveedor : "0"));
@@ -600,7 +600,7 @@ namespace TeldaLor
             double l_precioaplicar = 0;
             double l_descuento = 0;
             double l_preciosugerido = 0;
-            DataTable l_tb1 = (DataTable)function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, porcentaje, precio, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigocaja = '" + texto_sql(m_tbmanual.Rows[GridManual.CurrentRow.Index]["codigo"].ToString()) + "'", "articulo");
+            DataTable l_tb1 = function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, porcentaje, precio, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigocaja = '" + texto_sql(m_tbmanual.Rows[GridManual.CurrentRow.Index]["codigo"].ToString()) + "'", "articulo");
             if (l_tb1.Rows.Count > 0)
             {
                 DataRow l_nfila = m_tbautomatico.NewRow();
@@ -655,7 +655,7 @@ namespace TeldaLor
             double l_precioaplicar = 0;
             double l_descuento = 0;
             double l_preciosugerido = 0;
-            DataTable l_tb1 = (DataTable)function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, porcentaje, precio, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigo = '" + texto_sql(m_tbmanual.Rows[GridManual.CurrentRow.Index]["codigo"].ToString()) + "'", "articulo");
+            DataTable l_tb1 = function.inicia("SELECT codigo, descripcion, unidad, gravado, ieps, factorieps, porcentaje, precio, cantidadcaja, cantidadmayoreo, preciomayoreo FROM articulos WHERE codigo = '" + texto_sql(m_tbmanual.Rows[GridManual.CurrentRow.Index]["codigo"].ToString()) + "'", "articulo");
             if (l_tb1.Rows.Count > 0)
             {
                 DataRow l_nfila = m_tbautomatico.NewRow();

@@ -47,7 +47,7 @@ namespace TeldaLor
             // m_codigocaja picks which code column is listed, and products whose code in that
             // column is empty are left out. Set it, m_proveedor and t_codigoproveedor before
             // showing the form, since Load reads them.
-            DataTable dt = (DataTable)function.inicia("SELECT (" + (m_codigocaja?"codigocaja":"codigo") + ") AS codigo, descripcion FROM articulos WHERE " + (m_codigocaja ? "codigocaja" : "codigo") + " <> '' ORDER BY descripcion", "articulos");
+            DataTable dt = function.inicia("SELECT (" + (m_codigocaja?"codigocaja":"codigo") + ") AS codigo, descripcion FROM articulos WHERE " + (m_codigocaja ? "codigocaja" : "codigo") + " <> '' ORDER BY descripcion", "articulos");
             foreach (DataRow row in dt.Rows)
             {
                 this.cb_descripcion.Items.Add(row["descripcion"].ToString());
@@ -57,7 +57,7 @@ namespace TeldaLor
             // A non-numeric supplier becomes NULL. "proveedor = NULL" matches no row, so no
             // mapping is proposed.
             string proveedorSql = long.TryParse(this.m_proveedor, out proveedor) ? proveedor.ToString() : "NULL";
-            DataTable dts = (DataTable)function.inicia("SELECT codigo FROM codigoproveedor WHERE codigoproveedor = '" + this.t_codigoproveedor.Text.Replace("'", "''") + "' AND proveedor = " + proveedorSql, "codigoproveedor");
+            DataTable dts = function.inicia("SELECT codigo FROM codigoproveedor WHERE codigoproveedor = '" + this.t_codigoproveedor.Text.Replace("'", "''") + "' AND proveedor = " + proveedorSql, "codigoproveedor");
             if (dts.Rows.Count > 0)
             {
                 // A saved mapping is only proposed if its code is still in the list.

@@ -75,10 +75,10 @@ namespace TeldaLor
         private void llena_datos(string codigo)
         {
             System.Data.DataTable tabla, tabla1;
-            tabla = (System.Data.DataTable)function.inicia("SELECT * FROM articulos WHERE (codigo = '" + codigo + "' OR codigocaja='" + codigo + "')", "articulos");
+            tabla = function.inicia("SELECT * FROM articulos WHERE (codigo = '" + codigo + "' OR codigocaja='" + codigo + "')", "articulos");
             if (tabla.Rows.Count > 0)
             {
-                tabla1 = (System.Data.DataTable)function.inicia("SELECT clave, nombre FROM proveedores WHERE clave = " + tabla.Rows[0]["proveedor"].ToString(), "proveedores");
+                tabla1 = function.inicia("SELECT clave, nombre FROM proveedores WHERE clave = " + tabla.Rows[0]["proveedor"].ToString(), "proveedores");
                 cb_descripcion.Text = tabla.Rows[0]["descripcion"].ToString();
                 t_costo.Text = tabla.Rows[0]["costo"].ToString() != "" ? Convert.ToDouble(tabla.Rows[0]["costo"].ToString()).ToString("####0.000") : "0";
                 t_existencia.Text = tabla.Rows[0]["existencia"].ToString() != "" ? tabla.Rows[0]["existencia"].ToString() : "0";
@@ -154,7 +154,7 @@ namespace TeldaLor
                         Globales.mp_tipo_descuento = Globales.mp_descuento = Globales.mp_precio = Globales.mp_costo = Globales.mp_causa_iva = Globales.mp_maximo = Globales.mp_minimo =
                         Globales.mp_unidad = Globales.mp_descripcion = Globales.mp_grupo = Globales.mp_codigo = "";
                     }
-                    m_tabla_articulos = (System.Data.DataTable)function.inicia("SELECT codigo, descripcion,codigocaja FROM articulos ORDER BY descripcion", "articulos");
+                    m_tabla_articulos = function.inicia("SELECT codigo, descripcion,codigocaja FROM articulos ORDER BY descripcion", "articulos");
                     codigos = null;
                     codigocaja = null;
                     codigos = new string[m_tabla_articulos.Rows.Count + 1];
@@ -265,7 +265,7 @@ namespace TeldaLor
             }
             try
             {
-                m_tabla_articulos = (System.Data.DataTable)function.inicia("SELECT codigo, descripcion,codigocaja FROM articulos ORDER BY descripcion", "articulos");
+                m_tabla_articulos = function.inicia("SELECT codigo, descripcion,codigocaja FROM articulos ORDER BY descripcion", "articulos");
                 codigos = new string[m_tabla_articulos.Rows.Count + 1];
                 codigocaja = new string[m_tabla_articulos.Rows.Count + 1];
                 codigos[0] = "0";
@@ -301,7 +301,7 @@ namespace TeldaLor
                     m_causa_iva = false;
                 if (Globales.mp_proveedor != "")
                 {
-                    System.Data.DataTable tabla1 = (System.Data.DataTable)function.inicia("SELECT clave, nombre FROM proveedores WHERE clave = " + Globales.mp_proveedor, "proveedores");
+                    System.Data.DataTable tabla1 = function.inicia("SELECT clave, nombre FROM proveedores WHERE clave = " + Globales.mp_proveedor, "proveedores");
                     if (tabla1.Rows.Count > 0)
                         t_proveedor.Text = tabla1.Rows[0]["nombre"].ToString();
                     else

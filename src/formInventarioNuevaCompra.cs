@@ -28,7 +28,7 @@ namespace TeldaLor
 
         private void b_aceptar_Click(object sender, EventArgs e)
         {
-            DataTable m_tabla = (DataTable)function.inicia("SELECT MAX(folio) AS folio FROM compras", "compras");
+            DataTable m_tabla = function.inicia("SELECT MAX(folio) AS folio FROM compras", "compras");
             if (m_tabla == null)
                 return;
             string m_folio = (m_tabla.Rows.Count > 0 && m_tabla.Rows[0]["folio"].ToString() != "" ? Convert.ToInt64(m_tabla.Rows[0]["folio"]) + 1 : 1).ToString();

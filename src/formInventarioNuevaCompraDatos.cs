@@ -164,7 +164,7 @@ namespace TeldaLor {
                     m_precioneto = Convert.ToDouble(m_dgvr.Cells["importe"].Value.ToString()) / Convert.ToDouble(m_dgvr.Cells["cantidad"].Value.ToString());
                     if (m_dgvr.Cells["factorieps"].Value.ToString() == "T")
                     {
-                        m_factorieps = (Convert.ToDouble("100") + Convert.ToDouble(m_dgvr.Cells["ieps"].Value.ToString())) / 100;
+                        m_factorieps = (100.0 + Convert.ToDouble(m_dgvr.Cells["ieps"].Value.ToString())) / 100;
                         m_importe_neto = m_precioneto;
                         // For example, with qty 5, importe 500 (unit 100) and ieps 8 under T: 5 ×
                         // 100 × 0.08 = 40.
@@ -186,7 +186,7 @@ namespace TeldaLor {
                     m_precioneto = Convert.ToDouble(m_dgvr.Cells["importe"].Value.ToString()) / Convert.ToDouble(m_dgvr.Cells["cantidad"].Value.ToString());
                     if (m_dgvr.Cells["factorieps"].Value.ToString() == "T")
                     {
-                        m_factorieps = (Convert.ToDouble("100") + Convert.ToDouble(m_dgvr.Cells["ieps"].Value.ToString())) / 100;
+                        m_factorieps = (100.0 + Convert.ToDouble(m_dgvr.Cells["ieps"].Value.ToString())) / 100;
                         m_importe_neto = m_precioneto;
                         m_total_ieps = m_total_ieps + (Convert.ToDouble(m_dgvr.Cells["cantidad"].Value.ToString()) * m_importe_neto * (Convert.ToDouble(m_dgvr.Cells["ieps"].Value.ToString()) / 100));
 
@@ -215,7 +215,7 @@ namespace TeldaLor {
                     m_precioneto = Convert.ToDouble(m_dgvr.Cells["importe"].Value.ToString()) / Convert.ToDouble(m_dgvr.Cells["cantidad"].Value.ToString());
                     if (m_dgvr.Cells["factorieps"].Value.ToString()=="T")
                     {
-                        m_factorieps = (Convert.ToDouble("100") + Convert.ToDouble(m_dgvr.Cells["ieps"].Value.ToString())) / 100;
+                        m_factorieps = (100.0 + Convert.ToDouble(m_dgvr.Cells["ieps"].Value.ToString())) / 100;
                         // For taxed rows with ieps, IVA is charged on the price including ieps.
                         // For example, with unit 100, ieps 8 T and mp_iva 16: 108 × 0.16 = 17.28
                         // per unit.
@@ -235,7 +235,7 @@ namespace TeldaLor {
                     m_precioneto = Convert.ToDouble(m_dgvr.Cells["importe"].Value.ToString()) / Convert.ToDouble(m_dgvr.Cells["cantidad"].Value.ToString());
                     // m_factorieps is computed here but not used. IVA for taxed rows without ieps
                     // is just qty × unit net × mp_iva / 100.
-                    m_factorieps = (Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100;
+                    m_factorieps = (100.0 + Convert.ToDouble(Globales.mp_iva)) / 100;
                     m_importe_neto = m_precioneto;
                     m_total_iva = m_total_iva + (Convert.ToDouble(m_dgvr.Cells["cantidad"].Value.ToString()) * m_importe_neto * (Convert.ToDouble(Globales.mp_iva) / 100));
 
@@ -300,7 +300,7 @@ namespace TeldaLor {
             // Each row's importe is worked out in SQL as cantidad × precio less descuento percent
             // of that gross. For example, 10 × 5.00 with descuento 20 gives 50 − 10 = 40. Rows
             // with cantidad ≤ 0 get the text '0' rather than a negative or zero product.
-            DataTable m_tabla_db = (DataTable)function.inicia("SELECT compraarticulos.Id, compraarticulos.codigo, compraarticulos.descripcion, compraarticulos.cantidad, compraarticulos.precio, compraarticulos.descuento, IIF(compraarticulos.cantidad > 0, (compraarticulos.cantidad * compraarticulos.precio) - (((compraarticulos.cantidad * compraarticulos.precio) / 100) * compraarticulos.descuento), '0') AS importe, compraarticulos.gravado, compraarticulos.fechacaducidad, compraarticulos.ieps, articulos.factorieps FROM compraarticulos INNER JOIN articulos ON compraarticulos.codigo=articulos.codigo WHERE folio = " + t_folio.Text, "compraarticulos");
+            DataTable m_tabla_db = function.inicia("SELECT compraarticulos.Id, compraarticulos.codigo, compraarticulos.descripcion, compraarticulos.cantidad, compraarticulos.precio, compraarticulos.descuento, IIF(compraarticulos.cantidad > 0, (compraarticulos.cantidad * compraarticulos.precio) - (((compraarticulos.cantidad * compraarticulos.precio) / 100) * compraarticulos.descuento), '0') AS importe, compraarticulos.gravado, compraarticulos.fechacaducidad, compraarticulos.ieps, articulos.factorieps FROM compraarticulos INNER JOIN articulos ON compraarticulos.codigo=articulos.codigo WHERE folio = " + t_folio.Text, "compraarticulos");
             DataTable m_tabla = new DataTable("nueva_tabla");
             m_tabla.Columns.Add(new DataColumn("Id"));
             m_tabla.Columns.Add(new DataColumn("codigo"));
@@ -409,7 +409,7 @@ namespace TeldaLor {
             Globales.mp_ban = true;
             // Rows[0] is read without a count check. If the selected codigo has no row in
             // articulos, an IndexOutOfRangeException is thrown before any write.
-            DataTable m_tabla_db = (DataTable)function.inicia("SELECT codigo, descripcion, costo, costopromedio, precio, existencia, existencia1, gravado, descuento, porcentaje, proveedor, ultimacompra, sininventario FROM articulos WHERE codigo = '" + sql_texto(dgv_compras_articulos.Rows[dgv_compras_articulos.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'", "articulos");
+            DataTable m_tabla_db = function.inicia("SELECT codigo, descripcion, costo, costopromedio, precio, existencia, existencia1, gravado, descuento, porcentaje, proveedor, ultimacompra, sininventario FROM articulos WHERE codigo = '" + sql_texto(dgv_compras_articulos.Rows[dgv_compras_articulos.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'", "articulos");
             Globales.mp_codigo = m_tabla_db.Rows[0]["codigo"].ToString();
             Globales.mp_descripcion = m_tabla_db.Rows[0]["descripcion"].ToString();
             Globales.mp_cantidad = dgv_compras_articulos.Rows[dgv_compras_articulos.CurrentRow.Index].Cells["cantidad"].Value.ToString();
@@ -515,7 +515,7 @@ namespace TeldaLor {
             t_inventario.Text = Globales.mp_inventario == "0" ? "Punto de venta" : "Almacén 1";
             try
             {
-                m_tabla_proveedor = (DataTable)function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
+                m_tabla_proveedor = function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
                 claves_proveedores = new string[m_tabla_proveedor.Rows.Count];
                 int m_i = 0;
                 foreach (DataRow m_renglon in m_tabla_proveedor.Rows)
@@ -602,7 +602,7 @@ namespace TeldaLor {
         {
             // The stored fecha, clave and condicion are compared with the form, so only changed
             // header fields prompt the user. Rows[0] assumes the folio exists in compras.
-            DataTable comprasdb = (DataTable)function.inicia("SELECT fecha, clave, condicion FROM compras WHERE folio = " + t_folio.Text, "compras");    
+            DataTable comprasdb = function.inicia("SELECT fecha, clave, condicion FROM compras WHERE folio = " + t_folio.Text, "compras");    
             String fecha_db = "", proveedor_db = "", condicion_db = "";
             String fecha_nueva = "", proveedor_nuevo = "", condicion_nueva = "";
             // The stored date is put into dd/MM/yyyy before comparing, because t_fecha holds that
@@ -661,7 +661,7 @@ namespace TeldaLor {
                         foreach (DataGridViewRow row in dgv_compras_articulos.Rows)
                         {
                             comando = "SELECT * FROM articulos WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
-                            proveedor = (DataTable)function.inicia(comando, "articulos");
+                            proveedor = function.inicia(comando, "articulos");
                             if (proveedor.Rows[0]["sininventario"].ToString() != "False")
                                 continue;
                             if (Globales.mp_inventario == "0")
@@ -701,7 +701,7 @@ namespace TeldaLor {
                         foreach (DataGridViewRow row in dgv_compras_articulos.Rows)
                         {
                             comando = "SELECT * FROM articulos WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
-                            proveedor = (DataTable)function.inicia(comando, "articulos");
+                            proveedor = function.inicia(comando, "articulos");
                             if (proveedor.Rows[0]["sininventario"].ToString() != "False")
                                 continue;
                             if (Globales.mp_inventario == "0")
@@ -847,7 +847,7 @@ namespace TeldaLor {
             if(Globales.mp_codigo != "") {
                 //Ahora veré si el artículo está inventariado
                 DataTable m_articulo;
-                m_articulo = (DataTable)function.inicia("SELECT codigo, costopromedio, existencia, existencia1,cantidadcaja, sininventario FROM articulos WHERE (codigo = '" + sql_texto(Globales.mp_codigo) + "' OR codigocaja = '" + sql_texto(Globales.mp_codigo) + "')", "articulos");
+                m_articulo = function.inicia("SELECT codigo, costopromedio, existencia, existencia1,cantidadcaja, sininventario FROM articulos WHERE (codigo = '" + sql_texto(Globales.mp_codigo) + "' OR codigocaja = '" + sql_texto(Globales.mp_codigo) + "')", "articulos");
                 double m_existencia = 0, m_exitencia_total = 0, m_existencia_registrada = 0, m_cantidad_compra = 0, m_cantidad_registro = 0;
                 if (Globales.mp_inventario == "0")
                 {
@@ -945,7 +945,7 @@ namespace TeldaLor {
                 return;
             if (MessageBox.Show("¿Está seguro que desea borrar el artículo " + dgv_compras_articulos.Rows[dgv_compras_articulos.CurrentRow.Index].Cells["codigo"].Value.ToString() + "?", "¿Borrar registro?", MessageBoxButtons.OKCancel, MessageBoxIcon.Hand) == DialogResult.OK) {
                 //actualiza el inventario
-                DataTable m_tabla_db = (DataTable)function.inicia("SELECT codigo, costopromedio, existencia, existencia1, sininventario FROM articulos WHERE codigo = '" + sql_texto(dgv_compras_articulos.Rows[dgv_compras_articulos.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'", "articulos");
+                DataTable m_tabla_db = function.inicia("SELECT codigo, costopromedio, existencia, existencia1, sininventario FROM articulos WHERE codigo = '" + sql_texto(dgv_compras_articulos.Rows[dgv_compras_articulos.CurrentRow.Index].Cells["codigo"].Value.ToString()) + "'", "articulos");
                 double m_existencia_actual_sucursal = 0;
                 double m_costo_promedio_articulo=0;
                 double m_nuevo_promedio = 0;
@@ -992,7 +992,7 @@ namespace TeldaLor {
 
         private void b_agregar_proveedor_Click(object sender, EventArgs e) {
             //Aqui agrego el nuevo proveedor
-            DataTable m_tabla_db = (DataTable)function.inicia("SELECT MAX(clave) AS id FROM proveedores", "proveedores");
+            DataTable m_tabla_db = function.inicia("SELECT MAX(clave) AS id FROM proveedores", "proveedores");
             string id_max = "";
             // The next clave is MAX + 1 parsed as Int64.
             if (m_tabla_db.Rows.Count > 0)
@@ -1019,7 +1019,7 @@ namespace TeldaLor {
             //Creo la tabla nueva de proveedores y la ordeno
             cb_proveedor.Items.Clear();
             try {
-                m_tabla_proveedor = (DataTable)function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
+                m_tabla_proveedor = function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
                 claves_proveedores = new string[m_tabla_proveedor.Rows.Count];
                 int m_i = 0;
                 foreach (DataRow m_renglon in m_tabla_proveedor.Rows) {

@@ -82,7 +82,7 @@ namespace TeldaLor
 
             try
             {
-                m_tabla_articulos = (DataTable)function.inicia("SELECT codigo, descripcion FROM articulos ORDER BY descripcion", "articulos");
+                m_tabla_articulos = function.inicia("SELECT codigo, descripcion FROM articulos ORDER BY descripcion", "articulos");
 
                 // One slot more than the rows, because combo index 0 is "Ninguna"; codigos[i] must
                 // stay aligned with cb_descripcion item i for the selection handler to pick the

@@ -103,7 +103,7 @@ namespace TeldaLor
 
                 try
                 {
-                    m_tabla_articulos = (DataTable)function.inicia("SELECT codigo, descripcion FROM articulos ORDER BY descripcion", "articulos");
+                    m_tabla_articulos = function.inicia("SELECT codigo, descripcion FROM articulos ORDER BY descripcion", "articulos");
                     // Crea matriz que contiene los codigos de los articulos
                     codigos = new String[m_tabla_articulos.Rows.Count + 1];
                     codigos[0] = "0";

@@ -159,7 +159,7 @@ namespace TeldaLor
                 long inv1 = 0, inv2 = 0;
                 double cant1 = 0;
              
-                DataTable tabla = (DataTable)function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + Globales.mp_traspasos[3] + "'", "articulos");
+                DataTable tabla = function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + Globales.mp_traspasos[3] + "'", "articulos");
 
                 inv1 = tabla.Rows[0]["existencia"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia"].ToString()) : 0;
                 inv2 = tabla.Rows[0]["existencia1"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia1"].ToString()) : 0;
@@ -210,7 +210,7 @@ namespace TeldaLor
         {
             DataTable tabla;
 
-            tabla = (DataTable)function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno"); 
+            tabla = function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno"); 
             
             int anio_actual = Convert.ToInt32(Convert.ToDateTime(Globales.mp_fecha).ToString("yyyy"));
             int anio_inicio = anio_actual - 10;
@@ -275,7 +275,7 @@ namespace TeldaLor
             long inv1 = 0, inv2 = 0;
             if (Globales.mp_traspasos[0] != "")
             {
-                DataTable tabla = (DataTable)function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + Globales.mp_traspasos[3] + "'", "articulos");
+                DataTable tabla = function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + Globales.mp_traspasos[3] + "'", "articulos");
 
                 inv1 = tabla.Rows[0]["existencia"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia"].ToString()) : 0;
                 inv2 = tabla.Rows[0]["existencia1"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia1"].ToString()) : 0;
@@ -316,7 +316,7 @@ namespace TeldaLor
 
             if (tabControl1.SelectedIndex == 0)
             {
-                DataTable tabla = (DataTable)function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'", "articulos");
+                DataTable tabla = function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'", "articulos");
 
                 inv1 = tabla.Rows[0]["existencia"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia"].ToString()) : 0;
                 inv2 = tabla.Rows[0]["existencia1"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia1"].ToString()) : 0;
@@ -333,7 +333,7 @@ namespace TeldaLor
 
                 if (MessageBox.Show("¿Desea eliminar el traspaso?", "¿Borrar registro?", MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.OK)
                 {
-                    DataTable tabla1 = (DataTable)function.inicia("SELECT * FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo='" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString() + "' AND cantidad=" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", "traspasos");
+                    DataTable tabla1 = function.inicia("SELECT * FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo='" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString() + "' AND cantidad=" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", "traspasos");
                     if (tabla1.Rows.Count > 0)
                     {
                         if (tipo_inv1 == 0)
@@ -352,7 +352,7 @@ namespace TeldaLor
 
             else if (tabControl1.SelectedIndex == 1)
             {
-                DataTable tabla = (DataTable)function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'", "articulos");
+                DataTable tabla = function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'", "articulos");
 
                 inv1 = tabla.Rows[0]["existencia"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia"].ToString()) : 0;
                 inv2 = tabla.Rows[0]["existencia1"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia1"].ToString()) : 0;
@@ -369,7 +369,7 @@ namespace TeldaLor
 
                 if (MessageBox.Show("¿Desea eliminar el traspaso?", "¿Borrar registro?", MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.OK)
                 {
-                    DataTable tabla1 = (DataTable)function.inicia("SELECT * FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo='" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "' AND cantidad=" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", "traspasos");
+                    DataTable tabla1 = function.inicia("SELECT * FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo='" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "' AND cantidad=" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", "traspasos");
                     if (tipo_inv1 == 0)
                         function.ejecuta("UPDATE articulos SET existencia= " + (inv1 + tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + ", existencia1 = " + (inv2 - tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + " WHERE codigo = '" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'");
                     else if (tipo_inv1 == 1)

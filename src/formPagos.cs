@@ -67,7 +67,7 @@ namespace TeldaLor
 
         void LLenaCmbClientes()
         {
-            m_tabla_cliente = (System.Data.DataTable)function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre,clave", "clientes");
+            m_tabla_cliente = function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre,clave", "clientes");
 
             try
             {
@@ -197,7 +197,7 @@ namespace TeldaLor
                 // that way by b_nueva_compra_Click.
                 sql = "SELECT folio, fecha, monto, factura, pagoscfdi.clave, iif(pagoscfdi.clave>0, (SELECT nombre FROM clientes WHERE clave=pagoscfdi.clave),'') AS nombre, iif(cfdi=True,'Si','No') AS timbrepac, iif(cancelada=True,'Si','') AS cancelada FROM pagoscfdi WHERE fecha IS NULL ORDER BY folio";
 
-                m_tablalocal = (System.Data.DataTable)function.inicia(sql, "nombre");
+                m_tablalocal = function.inicia(sql, "nombre");
                 GridVentasHoy.DataSource = m_tablalocal;
 
                 if (GridVentasHoy.Rows.Count > 0)
@@ -234,7 +234,7 @@ namespace TeldaLor
                 // client. LLenaCmbClientes selects the first client whenever the table has rows.
                 sql = "SELECT folio, fecha, monto, factura, pagoscfdi.clave, IIF(pagoscfdi.clave>0, (SELECT nombre FROM clientes WHERE clave=pagoscfdi.clave),'') AS nombre, iif(cfdi=True,'Si','No') AS timbrepac, iif(cancelada=True,'Si','') AS cancelada FROM pagoscfdi WHERE pagoscfdi.clave=" + cb_cliente.SelectedValue.ToString() + " ORDER BY fecha DESC";
 
-                m_tablalocal = (System.Data.DataTable)function.inicia(sql, "nombre");
+                m_tablalocal = function.inicia(sql, "nombre");
                 GridVentasCliente.DataSource = m_tablalocal;
 
                 if (GridVentasCliente.Rows.Count > 0)
@@ -266,7 +266,7 @@ namespace TeldaLor
                 // needs.
                 sql = "SELECT folio, fecha, monto, factura, pagoscfdi.clave, IIF(pagoscfdi.clave>0, (SELECT nombre FROM clientes WHERE clave=pagoscfdi.clave),'') AS nombre, iif(cfdi=True,'Si','No') AS timbrepac, iif(cancelada=True,'Si','') AS cancelada FROM pagoscfdi WHERE (YEAR(fecha) =" + this.cb_anio.Text + " AND MONTH(fecha)=" + (cb_mes.SelectedIndex + 1).ToString() + ") ORDER BY fecha ASC";
 
-                m_tablalocal = (System.Data.DataTable)function.inicia(sql, "nombre");
+                m_tablalocal = function.inicia(sql, "nombre");
                 GridVentasMes.DataSource = m_tablalocal;
 
                 if (GridVentasMes.Rows.Count > 0)
@@ -325,7 +325,7 @@ namespace TeldaLor
                 {
                     DataTable m_tablalocal;
 
-                    m_tablalocal = (System.Data.DataTable)function.inicia("SELECT * FROM pagoscfdi", "pagoscfdi");
+                    m_tablalocal = function.inicia("SELECT * FROM pagoscfdi", "pagoscfdi");
                     if ((m_tablalocal.Rows.Count + 1) > 50)
                     {
                         MessageBox.Show("Solo se permite registrar como máximo 50 pagos en la versión DEMO.", Globales.mp_titulo,
@@ -339,7 +339,7 @@ namespace TeldaLor
                 string m_serie = "";
                 DataTable m_tabla = null;
 
-                m_tabla = (System.Data.DataTable)function.inicia("SELECT recibo AS folio, folioserie AS serie FROM empresa ", "folios");
+                m_tabla = function.inicia("SELECT recibo AS folio, folioserie AS serie FROM empresa ", "folios");
 
                 if (m_tabla != null)
                 {
@@ -868,7 +868,7 @@ namespace TeldaLor
         {
             DataTable m_tabla;
 
-            m_tabla = (System.Data.DataTable)function.inicia("SELECT * FROM historialcertificados WHERE certificadodecodificado='" + TextoSql(m_cfdiActual33.Certificado) + "'",
+            m_tabla = function.inicia("SELECT * FROM historialcertificados WHERE certificadodecodificado='" + TextoSql(m_cfdiActual33.Certificado) + "'",
             "historialcertificados");
 
             if (m_tabla.Rows.Count > 0)

@@ -184,7 +184,7 @@ namespace TeldaLor
                 // two subquery columns: abonado is the sum of every payment already recorded
                 // against it, and parcialidades is how many rows exist. With no payments yet, SUM
                 // yields null, which the later isDouble checks turn into 0.
-                System.Data.DataTable dt = (System.Data.DataTable)function.inicia("SELECT *, (SELECT SUM(importe) FROM pagosdocumentorelacionado WHERE foliodr = facturasventa.folio) AS abonado, (SELECT COUNT(id) FROM pagosdocumentorelacionado WHERE foliodr = facturasventa.folio) AS parcialidades FROM facturasventa WHERE folio='" +
+                System.Data.DataTable dt = function.inicia("SELECT *, (SELECT SUM(importe) FROM pagosdocumentorelacionado WHERE foliodr = facturasventa.folio) AS abonado, (SELECT COUNT(id) FROM pagosdocumentorelacionado WHERE foliodr = facturasventa.folio) AS parcialidades FROM facturasventa WHERE folio='" +
                                                                         sqlTexto(function.GeneraFolio(t_foliofactura.Text, t_facturaserie.Text)) + "'", "facturaoriginal");
                 if (dt.Rows.Count > 0)
                 {

@@ -35,7 +35,7 @@ namespace TeldaLor
             try
             {
                 cb_nombreproveedor.ValueMember = "clave";    
-                m_tbproveedores = (DataTable)function.inicia("SELECT clave,nombre FROM proveedores", "proveedores");
+                m_tbproveedores = function.inicia("SELECT clave,nombre FROM proveedores", "proveedores");
                 cb_nombreproveedor.DataSource = m_tbproveedores;
                 // On an empty table this throws, and the key box stays blank.
                 cb_nombreproveedor.SelectedIndex = 0;

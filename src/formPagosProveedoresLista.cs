@@ -100,7 +100,7 @@ namespace TeldaLor
                 {
                     sentencia = "SELECT folio, (subtotalsiniva + subtotalconiva) AS total, referencia FROM compras WHERE condicion=1 AND clave=" + t_clave.Text;
                 }
-                m_folios = (DataTable)function.inicia(sentencia, "folios");
+                m_folios = function.inicia(sentencia, "folios");
 
                 string folio = "";
                 string total = "";
@@ -162,7 +162,7 @@ namespace TeldaLor
                     t_referencia.Text = m_referencias[cb_folios.SelectedIndex];
                     sentencia = "SELECT Id, fecha, turno, importe, caja, formapago FROM pagos WHERE folio=" + cb_folios.Text + " AND clave=" + t_clave.Text;
 
-                    m_abonos = (DataTable)function.inicia(sentencia, "abonos");
+                    m_abonos = function.inicia(sentencia, "abonos");
                     dgv_abonos.DataSource = m_abonos;
 
                     calcular_cantidades();

@@ -30,7 +30,7 @@ namespace TeldaLor
                 DataTable dt;
                 // Any exception ends loading silently. The combo then keeps only the items added
                 // before the failure.
-                dt = (DataTable)function.inicia("SELECT grupo,descripcion FROM grupos ORDER BY descripcion", "grupo");
+                dt = function.inicia("SELECT grupo,descripcion FROM grupos ORDER BY descripcion", "grupo");
                 Grupo.Add("");
                 cb_grupo.Items.Add("Todos");
                 claves_grupos = new string[dt.Rows.Count+1];
@@ -261,7 +261,7 @@ namespace TeldaLor
 
             // The query runs at print time, not when the button is pressed, so it reflects the
             // data as it stands then.
-            DataTable dt = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable dt = function.inicia(m_sql, "reporteprecios");
             String grupo = "";
             foreach (DataRow dr in dt.Rows)
             {
@@ -401,7 +401,7 @@ namespace TeldaLor
             PageY += h;
 
 
-            DataTable dt = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable dt = function.inicia(m_sql, "reporteprecios");
             String grupo = "";
             foreach (DataRow dr in dt.Rows)
             {

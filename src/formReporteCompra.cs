@@ -49,7 +49,7 @@ namespace TeldaLor
             string folio = Convert.ToString(Globales.mp_folio_compra).Replace("'", "''");
             // Importe is the line amount minus descuento taken as a percent: cantidad 2, precio
             // 50, descuento 10 gives 100 - 10 = 90. Rows with cantidad of zero or less get '0'.
-            DataTable tabla = (DataTable)function.inicia("SELECT codigo, descripcion, cantidad, precio, IIF(cantidad > 0, (cantidad * precio) - (((cantidad * precio) / 100) * descuento), '0') AS importe FROM compraarticulos WHERE folio = '" + folio + "'", "compraarticulos");
+            DataTable tabla = function.inicia("SELECT codigo, descripcion, cantidad, precio, IIF(cantidad > 0, (cantidad * precio) - (((cantidad * precio) / 100) * descuento), '0') AS importe FROM compraarticulos WHERE folio = '" + folio + "'", "compraarticulos");
 
             reportViewer1.LocalReport.ReportEmbeddedResource = "TeldaLor.reportCompra.rdlc";
             // DataSet1 must match the dataset name declared in the report definition.

@@ -39,7 +39,7 @@ namespace TeldaLor
         /// </summary>
         private string suma(string m_consulta)
         {
-            DataTable dt = (DataTable)function.inicia(m_consulta, "corte");
+            DataTable dt = function.inicia(m_consulta, "corte");
             if (dt != null && dt.Rows.Count > 0 && dt.Rows[0][0].ToString() != "")
                 return Convert.ToDouble(dt.Rows[0][0].ToString()).ToString("####0.00");
             return "0.00";

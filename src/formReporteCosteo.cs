@@ -36,7 +36,7 @@ namespace TeldaLor
                 new Microsoft.Reporting.WinForms.ReportParameter("TipoCosteo",m_tipo_costeo)
             };
 
-            DataTable dt = (DataTable)function.inicia(m_sql, "reportecosteo");
+            DataTable dt = function.inicia(m_sql, "reportecosteo");
 
             this.reportViewer1.LocalReport.ReportEmbeddedResource = "TeldaLor.reportCosteo.rdlc";
             this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", dt));

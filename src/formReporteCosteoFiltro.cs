@@ -32,7 +32,7 @@ namespace TeldaLor
         {
             try
             {
-                DataTable dtarticulos = (DataTable)function.inicia("SELECT grupo,descripcion FROM grupos ORDER BY descripcion","grupo");
+                DataTable dtarticulos = function.inicia("SELECT grupo,descripcion FROM grupos ORDER BY descripcion","grupo");
 
                 Grupo.Add("");
                 cb_grupo.Items.Add("Todos");
@@ -275,7 +275,7 @@ namespace TeldaLor
 
             // The ticket rereads the data with m_sql as left by b_aceptar_Click, so this handler
             // depends on that method having run first in the same click.
-            DataTable dtrowsprecios = (DataTable)function.inicia(m_sql, "reporteprecios");            
+            DataTable dtrowsprecios = function.inicia(m_sql, "reporteprecios");            
 
             string grupo_anterior = "";
 
@@ -283,7 +283,7 @@ namespace TeldaLor
             {
                 string codigo = dtRow["codigo"].ToString();
                 string producto = dtRow["descripcion"].ToString();
-                string precio = (dtRow["precio"].ToString() != "") ? Convert.ToDouble(dtRow["precio"].ToString()).ToString("###0.00") : Convert.ToDouble("0.00").ToString("####0.00");
+                string precio = (dtRow["precio"].ToString() != "") ? Convert.ToDouble(dtRow["precio"].ToString()).ToString("###0.00") : 0.0.ToString("####0.00");
                 string existencia = (dtRow["existencia"].ToString() != "") ? dtRow["existencia"].ToString() : "0";                
                 string importe = (dtRow["importe"].ToString() != "") ? dtRow["importe"].ToString() : "0";
                 string grupo = dtRow["grupo"].ToString();
@@ -446,7 +446,7 @@ namespace TeldaLor
             else e.Graphics.DrawString("================================\n", fuentegeneral, Brushes.Black, rectangleline2, new StringFormat());
             posicion_y = posicion_y + altura;
 
-            DataTable dtrowsprecios = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable dtrowsprecios = function.inicia(m_sql, "reporteprecios");
 
             string grupo_anterior = "";
 
@@ -454,7 +454,7 @@ namespace TeldaLor
             {
                 string codigo = dtRow["codigo"].ToString();
                 string producto = dtRow["descripcion"].ToString();
-                string precio = (dtRow["precio"].ToString() != "") ? Convert.ToDouble(dtRow["precio"].ToString()).ToString("###0.00") : Convert.ToDouble("0.00").ToString("####0.00");
+                string precio = (dtRow["precio"].ToString() != "") ? Convert.ToDouble(dtRow["precio"].ToString()).ToString("###0.00") : 0.0.ToString("####0.00");
                 string existencia = (dtRow["existencia"].ToString() != "") ? dtRow["existencia"].ToString() : "0";
                 string importe = (dtRow["importe"].ToString() != "") ? dtRow["importe"].ToString() : "0";
                 string grupo = dtRow["grupo"].ToString();

@@ -43,7 +43,7 @@ namespace TeldaLor {
             try {
                 // If the query or any step fails, the exception is swallowed. The dialog then
                 // opens with whatever items were added before the failure.
-                DataTable t = (DataTable)function.inicia("SELECT grupo,descripcion FROM grupos ORDER BY descripcion", "grupo");
+                DataTable t = function.inicia("SELECT grupo,descripcion FROM grupos ORDER BY descripcion", "grupo");
                 Grupo.Add("");
                 cb_grupo.Items.Add("Todos");
                 int indice = 0;
@@ -181,7 +181,7 @@ namespace TeldaLor {
                     // The query runs here only to size the page. The PrintPage handler runs m_sql
                     // again to draw it, so rows that change in between can make the page and the
                     // content differ.
-                    m_precios = (DataTable)function.inicia(m_sql, "reporteprecios");
+                    m_precios = function.inicia(m_sql, "reporteprecios");
 
                     foreach (DataRow renglon in m_precios.Rows) {
                         int cantidad = 0;
@@ -482,7 +482,7 @@ namespace TeldaLor {
             e.Graphics.DrawString("========================================", fImpr, Brushes.Black, m_renglon);
             m_altura_inicial = m_altura_inicial + m_altura;
 
-            DataTable m_precios = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable m_precios = function.inicia(m_sql, "reporteprecios");
             string grupo = "";
             foreach (DataRow renglon in m_precios.Rows) {
                 int cantidad = 0;
@@ -572,7 +572,7 @@ namespace TeldaLor {
             e.Graphics.DrawString("=========================================", fImpr, Brushes.Black, m_renglon, InputAlignCenter);
             m_altura_inicial = m_altura_inicial + m_altura;
 
-            DataTable m_precios = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable m_precios = function.inicia(m_sql, "reporteprecios");
             // The group starts empty, so the first row always draws a header as long as its group
             // text is not empty.
             string grupo = "";
@@ -672,7 +672,7 @@ namespace TeldaLor {
             e.Graphics.DrawString("=========================================", fImpr, Brushes.Black, m_renglon, InputAlignCenter);
             m_altura_inicial = m_altura_inicial + m_altura;
 
-            DataTable m_precios = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable m_precios = function.inicia(m_sql, "reporteprecios");
             string grupo = "";
             foreach (DataRow renglon in m_precios.Rows) {
                 int cantidad = 0;
@@ -775,7 +775,7 @@ namespace TeldaLor {
             e.Graphics.DrawString("=========================================", fImpr, Brushes.Black, m_renglon, InputAlignCenter);
             m_altura_inicial = m_altura_inicial + m_altura;
 
-            DataTable m_precios = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable m_precios = function.inicia(m_sql, "reporteprecios");
             string grupo = "";
             foreach (DataRow renglon in m_precios.Rows) {
                 int cantidad = 0;
@@ -892,7 +892,7 @@ namespace TeldaLor {
             }
             m_altura_inicial = m_altura_inicial + m_altura;
 
-            DataTable m_precios = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable m_precios = function.inicia(m_sql, "reporteprecios");
             string grupo = "";
             foreach (DataRow renglon in m_precios.Rows) {
                 int cantidad = 0;
@@ -976,7 +976,7 @@ namespace TeldaLor {
             e.Graphics.DrawString("=========================================", fImpr, Brushes.Black, m_renglon, InputAlignCenter);
             m_altura_inicial = m_altura_inicial + m_altura;
 
-            DataTable m_precios = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable m_precios = function.inicia(m_sql, "reporteprecios");
             string grupo = "";
             foreach (DataRow renglon in m_precios.Rows) {
                 int cantidad = 0;
@@ -1067,7 +1067,7 @@ namespace TeldaLor {
             e.Graphics.DrawString("=========================================", fImpr, Brushes.Black, m_renglon, InputAlignCenter);
             m_altura_inicial = m_altura_inicial + m_altura;
 
-            DataTable m_precios = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable m_precios = function.inicia(m_sql, "reporteprecios");
             string grupo = "";
             foreach (DataRow renglon in m_precios.Rows) {
                 int cantidad = 0;

@@ -30,7 +30,7 @@ namespace TeldaLor
                 new Microsoft.Reporting.WinForms.ReportParameter("Titulo",Globales.mp_nombre_reporte_teldalor)
             };
 
-            DataTable dt = (DataTable)function.inicia(m_sql, "reporteprecios");
+            DataTable dt = function.inicia(m_sql, "reporteprecios");
 
             this.reportViewer1.LocalReport.ReportEmbeddedResource = "TeldaLor.reportListaPrecios.rdlc";
             this.reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", dt));

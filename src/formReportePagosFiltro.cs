@@ -44,7 +44,7 @@ namespace TeldaLor
             try
             {
                 cb_nombre.Items.Clear();
-                m_tabla_nombres = (DataTable)function.inicia(m_consulta, "nombres");
+                m_tabla_nombres = function.inicia(m_consulta, "nombres");
                 claves = new String[m_tabla_nombres.Rows.Count + 1];
 
                 int indice = 1;

@@ -53,7 +53,7 @@ namespace TeldaLor
             try
             {
                 cb_cliente.Items.Clear();
-                m_tabla_proveedor = (DataTable)function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre", "clientes");
+                m_tabla_proveedor = function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre", "clientes");
                 claves_proveedores = new String[m_tabla_proveedor.Rows.Count + 1];
 
                 int indice = 1;

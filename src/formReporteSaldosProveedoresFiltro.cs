@@ -49,7 +49,7 @@ namespace TeldaLor
             try
             {
                 cb_proveedor.Items.Clear();
-                m_tabla_proveedor = (DataTable)function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
+                m_tabla_proveedor = function.inicia("SELECT clave, nombre FROM proveedores ORDER BY nombre", "proveedores");
                 claves_proveedores = new String[m_tabla_proveedor.Rows.Count + 1];
 
                 int indice = 1;

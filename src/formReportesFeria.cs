@@ -58,12 +58,12 @@ namespace TeldaLor
                 else
                     sql = "SELECT caja.folio, caja.serie, caja.codigo, caja.descripcion, caja.cantidad, iif(caja.descuento>0,(caja.precio - (caja.precio * (caja.descuento / 100))),caja.precio) AS precio, caja.iva, caja.ieps, caja.factorieps, cajacomplemento.formapago, clientes.nombre, clientes.nombre2, clientes.calle, clientes.colonia, clientes.telefono, cajacomplemento.total, cajacomplemento.cobrado FROM (caja INNER JOIN cajacomplemento ON (caja.folio=cajacomplemento.folio AND caja.serie = cajacomplemento.serie)) INNER JOIN clientes ON cajacomplemento.clave=clientes.clave WHERE caja.canceladofecha is null ORDER BY caja.folio, caja.fecha, caja.codigo";
                 
-                DataTable data = (DataTable)function.inicia(sql, "productos");
+                DataTable data = function.inicia(sql, "productos");
 
                 // Installments are limited to those dated before the day after the system date, so
                 // payments made today are included. Sorting by date gives each sale's installments
                 // their 50/80/settled order in the loop below.
-                DataTable cobros = (DataTable)function.inicia("SELECT folio, serie, fecha, importe FROM cobranza WHERE fecha < #" + Convert.ToDateTime(Globales.mp_fecha).AddDays(1).ToString("MM/dd/yyyy") + "# ORDER BY folio, fecha, importe DESC", "cobranza");
+                DataTable cobros = function.inicia("SELECT folio, serie, fecha, importe FROM cobranza WHERE fecha < #" + Convert.ToDateTime(Globales.mp_fecha).AddDays(1).ToString("MM/dd/yyyy") + "# ORDER BY folio, fecha, importe DESC", "cobranza");
 
                 string leyenda = "", tipo = "";
                 DataRow[] rows;
@@ -201,10 +201,10 @@ namespace TeldaLor
                 else
                     sql = "SELECT caja.folio, caja.serie, caja.fecha, caja.codigo, caja.descripcion, caja.cantidad, iif(caja.descuento>0,(caja.precio - (caja.precio * (caja.descuento / 100))),caja.precio) AS precio, caja.iva, caja.ieps, caja.factorieps, cajacomplemento.formapago, clientes.nombre, clientes.nombre2, clientes.calle, clientes.colonia, clientes.telefono, cajacomplemento.total, cajacomplemento.cobrado FROM (caja INNER JOIN cajacomplemento ON (caja.folio=cajacomplemento.folio AND caja.serie = cajacomplemento.serie)) INNER JOIN clientes ON cajacomplemento.clave=clientes.clave WHERE caja.canceladofecha is null AND caja.fecha < #" + fecha_aux.ToString("MM/dd/yyyy") + "# ORDER BY caja.fecha";
 
-                DataTable data = (DataTable)function.inicia(sql, "productos");
+                DataTable data = function.inicia(sql, "productos");
                 // Sorting by date gives each sale's installments their 50/80/settled order, which
                 // the installment index used below relies on to pick the column.
-                DataTable cobros = (DataTable)function.inicia("SELECT folio, serie, fecha, importe FROM cobranza WHERE fecha < #" + fecha_aux.ToString("MM/dd/yyyy") + "# ORDER BY folio, fecha, importe DESC", "cobranza");
+                DataTable cobros = function.inicia("SELECT folio, serie, fecha, importe FROM cobranza WHERE fecha < #" + fecha_aux.ToString("MM/dd/yyyy") + "# ORDER BY folio, fecha, importe DESC", "cobranza");
 
                 string leyenda = "", tipo = "";
                 DataRow[] rows;
@@ -344,9 +344,9 @@ namespace TeldaLor
                 else
                     sql = "SELECT caja.folio, caja.serie, caja.codigo, caja.descripcion, caja.cantidad, iif(caja.descuento>0,(caja.precio - (caja.precio * (caja.descuento / 100))),caja.precio) AS precio, caja.iva, caja.ieps, caja.factorieps, cajacomplemento.formapago, clientes.nombre, clientes.nombre2, clientes.calle, clientes.colonia, clientes.telefono, cajacomplemento.total, cajacomplemento.cobrado FROM (caja INNER JOIN cajacomplemento ON (caja.folio=cajacomplemento.folio AND caja.serie = cajacomplemento.serie)) INNER JOIN clientes ON cajacomplemento.clave=clientes.clave WHERE caja.canceladofecha is null ORDER BY caja.fecha";
                 
-                DataTable data = (DataTable)function.inicia(sql, "productos");
+                DataTable data = function.inicia(sql, "productos");
 
-                DataTable cobros = (DataTable)function.inicia("SELECT folio, serie, importe FROM cobranza WHERE fecha < #" + Convert.ToDateTime(Globales.mp_fecha).AddDays(1).ToString("MM/dd/yyyy") + "#", "cobranza");
+                DataTable cobros = function.inicia("SELECT folio, serie, importe FROM cobranza WHERE fecha < #" + Convert.ToDateTime(Globales.mp_fecha).AddDays(1).ToString("MM/dd/yyyy") + "#", "cobranza");
 
                 string leyenda = "", tipo = "";
                 DataRow[] rows;
@@ -431,8 +431,8 @@ namespace TeldaLor
                 else
                     sql = "SELECT caja.folio, caja.serie, caja.fecha, caja.codigo, caja.descripcion, caja.cantidad, iif(caja.descuento>0,(caja.precio - (caja.precio * (caja.descuento / 100))),caja.precio) AS precio, caja.iva, caja.ieps, caja.factorieps, cajacomplemento.formapago, clientes.nombre, clientes.nombre2, clientes.calle, clientes.colonia, clientes.telefono, cajacomplemento.total, cajacomplemento.cobrado FROM (caja INNER JOIN cajacomplemento ON (caja.folio=cajacomplemento.folio AND caja.serie = cajacomplemento.serie)) INNER JOIN clientes ON cajacomplemento.clave=clientes.clave WHERE caja.canceladofecha is null AND caja.fecha < #" + fecha_aux.ToString("MM/dd/yyyy") + "# ORDER BY caja.fecha";
 
-                DataTable data = (DataTable)function.inicia(sql, "productos");
-                DataTable cobros = (DataTable)function.inicia("SELECT folio, serie, fecha, importe FROM cobranza WHERE fecha < #" + fecha_aux.ToString("MM/dd/yyyy") + "#", "cobranza");
+                DataTable data = function.inicia(sql, "productos");
+                DataTable cobros = function.inicia("SELECT folio, serie, fecha, importe FROM cobranza WHERE fecha < #" + fecha_aux.ToString("MM/dd/yyyy") + "#", "cobranza");
                 
                 string leyenda = "", tipo = "";
                 DataRow[] rows;
@@ -629,7 +629,7 @@ namespace TeldaLor
 
         private void formReportesFeria_Load(object sender, EventArgs e)
         {
-            DataTable grupos = (DataTable)function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY grupo", "grupos");
+            DataTable grupos = function.inicia("SELECT grupo, descripcion FROM grupos ORDER BY grupo", "grupos");
 
             Seccion.Add("0");
             t_seccion.Items.Add("TODOS");

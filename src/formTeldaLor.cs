@@ -861,7 +861,7 @@ namespace TeldaLor
                     if ((str2 != "") && ((Convert.ToInt32(str2) / 11777) >= 1) && ((Convert.ToInt32(str2) / 11777) <= 5))
                     {
                         Globales.mp_caja = Convert.ToString((int) (Convert.ToInt32(str2) / 11777));
-                        DataTable table = (DataTable) function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno");
+                        DataTable table = function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno");
                         if (table.Rows.Count == 0)
                         {
                             function.ejecuta("INSERT INTO turno(fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + ") VALUES('" + DateTime.Today.ToString("dd/MM/yyyy") + "', 1)");
@@ -886,7 +886,7 @@ namespace TeldaLor
             }
             else
             {
-                DataTable table2 = (DataTable) function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno");
+                DataTable table2 = function.inicia("SELECT fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + " FROM turno", "turno");
                 if (table2.Rows.Count == 0)
                 {
                     function.ejecuta("INSERT INTO turno(fecha" + Globales.mp_caja + ", turno" + Globales.mp_caja + ") VALUES('" + DateTime.Today.ToString("dd/MM/yyyy") + "', 1)");
@@ -980,7 +980,7 @@ namespace TeldaLor
             function.modificacolumnas();
             function.AgregaEntradasSalidas();
             new formPresentacion().ShowDialog();
-            DataTable table = (DataTable) function.inicia2("SELECT * FROM propietario", "propietario");
+            DataTable table = function.inicia2("SELECT * FROM propietario", "propietario");
             if (table.Rows.Count > 0)
             {
                 Globales.mp_version = table.Rows[0]["version"].ToString();
@@ -1204,7 +1204,7 @@ namespace TeldaLor
                 if (this.t_codigo.Text != "")
                 {
                     string sql = "SELECT descripcion, existencia, existencia1, precio FROM articulos WHERE codigo='" + FormatoCadenaSql(this.t_codigo.Text) + "'";
-                    DataTable table = (DataTable) function.inicia(sql, "busqueda");
+                    DataTable table = function.inicia(sql, "busqueda");
                     if (table.Rows.Count > 0)
                     {
                         string str2 = "";

@@ -298,7 +298,7 @@ namespace TeldaLor
                 {
                     if (m_tbfacturaarticulos.Rows[i]["codigo"].ToString().Trim() != "")
                     {
-                        DataTable mdt_tbtabla = (DataTable)function.inicia("SELECT unidad FROM articulos  WHERE codigo='" + m_tbfacturaarticulos.Rows[i]["codigo"].ToString().Replace("'", "''") + "'", "articulos");
+                        DataTable mdt_tbtabla = function.inicia("SELECT unidad FROM articulos  WHERE codigo='" + m_tbfacturaarticulos.Rows[i]["codigo"].ToString().Replace("'", "''") + "'", "articulos");
                         if (mdt_tbtabla == null) return "";
                         if (mdt_tbtabla.Rows.Count > 0)
                         {

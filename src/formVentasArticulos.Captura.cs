@@ -160,7 +160,7 @@ namespace TeldaLor
         {
             // genera una clave
             string nuevaclave = "";
-            DataTable Claves = (DataTable)function.inicia("SELECT MAX(clave) AS id FROM clientes", "clientes");
+            DataTable Claves = function.inicia("SELECT MAX(clave) AS id FROM clientes", "clientes");
             if (Claves.Rows.Count > 0) nuevaclave = (Convert.ToInt64(Claves.Rows[0]["id"].ToString() != "" ? Claves.Rows[0]["id"].ToString() : "0") + 1).ToString();
             else nuevaclave = "1";
             formCatalogosClientesAgrega rc = new formCatalogosClientesAgrega();
@@ -235,7 +235,7 @@ namespace TeldaLor
         public bool BloquearVenta()
         {
             bool regreso = false;
-            DataTable Rows = (DataTable)function.inicia("SELECT * from " + m_tablaprincipal + " where folio='" + m_folioconserie + "'", "facturasventa");
+            DataTable Rows = function.inicia("SELECT * from " + m_tablaprincipal + " where folio='" + m_folioconserie + "'", "facturasventa");
             if (Rows != null)
             {
                 if (Rows.Rows.Count > 0)
@@ -470,7 +470,7 @@ namespace TeldaLor
                 /** CORRECCION DE CLAVES SAT*/
                 if (m_verificatodos && m_tbfacturaarticulos.Rows.Count > 0)
                 {
-                    DataTable proddetalle = (DataTable)function.inicia("SELECT claveproductosat, claveunidadsat, codigo FROM articulos WHERE codigo IN (SELECT codigo FROM " + m_tabladetalles + " WHERE folio='" + m_folioconserie + "')", "articulos");
+                    DataTable proddetalle = function.inicia("SELECT claveproductosat, claveunidadsat, codigo FROM articulos WHERE codigo IN (SELECT codigo FROM " + m_tabladetalles + " WHERE folio='" + m_folioconserie + "')", "articulos");
 
                     StringBuilder sSql = new StringBuilder();
                     using (OleDbConnection Cnn = new OleDbConnection())
@@ -514,10 +514,10 @@ namespace TeldaLor
                 DataTable ProductSat, UnitySat;
 
                 insql = "SELECT * FROM productossat";
-                ProductSat = (DataTable)function.iniciasat(insql, "productossat");
+                ProductSat = function.iniciasat(insql, "productossat");
 
                 insql = "SELECT * FROM c_claveunidad";
-                UnitySat = (DataTable)function.iniciasat(insql, "productossat");
+                UnitySat = function.iniciasat(insql, "productossat");
 
                 for (int i = 0; i < m_tbfacturaarticulos.Rows.Count; i++)
                 {

@@ -291,7 +291,7 @@ namespace TeldaLor
             cb_metodopago.DataSource = Globales.c_MetodoPagoSAT;
             cb_metodopago.SelectedIndex = 0;
 
-            m_tbusocfdi = (DataTable)function.iniciasat("SELECT * FROM c_usocfdi ORDER by descripcion","usocfdi");
+            m_tbusocfdi = function.iniciasat("SELECT * FROM c_usocfdi ORDER by descripcion","usocfdi");
             cb_usocfdi.ValueMember = "clave";
             cb_usocfdi.DisplayMember = "descripcion";
             cb_usocfdi.DataSource = m_tbusocfdi;
@@ -635,7 +635,7 @@ namespace TeldaLor
                 + m_tablaprincipal + " INNER JOIN " + m_tabladetalles + " ON "
                 + m_tablaprincipal + ".folio=" + m_tabladetalles + ".folio WHERE "
                 + m_tablaprincipal + ".folio='" + (m_folioconserie ?? "").Replace("'", "''") + "' ORDER BY id ASC";
-            m_tbfacturaarticulos = (DataTable)function.inicia(m_sql, "facturaventaarticulos");
+            m_tbfacturaarticulos = function.inicia(m_sql, "facturaventaarticulos");
             GridArticulosVenta.DataSource = m_tbfacturaarticulos;
             // Totals are recalculated right after the rows are bound, because CalculaTotales reads
             // only the grid.
@@ -737,7 +737,7 @@ namespace TeldaLor
         {
             Claves.Clear();
             string m_sql = "SELECT * from clientes ORDER BY nombre";
-            DataTable tbClientes = (DataTable)function.inicia(m_sql, "clientes");
+            DataTable tbClientes = function.inicia(m_sql, "clientes");
             m_tbclientes = null;
             // Clone copies only the schema, so the blank row can be placed ahead of the imported
             // clients.

@@ -124,7 +124,7 @@ namespace TeldaLor
             // The port is opened only when a port name is configured. Any failure in AbrirPuerto
             // is swallowed, and the dialog then works without a scanner.
             if (Globales.m_puertoserial != "") { AbrirPuerto(); }
-            m_tabla_articulos = (DataTable)function.inicia("SELECT codigo, descripcion,gravado FROM articulos ORDER BY descripcion", "articulos");
+            m_tabla_articulos = function.inicia("SELECT codigo, descripcion,gravado FROM articulos ORDER BY descripcion", "articulos");
             Text = "Datos del artículo para agregar a la " + m_nombresingular;
             // codigos and the combo items must stay index-aligned. Slot 0 is a blank placeholder
             // in both, so SelectedIndex maps directly to codigos[index].
@@ -182,7 +182,7 @@ namespace TeldaLor
         {
             DataTable tabla_articulos = null;
             // A null result from function.inicia leaves the form unchanged.
-            tabla_articulos = (DataTable)function.inicia("SELECT * FROM articulos WHERE codigo = '" + (codigo ?? "").Replace("'", "''") + "'", "articulos");
+            tabla_articulos = function.inicia("SELECT * FROM articulos WHERE codigo = '" + (codigo ?? "").Replace("'", "''") + "'", "articulos");
             if (tabla_articulos == null)
                 return;
             if (tabla_articulos.Rows.Count > 0)

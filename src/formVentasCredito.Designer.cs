@@ -109,7 +109,7 @@ namespace TeldaLor {
             try {
                 dgv_folios.Rows.Clear();
                 string sql = "SELECT DISTINCT(caja.folio), caja.serie, caja.fecha, cajacomplemento.total, (cajacomplemento.total - cajacomplemento.cobrado) AS cobrado FROM caja INNER JOIN cajacomplemento ON (caja.folio = cajacomplemento.folio AND caja.serie = cajacomplemento.serie) WHERE cajacomplemento.total > cajacomplemento.cobrado AND cajacomplemento.formapago='CREDITO' AND cajacomplemento.clave =" + numero_sql(t_clave.Text);
-                DataTable dt = (DataTable) function.inicia(sql,"folios");
+                DataTable dt = function.inicia(sql,"folios");
                 string v_folio = "", v_serie = "", v_fecha = "", v_total = "", v_cobrado = "";
                 foreach (DataRow dr in dt.Rows) {
                     v_folio = dr["folio"].ToString();

@@ -29,7 +29,7 @@ namespace TeldaLor
                 cb_nombrecliente.ValueMember = "clave";
                 // Lists only customers with at least one CREDITO row in cajacomplemento, sorted by
                 // name.
-                m_tbclientes = (DataTable)function.inicia("SELECT clave,nombre FROM clientes WHERE clave IN (SELECT clave FROM cajacomplemento WHERE formapago='CREDITO' GROUP BY clave) ORDER BY nombre", "clientes");
+                m_tbclientes = function.inicia("SELECT clave,nombre FROM clientes WHERE clave IN (SELECT clave FROM cajacomplemento WHERE formapago='CREDITO' GROUP BY clave) ORDER BY nombre", "clientes");
                 cb_nombrecliente.DataSource = m_tbclientes;
                 // With no credit customers this throws, and the catch leaves the combo empty, so
                 // Load disables both view buttons.

@@ -144,7 +144,7 @@ namespace TeldaLor
                 if (this.m_folio != "" && this.m_serie != "x")
                 {
                     string sql = "SELECT Id, fecha, turno, importe, caja,formapago, foliocfdi AS cfdi, comprobantep, comprobantepserie FROM cobranza WHERE folio=" + this.m_folio + " AND serie='" + this.m_serie + "' AND clave=" + t_clave.Text;
-                    this.m_abonos = (DataTable)function.inicia(sql, "abonos");
+                    this.m_abonos = function.inicia(sql, "abonos");
                     this.dgv_abonos.DataSource = (object)this.m_abonos;
                     this.calcular_cantidades();
                     if (this.m_abonos.Rows.Count > 0)
@@ -171,7 +171,7 @@ namespace TeldaLor
             {
                 this.cb_folios.Items.Clear();
                 string sql = "SELECT DISTINCT(caja.folio), caja.serie, cajacomplemento.total, cajacomplemento.factura FROM caja INNER JOIN cajacomplemento ON (caja.folio = cajacomplemento.folio AND caja.serie = cajacomplemento.serie) WHERE cajacomplemento.formapago='CREDITO' AND cajacomplemento.clave =" + t_clave.Text;
-                m_folios = (DataTable)function.inicia(sql, "folios");
+                m_folios = function.inicia(sql, "folios");
                 string folio = "";
                 string serie = "";
                 int c = 0;
@@ -267,7 +267,7 @@ namespace TeldaLor
             ventasCreditoAbono.m_folio = this.m_folio;
             ventasCreditoAbono.m_serie = this.m_serie;
             ventasCreditoAbono.m_clave = this.t_clave.Text;
-            int num = (int)ventasCreditoAbono.ShowDialog();
+            ventasCreditoAbono.ShowDialog();
             if (ventasCreditoAbono.DialogResult != DialogResult.OK)
                 return;
             this.CargarAbonos();
@@ -292,7 +292,7 @@ namespace TeldaLor
             ventasCreditoAbono.m_id = this.dgv_abonos.Rows[this.dgv_abonos.CurrentRow.Index].Cells["Id"].Value.ToString();
             ventasCreditoAbono.m_cantidad = this.dgv_abonos.Rows[this.dgv_abonos.CurrentRow.Index].Cells["importe"].Value.ToString();
             ventasCreditoAbono.m_formapago = this.dgv_abonos.Rows[this.dgv_abonos.CurrentRow.Index].Cells["formapago"].Value.ToString();
-            int num = (int)ventasCreditoAbono.ShowDialog();
+            ventasCreditoAbono.ShowDialog();
             if (ventasCreditoAbono.DialogResult != DialogResult.OK)
                 return;
             this.CargarAbonos();
@@ -322,7 +322,7 @@ namespace TeldaLor
             VisorReporte.TablaOrigen = dataTable.Copy();
 
             //Obtenemos los datos del cliente mediante la clave
-            DataTable clienteferia = (DataTable)function.inicia("SELECT * FROM clientes WHERE clave = " + t_clave.Text, "clienteferia");
+            DataTable clienteferia = function.inicia("SELECT * FROM clientes WHERE clave = " + t_clave.Text, "clienteferia");
 
             StringBuilder m_calle = new StringBuilder();
             StringBuilder m_numexterior = new StringBuilder();
@@ -542,7 +542,7 @@ namespace TeldaLor
                     DataTable dataTable;
                     if (Globales.mp_clave == Globales.m_clienteDEMO)
                     {
-                        dataTable = (DataTable)function.inicia("SELECT * FROM pagoscfdi", "pagos");
+                        dataTable = function.inicia("SELECT * FROM pagoscfdi", "pagos");
 
                         if (dataTable.Rows.Count + 1 > 50)
                         {
@@ -594,13 +594,13 @@ namespace TeldaLor
                         formPagosDatos.m_formapago = this.dgv_abonos.Rows[this.dgv_abonos.CurrentRow.Index].Cells["formapago"].Value.ToString();
                         formPagosDatos.m_monto = Convert.ToDouble(this.dgv_abonos.Rows[this.dgv_abonos.CurrentRow.Index].Cells["importe"].Value.ToString());
 
-                        DataTable dataTable3 = (DataTable)function.inicia("SELECT MAX(numparcialidad) AS parcialidades FROM pagoscfdi WHERE factura='"+ m_folios_fact[cb_folios.SelectedIndex] +"' AND cfdi=True AND cancelada=False", "NumParcialidades");
+                        DataTable dataTable3 = function.inicia("SELECT MAX(numparcialidad) AS parcialidades FROM pagoscfdi WHERE factura='"+ m_folios_fact[cb_folios.SelectedIndex] +"' AND cfdi=True AND cancelada=False", "NumParcialidades");
                         if (dataTable3.Rows.Count > 0)
                             formPagosDatos.m_parcialidad = dataTable3.Rows[0]["parcialidades"].ToString() != "" ? (Convert.ToInt16(dataTable3.Rows[0]["parcialidades"].ToString()) + 1).ToString() : "1";
                         else
                             formPagosDatos.m_parcialidad = "1";
 
-                        int num = (int)formPagosDatos.ShowDialog();
+                        formPagosDatos.ShowDialog();
                         this.CargarAbonos();
                     }
                 }
@@ -612,7 +612,7 @@ namespace TeldaLor
         private void b_descuentoferia_Click(object sender, EventArgs e)
         {
             //Consultamos si la venta tiene descuento
-            DataTable datos = (DataTable)function.inicia("SELECT descuento FROM caja WHERE folio = " + m_folio + " AND serie = '" + m_serie + "'", "caja");
+            DataTable datos = function.inicia("SELECT descuento FROM caja WHERE folio = " + m_folio + " AND serie = '" + m_serie + "'", "caja");
             if (datos == null)
                 return;
             if (datos.Rows.Count == 0)
@@ -623,7 +623,7 @@ namespace TeldaLor
                 return;
             }
             //Consultamos el saldo
-            datos = (DataTable)function.inicia("SELECT (total - cobrado) AS saldo, total FROM cajacomplemento WHERE folio = " + m_folio + " AND serie = '" + m_serie + "' AND clave = " + t_clave.Text, "caja");
+            datos = function.inicia("SELECT (total - cobrado) AS saldo, total FROM cajacomplemento WHERE folio = " + m_folio + " AND serie = '" + m_serie + "' AND clave = " + t_clave.Text, "caja");
             if (datos == null)
                 return;
             if (datos.Rows.Count == 0)

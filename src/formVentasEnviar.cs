@@ -33,7 +33,7 @@ namespace TeldaLor
         {
             // If no client row is found, the recipient box starts empty and the greeting has a
             // blank name.
-            DataTable tbl = (DataTable)function.inicia("SELECT * from clientes where clave=" + m_clave, "clientes");
+            DataTable tbl = function.inicia("SELECT * from clientes where clave=" + m_clave, "clientes");
             if (tbl != null)
             {
                 if (tbl.Rows.Count > 0)
@@ -44,7 +44,7 @@ namespace TeldaLor
 
             // If configuraciones is null or has no rows, all four SMTP values stay empty, so
             // CamposValidos blocks the send.
-            DataTable tbl2 = (DataTable)function.inicia("SELECT * from configuraciones", "configuraciones");
+            DataTable tbl2 = function.inicia("SELECT * from configuraciones", "configuraciones");
             if (tbl2 != null)
             {
                 if (tbl2.Rows.Count > 0)

@@ -50,7 +50,7 @@ namespace TeldaLor
             {
                 // Single quotes are doubled so a user name containing an apostrophe is matched
                 // literally.
-                DataTable dt2 = (DataTable)function.inicia("SELECT * FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
+                DataTable dt2 = function.inicia("SELECT * FROM usuarios WHERE usuario = '" + t_usuario.Text.Replace("'", "''") + "'", "usuarios");
                 if (dt2 != null)
                 {
                     if (dt2.Rows.Count > 0)

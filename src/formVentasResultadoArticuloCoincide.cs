@@ -54,7 +54,7 @@ namespace TeldaLor
 
             // LIKE '%text%' matches the text anywhere in the description, and empty text lists
             // every article. If inicia returns null, the grid is empty and Aceptar is disabled.
-            datagrid.DataSource = (DataTable)function.inicia("SELECT codigo, descripcion, precio, unidad FROM articulos WHERE descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%' ORDER BY codigo", "articulos");
+            datagrid.DataSource = function.inicia("SELECT codigo, descripcion, precio, unidad FROM articulos WHERE descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%' ORDER BY codigo", "articulos");
             if (datagrid.Rows.Count > 0) { this.b_aceptar.Enabled = true; } else { this.b_aceptar.Enabled = false; }
         }
 

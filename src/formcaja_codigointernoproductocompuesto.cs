@@ -92,17 +92,17 @@ namespace TeldaLor
                             m_preciolista = m_importe_pieza;
                             if (m_factor_ieps == "T")
                             {
-                                val_ieps = m_preciolista / ((Convert.ToDouble("100") + Convert.ToDouble(m_ieps)) / 100);
-                                val_ieps = val_ieps / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                                val_ieps = m_preciolista / ((100.0 + Convert.ToDouble(m_ieps)) / 100);
+                                val_ieps = val_ieps / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                             }
                             else if (m_factor_ieps == "C")
                             {
-                                val_ieps = m_preciolista / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                                val_ieps = m_preciolista / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                                 val_ieps = val_ieps - m_ieps;
                             }
                             else
                             {
-                                val_ieps = m_preciolista / ((Convert.ToDouble("100") + Convert.ToDouble(Globales.mp_iva)) / 100);
+                                val_ieps = m_preciolista / ((100.0 + Convert.ToDouble(Globales.mp_iva)) / 100);
                             }
                             iva = (val_ieps / 100) * Convert.ToDouble(Globales.mp_iva);
                             importe_ieps = (val_ieps / 100) * m_ieps;
@@ -116,7 +116,7 @@ namespace TeldaLor
                     {
                         if (m_gravado == "Si")
                         {
-                            m_preciolista = m_importe_pieza * ((Convert.ToDouble(Globales.mp_iva) / Convert.ToDouble("100")) + Convert.ToDouble("1"));
+                            m_preciolista = m_importe_pieza * ((Convert.ToDouble(Globales.mp_iva) / 100.0) + 1.0);
                         }
                         else
                         {
@@ -142,7 +142,7 @@ namespace TeldaLor
                     foreach (DataGridViewRow renglon in dgv_articulos.Rows)
                     {
                         if (renglon.Cells["codigo"].Value.ToString() == m_articulo && f_caduca != null 
-                            && renglon.Cells["fecha_caducidad"].Value.ToString() == f_caduca && renglon.Cells["precio"].Value.ToString() == Convert.ToString(m_preciolista.ToString("###0.00")))
+                            && renglon.Cells["fecha_caducidad"].Value.ToString() == f_caduca && renglon.Cells["precio"].Value.ToString() == m_preciolista.ToString("###0.00"))
                         {
                             if (Globales.mp_concentrar)
                             {
@@ -157,7 +157,7 @@ namespace TeldaLor
                                 break;
                             }
                         }
-                        else if (renglon.Cells["codigo"].Value.ToString() == m_articulo && renglon.Cells["precio"].Value.ToString() == Convert.ToString(m_preciolista.ToString("###0.00")))
+                        else if (renglon.Cells["codigo"].Value.ToString() == m_articulo && renglon.Cells["precio"].Value.ToString() == m_preciolista.ToString("###0.00"))
                         {
                             if (Globales.mp_concentrar)
                             {
@@ -187,7 +187,7 @@ namespace TeldaLor
                                 for (int x = 0; x < dgv_articulos.Rows.Count; x++)
                                 {
                                     if (dgv_articulos.Rows[x].Cells["codigo"].Value.ToString() == m_articulo && f_caduca != null
-                                        && dgv_articulos.Rows[x].Cells["fecha_caducidad"].Value.ToString() == f_caduca && dgv_articulos.Rows[x].Cells["precio"].Value.ToString() == Convert.ToString(m_preciolista.ToString("###0.00")))
+                                        && dgv_articulos.Rows[x].Cells["fecha_caducidad"].Value.ToString() == f_caduca && dgv_articulos.Rows[x].Cells["precio"].Value.ToString() == m_preciolista.ToString("###0.00"))
                                     {
                                         m_renglon = x;
                                         break;
@@ -315,7 +315,7 @@ namespace TeldaLor
                                 {
                                     for (int x = 0; x < dgv_articulos.Rows.Count; x++)
                                     {
-                                        if (dgv_articulos.Rows[x].Cells["codigo"].Value.ToString() == m_articulo && dgv_articulos.Rows[x].Cells["precio"].Value.ToString() == Convert.ToString(m_preciolista.ToString("###0.00")))
+                                        if (dgv_articulos.Rows[x].Cells["codigo"].Value.ToString() == m_articulo && dgv_articulos.Rows[x].Cells["precio"].Value.ToString() == m_preciolista.ToString("###0.00"))
                                         {
                                             m_renglon = x;
                                             break;
