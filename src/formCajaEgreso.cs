@@ -58,7 +58,7 @@ namespace TeldaLor
 
         private void b_agregar_Click(object sender, EventArgs e)
         {
-            Globales.mp_funcion = "agregar";
+            Globales.mp_funcion = Globales.m_agregar;
             formCajaEgresosDatos datos = new formCajaEgresosDatos();
             if (datos.ShowDialog() == DialogResult.OK)
                 ListaEgresos();
@@ -68,7 +68,7 @@ namespace TeldaLor
         {
             if (dgv_egresos.CurrentRow == null)
                 return;
-            Globales.mp_funcion = "modificar";
+            Globales.mp_funcion = Globales.m_modificar;
             formCajaEgresosDatos datos = new formCajaEgresosDatos();
             datos.m_id = dgv_egresos.CurrentRow.Cells["c_id"].Value.ToString();
             datos.m_concepto = dgv_egresos.CurrentRow.Cells["c_concepto"].Value.ToString();

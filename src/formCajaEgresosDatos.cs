@@ -29,9 +29,9 @@ namespace TeldaLor
             DataTable l_rsRegistros;
             string ls_sql;
             string ls_idmax;
-            if (Globales.mp_funcion == "agregar")
+            if (Globales.mp_funcion == Globales.m_agregar)
             {
-                l_rsRegistros = (DataTable)function.inicia("SELECT MAX(Id) AS Id FROM egresos", "egresomax");
+                l_rsRegistros = function.inicia("SELECT MAX(Id) AS Id FROM egresos", "egresomax");
                 ls_idmax = "";
                 if (l_rsRegistros.Rows.Count > 0 && !l_rsRegistros.Rows[0]["Id"].ToString().Equals(""))
                     ls_idmax =  (Convert.ToInt64(l_rsRegistros.Rows[0]["Id"].ToString())+1).ToString();
@@ -85,7 +85,7 @@ namespace TeldaLor
 
         private void formCajaEgresosDatos_Load(object sender, EventArgs e)
         {
-            if (Globales.mp_funcion == "modificar")
+            if (Globales.mp_funcion == Globales.m_modificar)
             {
                 t_concepto.Text = m_concepto;
                 t_importe.Text = Convert.ToDouble(m_importe).ToString("###0.00");
