@@ -35,16 +35,16 @@ namespace TeldaLor
             Double m_preciosiniva = 0;
             Double m_preciosiivad = 0;
 
-            // Looks the code up as a product code first. When no product matches, line 50 tries it
-            // as a box code.
+            // Looks the code up as a product code first. When no product matches, the next query tries
+            // it as a box code.
             DataTable dt = inicia("SELECT codigo, descripcion, existencia, precio, descuento, tipodescuento, gravado, caducidad, costopromedio, ieps, factorieps, codigocaja, cantidadcaja, piezas, preciopieza, cantidadmayoreo, preciomayoreo FROM articulos WHERE (codigo = '" + texto_sql(m_codigo) + "')", "articulos");
 
             if (dt.Rows.Count == 0)
                 dt = inicia("SELECT codigo, descripcion, existencia, precio, descuento, tipodescuento, gravado, caducidad, costopromedio, ieps, factorieps, codigocaja, cantidadcaja, piezas, preciopieza, cantidadmayoreo, preciomayoreo FROM articulos WHERE (codigocaja='" + texto_sql(m_codigo) + "')", "articulos");
 
 
-            // Linked items are looked up by the code as scanned, before line 97 replaces a box
-            // code with the product code.
+            // Linked items are looked up by the code as scanned, before the box-code branch below
+            // replaces it with the product code.
             DataTable dt_complementos = inicia("SELECT codigo, complemento, cantidad FROM complementos where codigo='" + texto_sql(m_codigo) + "'", "complementos");
 
             // Each linked item must have enough stock for the quantity being added plus whatever
@@ -169,8 +169,8 @@ namespace TeldaLor
             m_stringbuilderfactorieps.Append(dt.Rows[0]["factorieps"].ToString());
 
             // When prices already include VAT, the shown price stays as listed and the net price
-            // is worked back out of it. When they do not, VAT is added to the shown price at line
-            // 185.
+            // is worked back out of it. When they do not, VAT is added to the shown price in the
+            // else branch below.
             if (Globales.mp_inva_incluido)
             {
                 if (m_stringbuildergravado.ToString() == "Si")

@@ -649,7 +649,7 @@ namespace TeldaLor {
                 if (MessageBox.Show("Desea cambiar la condición de la remisión a " + condicion_nueva , "Se intenta modificar los datos principales de la compra " + t_folio.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Hand) == DialogResult.OK)
                 {
                     // Stock and cost are reversed row by row before the condition itself is
-                    // written (line 625). If the user cancels the confirmation, neither the stock
+                    // written (actualiza_compra below). If the user cancels the confirmation, neither the stock
                     // nor the condition changes.
                     if (condicion_nueva == "CANCELADA")
                     {

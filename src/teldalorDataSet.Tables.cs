@@ -2,7 +2,7 @@
 // teldalorDataSet1.Designer.cs). This DataSet is the design-time schema of the .rdlc reports;
 // the running code fills plain DataTables instead and no other file uses it. Each table is a
 // DataTable whose columns are listed in one string ("name" = String, "name:Type" = System.Type),
-// taken from the report or SQL that fills the table of the same name; see ref/gaps.md section 4.
+// taken from the report or SQL that fills the table of the same name.
 namespace TeldaLor {
     
     public partial class teldalorDataSet {

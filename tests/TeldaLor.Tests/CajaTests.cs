@@ -11,7 +11,7 @@ namespace TeldaLor.Tests
 {
     /// <summary>
     /// The till (formCaja) and its dialogs: sales, payment, restaurant tables, parking, reprint,
-    /// cash-outs and optometry consultations (jobs 5–12).
+    /// cash-outs and optometry consultations.
     /// </summary>
     public class CajaTests : IDisposable
     {

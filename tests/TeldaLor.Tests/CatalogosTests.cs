@@ -13,7 +13,7 @@ using Xunit;
 namespace TeldaLor.Tests
 {
     /// <summary>
-    /// The catalogues reached from formCatalogos (jobs 22–30), driven through their forms.
+    /// The catalogues reached from formCatalogos, driven through their forms.
     /// </summary>
     public class CatalogosTests
     {

@@ -20,7 +20,7 @@ using Xunit;
 namespace TeldaLor.Tests
 {
     /// <summary>
-    /// The tools reached from formHerramientas (jobs 44–54, 56–59) and the rules they rest on.
+    /// The tools reached from formHerramientas and the rules they rest on.
     /// </summary>
     public class HerramientasTests : IDisposable
     {

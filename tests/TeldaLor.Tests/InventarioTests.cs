@@ -11,7 +11,7 @@ using Xunit;
 namespace TeldaLor.Tests
 {
     /// <summary>
-    /// Inventario (jobs 17–21): purchases, import of a supplier's CFDI into a purchase, stock
+    /// Inventario: purchases, import of a supplier's CFDI into a purchase, stock
     /// adjustments, transfers between the two stores, goods entries and issues with their export
     /// and import.
     /// </summary>
@@ -229,7 +229,7 @@ namespace TeldaLor.Tests
             Clic(f, "b_aceptar");
         }
 
-        // ---- Job 17: purchases ----
+        // ---- Purchases ----
 
         [Fact]
         public void CompraDeDosArticulosEditadaEImpresa()
@@ -312,7 +312,7 @@ namespace TeldaLor.Tests
             compras.Close();
         }
 
-        // ---- Job 18: a supplier's CFDI imported into a purchase ----
+        // ---- A supplier's CFDI imported into a purchase ----
 
         [Fact]
         public void ImportaElCfdiDelProveedorEnUnaCompra()
@@ -349,7 +349,7 @@ namespace TeldaLor.Tests
             compras.Close();
         }
 
-        // ---- Job 19: stock adjustments ----
+        // ---- Stock adjustments ----
 
         static void Ajuste(Form f, int almacen, string codigo, string cantidad, string concepto)
         {
@@ -377,7 +377,7 @@ namespace TeldaLor.Tests
             ajustes.Close();
         }
 
-        // ---- Job 20: transfers ----
+        // ---- Transfers ----
 
         [Fact]
         public void TraspasoDelPuntoDeVentaAlAlmacen()
@@ -404,7 +404,7 @@ namespace TeldaLor.Tests
             traspasos.Close();
         }
 
-        // ---- Job 21: goods entries and issues, exported and imported ----
+        // ---- Goods entries and issues, exported and imported ----
 
         [Fact]
         public void EntradaYSalidaConSuExportacionEImportacion()
@@ -457,7 +457,7 @@ namespace TeldaLor.Tests
             Assert.Equal("15|12", Fila("SELECT existencia, costopromedio FROM articulos WHERE codigo='A1'"));
             inventario.Close();
         }
-        // ---- The rules the jobs rest on ----
+        // ---- The rules these operations rest on ----
 
         [Fact]
         public void CostoPromedioDeCompraEnElAlmacenPorCajaSinInventarioYAlBorrar()

@@ -9,7 +9,7 @@ using Xunit;
 namespace TeldaLor.Tests
 {
     /// <summary>
-    /// The main window's own jobs: price check, sales charts, import of the last version's data.
+    /// The main window's own features: price check, sales charts, import of the last version's data.
     /// </summary>
     public class PrincipalTests
     {

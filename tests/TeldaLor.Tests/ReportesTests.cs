@@ -9,7 +9,7 @@ using Xunit;
 namespace TeldaLor.Tests
 {
     /// <summary>
-    /// The reports reached from formReportes (jobs 31–43), read from what each viewer was handed.
+    /// The reports reached from formReportes, read from what each viewer was handed.
     /// </summary>
     public class ReportesTests
     {
