@@ -50,9 +50,9 @@ namespace Microsoft.Office.Interop.Excel
         /// sheet starts empty and holds what the program writes into it. The caller passes
         /// Type.Missing for all fourteen options, which are ignored.
         /// </summary>
-        public _Workbook Open(string filename, object option1, object option2, object option3, object option4,
-            object option5, object option6, object option7, object option8, object option9, object option10,
-            object option11, object option12, object option13, object option14)
+        public _Workbook Open(string filename, object updateLinks, object readOnly, object format, object password,
+            object writeResPassword, object ignoreReadOnlyRecommended, object origin, object delimiter, object editable,
+            object notify, object converter, object addToMru, object local, object corruptLoad)
         {
             if (string.IsNullOrEmpty(filename))
                 throw new ArgumentException("No file name given.", "filename");
