@@ -18,16 +18,11 @@ namespace TeldaLor
             double m_precio_original = 0;
             double m_preciolista = 0;
             double m_ieps = 0;
-            double m_cuotaieps = 0;
             bool m_concentrar = false;
-            bool m_actualiza = false;
-            bool m_seincluye = true;
             StringBuilder m_tasaiva = new StringBuilder();
             StringBuilder m_cantidad = new StringBuilder();
             StringBuilder m_fechacaducidad = new StringBuilder();
             StringBuilder m_tasaieps = new StringBuilder();
-            double m_cantidadmayoreo = 0;
-            double m_preciomayoreo = 0;
             double m_existencia = 0;
             double m_cantidadcompra = 0;
             double m_factorinventario = 1;
@@ -38,14 +33,14 @@ namespace TeldaLor
             m_cantidadcompra = Convert.ToDouble(m_fila_articulo["cantidad"].ToString());
             m_preciofinal = m_fila_articulo["precio"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["precio"].ToString()) : 0;
             m_preciolista = m_fila_articulo["preciolista"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["preciolista"].ToString()) : 0;
-            double m_cantidadtocalmente = 0;
+            double m_cantidad_en_venta = 0;
             // Adds up the quantity of this code across all grid lines, whatever their price or
             // expiry date, so the wholesale threshold counts the whole sale and not just one line.
             for (int f = 0; f < dgv_articulos.Rows.Count; f++)
             {
                 if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo)
                 { 
-                    m_cantidadtocalmente = m_cantidadtocalmente + Convert.ToDouble(dgv_articulos.Rows[f].Cells["cantidad"].Value.ToString());
+                    m_cantidad_en_venta = m_cantidad_en_venta + Convert.ToDouble(dgv_articulos.Rows[f].Cells["cantidad"].Value.ToString());
                 }
             }
             // Wholesale applies only when both preciomayoreo and cantidadmayoreo are positive and
@@ -54,7 +49,7 @@ namespace TeldaLor
             // empty field counts as 0, which turns wholesale off.
             if (Convert.ToDouble(m_fila_articulo["preciomayoreo"].ToString() != "" ? m_fila_articulo["preciomayoreo"].ToString() : "0") > 0
                 && Convert.ToDouble(m_fila_articulo["cantidadmayoreo"].ToString() != "" ? m_fila_articulo["cantidadmayoreo"].ToString() : "0") > 0
-                && Convert.ToDouble(m_fila_articulo["cantidadmayoreo"].ToString() != "" ? m_fila_articulo["cantidadmayoreo"].ToString() : "0") <= m_cantidadtocalmente + m_cantidadcompra)
+                && Convert.ToDouble(m_fila_articulo["cantidadmayoreo"].ToString() != "" ? m_fila_articulo["cantidadmayoreo"].ToString() : "0") <= m_cantidad_en_venta + m_cantidadcompra)
             {
                 m_preciofinal = m_fila_articulo["preciomayoreo"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["preciomayoreo"].ToString()) : 0;
                 m_preciolista = m_fila_articulo["preciomayoreo"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["preciomayoreo"].ToString()) : 0;
@@ -264,17 +259,12 @@ namespace TeldaLor
             double m_costopromedio;
             double m_preciolista = 0;
             double m_ieps = 0;
-            double m_cuotaieps = 0;
             double m_precio_original = 0;
             bool m_concentrar = false;
-            bool m_actualiza = false;
-            bool m_seincluye = true;
             StringBuilder m_tasaiva = new StringBuilder();
             StringBuilder m_cantidad = new StringBuilder();
             StringBuilder m_fechacaducidad = new StringBuilder();
             StringBuilder m_tasaieps = new StringBuilder();
-            double m_cantidadmayoreo = 0;
-            double m_preciomayoreo = 0;
             double m_existencia = 0;
             double m_cantidadcompra = 0;
             double m_factorinventario = 1;
@@ -284,17 +274,17 @@ namespace TeldaLor
             m_cantidadfinal = Convert.ToDouble(m_fila_articulo["cantidad"].ToString());
             m_preciofinal = m_fila_articulo["precio"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["precio"].ToString()) : 0;
             m_preciolista = m_fila_articulo["precio"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["precio"].ToString()) : 0;
-            double m_cantidadtocalmente = 0;
+            double m_cantidad_en_venta = 0;
             for (int f = 0; f < dgv_articulos.Rows.Count; f++)
             {
                 if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo)
                 {
-                    m_cantidadtocalmente = m_cantidadtocalmente + Convert.ToDouble(dgv_articulos.Rows[f].Cells["cantidad"].Value.ToString());
+                    m_cantidad_en_venta = m_cantidad_en_venta + Convert.ToDouble(dgv_articulos.Rows[f].Cells["cantidad"].Value.ToString());
                 }
             }
             if (Convert.ToDouble(m_fila_articulo["preciomayoreo"].ToString() != "" ? m_fila_articulo["preciomayoreo"].ToString() : "0") > 0
                 && Convert.ToDouble(m_fila_articulo["cantidadmayoreo"].ToString() != "" ? m_fila_articulo["cantidadmayoreo"].ToString() : "0") > 0
-                && Convert.ToDouble(m_fila_articulo["cantidadmayoreo"].ToString() != "" ? m_fila_articulo["cantidadmayoreo"].ToString() : "0") <= m_cantidadtocalmente + m_cantidadfinal)
+                && Convert.ToDouble(m_fila_articulo["cantidadmayoreo"].ToString() != "" ? m_fila_articulo["cantidadmayoreo"].ToString() : "0") <= m_cantidad_en_venta + m_cantidadfinal)
             {
                 m_preciofinal = m_fila_articulo["preciomayoreo"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["preciomayoreo"].ToString()) : 0;
                 m_preciolista = m_fila_articulo["preciomayoreo"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["preciomayoreo"].ToString()) : 0;

@@ -83,7 +83,6 @@ namespace TeldaLor {
                 }
                 #endregion
 
-                ToolTip toolTip1=new ToolTip();
                 int espacio=0;
                 l_empresa.Text=Globales.mp_empresa;
                 l_propietario.Text=Globales.mp_propietario;
@@ -352,9 +351,9 @@ namespace TeldaLor {
                                 // Users who are not administrators need formDesbloquear to return
                                 // OK before a line is deleted. This path does not handle the
                                 // linked "->" rows.
-                                formDesbloquear f16_1=new formDesbloquear();
-                                f16_1.ShowDialog();
-                                if(f16_1.DialogResult==DialogResult.OK) {
+                                formDesbloquear desbloquear=new formDesbloquear();
+                                desbloquear.ShowDialog();
+                                if(desbloquear.DialogResult==DialogResult.OK) {
                                     if(m_transaccion_restaurant.BeginTransaction()) {
                                         if(!m_transaccion_restaurant.EjecutaCommandTransaction("DELETE * FROM cuentasabiertas WHERE mesa='"+escapa_sql(cb_mesas.Text)+"' AND codigo='"+escapa_sql(dgv_articulos.Rows[dgv_articulos.CurrentRow.Index].Cells["codigo"].Value.ToString())+"' AND precio="+dgv_articulos.Rows[dgv_articulos.CurrentRow.Index].Cells["precio"].Value.ToString()))
                                             return;
@@ -398,9 +397,9 @@ namespace TeldaLor {
                             totales();
                         }
                         else {
-                            formDesbloquear f16_1=new formDesbloquear();
-                            f16_1.ShowDialog();
-                            if(f16_1.DialogResult==DialogResult.OK) {
+                            formDesbloquear desbloquear=new formDesbloquear();
+                            desbloquear.ShowDialog();
+                            if(desbloquear.DialogResult==DialogResult.OK) {
                                 modifica();
                                 totales();
                             }

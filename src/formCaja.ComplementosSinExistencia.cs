@@ -307,7 +307,7 @@ namespace TeldaLor
                                     {
                                         string m_consulta_mesasoc = "";
                                         DataTable m_busca_mesaocupada = null;
-                                        string m_fecchacaducidad = "";
+                                        string m_fechacaducidad = "";
                                         // An open table has a row in mesasocupadas. With no such
                                         // row, the table is opened first, with waiter, guest count
                                         // and description, and then the line is added.
@@ -319,11 +319,11 @@ namespace TeldaLor
                                                 // The expiry date becomes either a quoted SQL
                                                 // literal or null. An empty short date or any
                                                 // exception while reading it gives null.
-                                                m_fecchacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
+                                                m_fechacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
                                             }
                                             catch (Exception error)
                                             {
-                                                m_fecchacaducidad = "null";
+                                                m_fechacaducidad = "null";
                                             }
                                             // All values except the date are written as quoted
                                             // text. Code and description are escaped. The other
@@ -337,7 +337,7 @@ namespace TeldaLor
                                                 dgv_articulos.Rows[m_pos_art].Cells["importe"].Value.ToString() + "', '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["iva"].Value.ToString() + "', '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["precio_lista"].Value.ToString() + "', " +
-                                                m_fecchacaducidad + ", '" +
+                                                m_fechacaducidad + ", '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["costo_promedio"].Value.ToString() + "', '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["ieps"].Value.ToString() + "', '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["f_ieps"].Value.ToString().Trim() + "', '" +
@@ -365,11 +365,11 @@ namespace TeldaLor
                                             }
                                             try
                                             {
-                                                m_fecchacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
+                                                m_fechacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
                                             }
                                             catch (Exception error)
                                             {
-                                                m_fecchacaducidad = "null";
+                                                m_fechacaducidad = "null";
                                             }
                                             m_consulta_mesasoc = "INSERT INTO cuentasabiertas(mesa,codigo,descripcion,cantidad,precio,descuento,importe,iva,preciolista, fechacaducidad,costopromedio,ieps,factorieps,factorinventario) VALUES('" + texto_sql_complemento(cb_mesas.Text) + "', '" +
                                                 texto_sql_complemento(dgv_articulos.Rows[m_pos_art].Cells["codigo"].Value.ToString()) + "', '" +
@@ -380,7 +380,7 @@ namespace TeldaLor
                                                 dgv_articulos.Rows[m_pos_art].Cells["importe"].Value.ToString() + "', '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["iva"].Value.ToString() + "', '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["precio_lista"].Value.ToString() + "', " +
-                                                m_fecchacaducidad + ", '" +
+                                                m_fechacaducidad + ", '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["costo_promedio"].Value.ToString() + "', '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["ieps"].Value.ToString() + "', '" +
                                                 dgv_articulos.Rows[m_pos_art].Cells["f_ieps"].Value.ToString().Trim() + "', '" +
@@ -456,17 +456,17 @@ namespace TeldaLor
                                         {
                                             string m_consulta_mesasoc = "";
                                             DataTable m_busca_mesaocupada = null;
-                                            string m_fecchacaducidad = "";
+                                            string m_fechacaducidad = "";
                                             m_busca_mesaocupada = m_transaccion_restaurant.EjecutaSelectTransaction("SELECT * FROM mesasocupadas WHERE mesa='" + texto_sql_complemento(cb_mesas.Text) + "'", "mesaocupada");
                                             if (m_busca_mesaocupada.Rows.Count > 0)
                                             {
                                                 try
                                                 {
-                                                    m_fecchacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
+                                                    m_fechacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
                                                 }
                                                 catch (Exception error)
                                                 {
-                                                    m_fecchacaducidad = "null";
+                                                    m_fechacaducidad = "null";
                                                 }
                                                 m_consulta_mesasoc = "INSERT INTO cuentasabiertas(mesa,codigo,descripcion,cantidad,precio,descuento,importe,iva,preciolista, fechacaducidad,costopromedio,ieps,factorieps,factorinventario) VALUES('" + texto_sql_complemento(cb_mesas.Text) + "', '" +
                                                     texto_sql_complemento(dgv_articulos.Rows[m_pos_art].Cells["codigo"].Value.ToString()) + "', '" +
@@ -477,7 +477,7 @@ namespace TeldaLor
                                                     dgv_articulos.Rows[m_pos_art].Cells["importe"].Value.ToString() + "', '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["iva"].Value.ToString() + "', '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["precio_lista"].Value.ToString() + "', " +
-                                                    m_fecchacaducidad + ", '" +
+                                                    m_fechacaducidad + ", '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["costo_promedio"].Value.ToString() + "', '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["ieps"].Value.ToString() + "', '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["f_ieps"].Value.ToString().Trim() + "', '" +
@@ -499,11 +499,11 @@ namespace TeldaLor
                                                 }
                                                 try
                                                 {
-                                                    m_fecchacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
+                                                    m_fechacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
                                                 }
                                                 catch (Exception error)
                                                 {
-                                                    m_fecchacaducidad = "null";
+                                                    m_fechacaducidad = "null";
                                                 }
                                                 m_consulta_mesasoc = "INSERT INTO cuentasabiertas(mesa,codigo,descripcion,cantidad,precio,descuento,importe,iva,preciolista, fechacaducidad,costopromedio,ieps,factorieps,factorinventario) VALUES('" + texto_sql_complemento(cb_mesas.Text) + "', '" +
                                                     texto_sql_complemento(dgv_articulos.Rows[m_pos_art].Cells["codigo"].Value.ToString()) + "', '" +
@@ -514,7 +514,7 @@ namespace TeldaLor
                                                     dgv_articulos.Rows[m_pos_art].Cells["importe"].Value.ToString() + "', '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["iva"].Value.ToString() + "', '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["precio_lista"].Value.ToString() + "', " +
-                                                    m_fecchacaducidad + ", '" +
+                                                    m_fechacaducidad + ", '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["costo_promedio"].Value.ToString() + "', '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["ieps"].Value.ToString() + "', '" +
                                                     dgv_articulos.Rows[m_pos_art].Cells["f_ieps"].Value.ToString().Trim() + "', '" +
@@ -562,17 +562,17 @@ namespace TeldaLor
                                 {
                                     string m_consulta_mesasoc = "";
                                     DataTable m_busca_mesaocupada = null;
-                                    string m_fecchacaducidad = "";
+                                    string m_fechacaducidad = "";
                                     m_busca_mesaocupada = m_transaccion_restaurant.EjecutaSelectTransaction("SELECT * FROM mesasocupadas WHERE mesa='" + texto_sql_complemento(cb_mesas.Text) + "'", "mesaocupada");
                                     if (m_busca_mesaocupada.Rows.Count > 0)
                                     {
                                         try
                                         {
-                                            m_fecchacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
+                                            m_fechacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
                                         }
                                         catch (Exception error)
                                         {
-                                            m_fecchacaducidad = "null";
+                                            m_fechacaducidad = "null";
                                         }
                                         m_consulta_mesasoc = "INSERT INTO cuentasabiertas(mesa,codigo,descripcion,cantidad,precio,descuento,importe,iva,preciolista, fechacaducidad,costopromedio,ieps,factorieps,factorinventario) VALUES('" + texto_sql_complemento(cb_mesas.Text) + "', '" +
                                             texto_sql_complemento(dgv_articulos.Rows[m_pos_art].Cells["codigo"].Value.ToString()) + "', '" +
@@ -583,7 +583,7 @@ namespace TeldaLor
                                             dgv_articulos.Rows[m_pos_art].Cells["importe"].Value.ToString() + "', '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["iva"].Value.ToString() + "', '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["precio_lista"].Value.ToString() + "', " +
-                                            m_fecchacaducidad + ", '" +
+                                            m_fechacaducidad + ", '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["costo_promedio"].Value.ToString() + "', '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["ieps"].Value.ToString() + "', '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["f_ieps"].Value.ToString().Trim() + "', '" +
@@ -605,11 +605,11 @@ namespace TeldaLor
                                         }
                                         try
                                         {
-                                            m_fecchacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
+                                            m_fechacaducidad = function.fechacorta(dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString()) == "" ? "null" : "'" + dgv_articulos.Rows[m_pos_art].Cells["fecha_caducidad"].Value.ToString() + "'";
                                         }
                                         catch (Exception error)
                                         {
-                                            m_fecchacaducidad = "null";
+                                            m_fechacaducidad = "null";
                                         }
                                         m_consulta_mesasoc = "INSERT INTO cuentasabiertas(mesa,codigo,descripcion,cantidad,precio,descuento,importe,iva,preciolista, fechacaducidad,costopromedio,ieps,factorieps,factorinventario) VALUES('" + texto_sql_complemento(cb_mesas.Text) + "', '" +
                                             texto_sql_complemento(dgv_articulos.Rows[m_pos_art].Cells["codigo"].Value.ToString()) + "', '" +
@@ -620,7 +620,7 @@ namespace TeldaLor
                                             dgv_articulos.Rows[m_pos_art].Cells["importe"].Value.ToString() + "', '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["iva"].Value.ToString() + "', '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["precio_lista"].Value.ToString() + "', " +
-                                            m_fecchacaducidad + ", '" +
+                                            m_fechacaducidad + ", '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["costo_promedio"].Value.ToString() + "', '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["ieps"].Value.ToString() + "', '" +
                                             dgv_articulos.Rows[m_pos_art].Cells["f_ieps"].Value.ToString().Trim() + "', '" +

@@ -22,7 +22,7 @@ namespace TeldaLor
             double m_precio = 0;        // Precio + IVA
             double m_descuento = 0;     // Dscescuento por pieza
             double m_importe = 0;       // Importe de la partida
-            double m_itemref = 0;       // Aplicar multiplicador cuando es presentación
+            double m_porpieza = 0;       // Aplicar multiplicador cuando es presentación
 
             bool is_concat = false;     // Concatenar?
             bool m_existe_cantidad = true;
@@ -94,7 +94,7 @@ namespace TeldaLor
             }
 
             // Si no existe precio de esa pieza toma la caja
-            Double m_caja = Convert.ToDouble(t_cantidad.Text);
+            Double m_cantidad_agregar = Convert.ToDouble(t_cantidad.Text);
             Double m_preciolista = e_articulos.Rows[0]["precio"].ToString() != "" ? Convert.ToDouble(e_articulos.Rows[0]["precio"].ToString()) : 0;
             Double m_precioivainvalido = e_articulos.Rows[0]["precio"].ToString() != "" ? Convert.ToDouble(e_articulos.Rows[0]["precio"].ToString()) : 0;
 
@@ -103,7 +103,7 @@ namespace TeldaLor
             // lines and later lookups always use the item code and not the box code.
             if (m_codigo == e_articulos.Rows[0]["codigocaja"].ToString() &&  Convert.ToDouble(e_articulos.Rows[0]["cantidadcaja"].ToString() != "" ? e_articulos.Rows[0]["cantidadcaja"].ToString() : "0") > 0)
             {
-                m_caja = Convert.ToDouble(t_cantidad.Text) * Convert.ToDouble(e_articulos.Rows[0]["cantidadcaja"].ToString());
+                m_cantidad_agregar = Convert.ToDouble(t_cantidad.Text) * Convert.ToDouble(e_articulos.Rows[0]["cantidadcaja"].ToString());
                 m_codigo = e_articulos.Rows[0]["codigo"].ToString();
             }
             else
@@ -111,7 +111,7 @@ namespace TeldaLor
                 m_codigo = e_articulos.Rows[0]["codigo"].ToString();
 
                // Selling by the piece is offered only when preciopieza and piezas are both
-               // positive. Choosing it sets m_itemref so that factor_inventario later becomes
+               // positive. Choosing it sets m_porpieza so that factor_inventario later becomes
                // 1/piezas. For example, with piezas = 10, each piece takes 0.1 of a unit from
                // inventory.
                if (Convert.ToDouble(e_articulos.Rows[0]["preciopieza"].ToString() != "" ? e_articulos.Rows[0]["preciopieza"].ToString() : "0") > 0 && Convert.ToDouble(e_articulos.Rows[0]["piezas"].ToString() != "" ? e_articulos.Rows[0]["piezas"].ToString() : "0") > 0)
@@ -120,7 +120,7 @@ namespace TeldaLor
                     {
                         m_preciolista = Convert.ToDouble(e_articulos.Rows[0]["preciopieza"].ToString());
                         m_precioivainvalido = e_articulos.Rows[0]["preciopieza"].ToString() != "" ? Convert.ToDouble(e_articulos.Rows[0]["preciopieza"].ToString()) : 0;
-                        m_itemref = 1;
+                        m_porpieza = 1;
                     }
                 }
             }
@@ -141,7 +141,7 @@ namespace TeldaLor
             // and the grid quantity plus this scan reaches cantidadmayoreo. Example: with a
             // threshold of 6, 4 already in the grid and 2 scanned, the new price applies. It does
             // not apply to a per-piece sale chosen just above.
-            if (m_itemref != 1 && Convert.ToDouble(e_articulos.Rows[0]["preciomayoreo"].ToString() != "" ? e_articulos.Rows[0]["preciomayoreo"].ToString() : "0") > 0 && Convert.ToDouble(e_articulos.Rows[0]["cantidadmayoreo"].ToString() != "" ? e_articulos.Rows[0]["cantidadmayoreo"].ToString() : "0") > 0 &&  Convert.ToDouble(e_articulos.Rows[0]["cantidadmayoreo"].ToString() != "" ? e_articulos.Rows[0]["cantidadmayoreo"].ToString() : "0") <= m_cantidad__articulos + m_caja)
+            if (m_porpieza != 1 && Convert.ToDouble(e_articulos.Rows[0]["preciomayoreo"].ToString() != "" ? e_articulos.Rows[0]["preciomayoreo"].ToString() : "0") > 0 && Convert.ToDouble(e_articulos.Rows[0]["cantidadmayoreo"].ToString() != "" ? e_articulos.Rows[0]["cantidadmayoreo"].ToString() : "0") > 0 &&  Convert.ToDouble(e_articulos.Rows[0]["cantidadmayoreo"].ToString() != "" ? e_articulos.Rows[0]["cantidadmayoreo"].ToString() : "0") <= m_cantidad__articulos + m_cantidad_agregar)
             {
                 m_preciolista = e_articulos.Rows[0]["preciomayoreo"].ToString() != "" ? Convert.ToDouble(e_articulos.Rows[0]["preciomayoreo"].ToString()) : 0;
                 m_precioivainvalido  = e_articulos.Rows[0]["preciomayoreo"].ToString() != "" ? Convert.ToDouble(e_articulos.Rows[0]["preciomayoreo"].ToString()) : 0;
@@ -299,10 +299,10 @@ namespace TeldaLor
             if (t_cantidad.Text == "")
                 t_cantidad.Text = "1";
 
-            // This is the final stock check for the item itself, using m_caja, which is already in
+            // This is the final stock check for the item itself, using m_cantidad_agregar, which is already in
             // units for box scans, plus the quantity already in the grid. Stock shortfalls in
             // combo parts come in through m_existe_cantidad.
-            if ((((m_caja + Convert.ToDouble(m_cantidad_ant)) * (m_itemref == 1 ? 1 / Convert.ToDouble(e_articulos.Rows[0]["piezas"].ToString()) : 1)) <= Convert.ToDouble(m_existencia)) && (m_existe_cantidad == true))
+            if ((((m_cantidad_agregar + Convert.ToDouble(m_cantidad_ant)) * (m_porpieza == 1 ? 1 / Convert.ToDouble(e_articulos.Rows[0]["piezas"].ToString()) : 1)) <= Convert.ToDouble(m_existencia)) && (m_existe_cantidad == true))
             {
                 int resultado = -1;
                 if (is_concat == true)
@@ -326,10 +326,10 @@ namespace TeldaLor
                             // The new total is written first, and importe is then worked out from
                             // the updated cell: cantidad*precio minus the discount percent.
                             // Example: 3 at 10 with 5% off gives 30 - 1.5 = 28.5.
-                            dgv_articulos.Rows[resultado].Cells["cantidad"].Value = function.format_double((m_caja + Convert.ToDouble(m_cantidad_ant)).ToString());
+                            dgv_articulos.Rows[resultado].Cells["cantidad"].Value = function.format_double((m_cantidad_agregar + Convert.ToDouble(m_cantidad_ant)).ToString());
                             dgv_articulos.Rows[resultado].Cells["importe"].Value = function.format_double(((Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["precio"].Value.ToString())) - ((Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["precio"].Value.ToString()) / 100) * Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["descuento"].Value.ToString()))).ToString());
 
-                            if (m_itemref == 1)
+                            if (m_porpieza == 1)
                             {
                                 // factor_inventario is reset on every merge, so the last scan
                                 // decides whether the whole line is counted as pieces or as whole
@@ -351,15 +351,15 @@ namespace TeldaLor
                         }
                         else
                         {
-                            m_importe = (m_caja * Convert.ToDouble(m_precio)) - ((m_caja * Convert.ToDouble(m_precio)) / 100) * Convert.ToDouble(m_descuento);
+                            m_importe = (m_cantidad_agregar * Convert.ToDouble(m_precio)) - ((m_cantidad_agregar * Convert.ToDouble(m_precio)) / 100) * Convert.ToDouble(m_descuento);
 
                             // The column order in Rows.Add must follow the grid's column order.
                             // The last value, 1d, is overwritten with the factor just below.
-                            dgv_articulos.Rows.Add(m_codigo, e_articulos.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_caja)), function.format_double(m_precio.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_gravado.ToString(), function.format_double(m_precioivainvalido.ToString()), m_fcaducidad.ToString(), function.format_double(m_costo_promedio.ToString()), m_ieps, m_factorieps.ToString(), 1d);
+                            dgv_articulos.Rows.Add(m_codigo, e_articulos.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_cantidad_agregar)), function.format_double(m_precio.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_gravado.ToString(), function.format_double(m_precioivainvalido.ToString()), m_fcaducidad.ToString(), function.format_double(m_costo_promedio.ToString()), m_ieps, m_factorieps.ToString(), 1d);
 
                             resultado = dgv_articulos.Rows.Count - 1;
 
-                            if (m_itemref == 1)
+                            if (m_porpieza == 1)
                             {
                                 dgv_articulos.Rows[resultado].Cells["factor_inventario"].Value = (1 / Convert.ToDouble(e_articulos.Rows[0]["piezas"].ToString()));
                             }
@@ -455,10 +455,10 @@ namespace TeldaLor
                             }
                             if (resultado >= 0)
                             {
-                                dgv_articulos.Rows[resultado].Cells["cantidad"].Value = function.format_double((m_caja + Convert.ToDouble(m_cantidad_ant)).ToString());
+                                dgv_articulos.Rows[resultado].Cells["cantidad"].Value = function.format_double((m_cantidad_agregar + Convert.ToDouble(m_cantidad_ant)).ToString());
                                 dgv_articulos.Rows[resultado].Cells["importe"].Value = function.format_double(((Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["precio"].Value.ToString())) - ((Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["precio"].Value.ToString()) / 100) * Convert.ToDouble(dgv_articulos.Rows[resultado].Cells["descuento"].Value.ToString()))).ToString());
 
-                                if (m_itemref == 1)
+                                if (m_porpieza == 1)
                                 {
                                     dgv_articulos.Rows[resultado].Cells["factor_inventario"].Value = (1 / Convert.ToDouble(e_articulos.Rows[0]["piezas"].ToString()));
                                 }
@@ -474,13 +474,13 @@ namespace TeldaLor
                             }
                             else
                             {
-                                m_importe = (m_caja * Convert.ToDouble(m_precio)) - ((m_caja * Convert.ToDouble(m_precio)) / 100) * Convert.ToDouble(m_descuento);
+                                m_importe = (m_cantidad_agregar * Convert.ToDouble(m_precio)) - ((m_cantidad_agregar * Convert.ToDouble(m_precio)) / 100) * Convert.ToDouble(m_descuento);
 
-                                dgv_articulos.Rows.Add(m_codigo, e_articulos.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_caja)), function.format_double(m_precio.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_gravado.ToString(), function.format_double(m_precioivainvalido.ToString()), m_fcaducidad.ToString(), function.format_double(m_costo_promedio.ToString()), m_ieps, m_factorieps.ToString(), 1d);
+                                dgv_articulos.Rows.Add(m_codigo, e_articulos.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_cantidad_agregar)), function.format_double(m_precio.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_gravado.ToString(), function.format_double(m_precioivainvalido.ToString()), m_fcaducidad.ToString(), function.format_double(m_costo_promedio.ToString()), m_ieps, m_factorieps.ToString(), 1d);
 
                                 resultado = dgv_articulos.Rows.Count - 1;
 
-                                if (m_itemref == 1)
+                                if (m_porpieza == 1)
                                 {
                                     dgv_articulos.Rows[resultado].Cells["factor_inventario"].Value = (1 / Convert.ToDouble(e_articulos.Rows[0]["piezas"].ToString()));
                                 }
@@ -562,13 +562,13 @@ namespace TeldaLor
                     // Every scan gets its own line here, and no merging takes place.
                     if (m_caduca.ToString() == "No" || (m_caduca.ToString() == "Si" && m_fcaducidad.ToString() != ""))
                     {
-                        m_importe = (m_caja * Convert.ToDouble(m_precio)) - ((m_caja * Convert.ToDouble(m_precio)) / 100) * Convert.ToDouble(m_descuento);
+                        m_importe = (m_cantidad_agregar * Convert.ToDouble(m_precio)) - ((m_cantidad_agregar * Convert.ToDouble(m_precio)) / 100) * Convert.ToDouble(m_descuento);
 
-                        dgv_articulos.Rows.Add(m_codigo, e_articulos.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_caja)), function.format_double(m_precio.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_gravado.ToString(), function.format_double(m_precioivainvalido.ToString()), m_fcaducidad.ToString(), function.format_double(m_costo_promedio.ToString()), m_ieps, m_factorieps.ToString(), 1d);
+                        dgv_articulos.Rows.Add(m_codigo, e_articulos.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_cantidad_agregar)), function.format_double(m_precio.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_gravado.ToString(), function.format_double(m_precioivainvalido.ToString()), m_fcaducidad.ToString(), function.format_double(m_costo_promedio.ToString()), m_ieps, m_factorieps.ToString(), 1d);
 
                         resultado = dgv_articulos.Rows.Count - 1;
 
-                        if (m_itemref == 1)
+                        if (m_porpieza == 1)
                         {
                             dgv_articulos.Rows[resultado].Cells["factor_inventario"].Value = (1 / Convert.ToDouble(e_articulos.Rows[0]["piezas"].ToString()));
                         }

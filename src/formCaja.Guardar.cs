@@ -26,7 +26,7 @@ namespace TeldaLor
             }
             else
             {
-                busca = verificar_cosolidaciones();
+                busca = verificar_consolidaciones();
             }
 
             if (busca == 0)

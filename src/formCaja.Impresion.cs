@@ -337,8 +337,6 @@ namespace TeldaLor
                                     int page_norte = 20;
                                     int r = 15;
                                     int anchovariable = 15;
-                                    int hoja_norte = page_norte;
-                                    int hoja_izq = izquierda;
                                     int tamano_papel = largopapel();
                                     // 24 more lines of 15 are added to the computed length as
                                     // slack: 360 extra paper units.
@@ -489,9 +487,6 @@ namespace TeldaLor
             int ancho_lapaz = Globales.mp_ancho_hoja_ticket - izquierda - derecha;
             int r = 15;
                  
-            //direccion
-            string direccion_lapaz;
-            string direccion1_lapaz;
             // mesero
             string mesero;
             //productos
@@ -502,8 +497,6 @@ namespace TeldaLor
             string importe;
             // total pagar
             string total_pagar_letra;
-            string total_pagar_letra1;
-            string total_pagar_letra2;
             //cliente
             string cliente;
             int page_norte = norte;
@@ -576,34 +569,11 @@ namespace TeldaLor
             }
             if (Globales.mp_imprime_direccion)
             {
-                /**
-                 * Se define la presentación de la calle, núm y colonia, C.P.
-                 */
-                direccion_lapaz = "";
-                if (Globales.mp_calle != "")
-                {
-                    direccion_lapaz += "C. " + Globales.mp_calle;
-                }
-
-                if (Globales.mp_numexterior != "")
-                {
-                    direccion_lapaz += (" No. ") + Globales.mp_numexterior;
-                }
                 if (Globales.mp_calle != "" || Globales.mp_numexterior != "")
                 {
                     norte += r;//Aparecera calle y No
                 }
 
-                direccion1_lapaz = "";
-                if (Globales.mp_colonia != "")
-                {
-                    direccion1_lapaz += "Col. " + Globales.mp_colonia;
-                }
-
-                if (Globales.mp_cp != "")
-                {
-                    direccion1_lapaz += (" C.P. ") + Globales.mp_cp;
-                }
                 if (Globales.mp_colonia != "" || Globales.mp_cp != "")
                 {
                     norte += r;//Aparecera col y C.P.
@@ -687,8 +657,6 @@ namespace TeldaLor
                     norte += r;//Aparece cambio
                 }
                 total_pagar_letra = Metodos.LetrasNumero(t_total_pagar.Text, false);
-                total_pagar_letra1 = "";
-                total_pagar_letra2 = "";
 
                 // The amount in words wraps every 28 characters, up to four lines. Example: 60
                 // characters take three lines.
@@ -749,7 +717,6 @@ namespace TeldaLor
                 {
                     norte += r;//Aparecera avance
                 }
-                Font fuente_final = new System.Drawing.Font("Lucida Console", 7);
 
                 norte += r;//Avance a fin de ticket
             

@@ -501,7 +501,7 @@ namespace TeldaLor
             this.Invoke(new EventHandler(poneTextoBascula2));
         }
         else spPuerto.DataReceived -= new SerialDataReceivedEventHandler(LeerBascula2);
-      }catch(TimeoutException te){}
+      }catch(TimeoutException){}
     }
     private void LeerBascula(object sender, SerialDataReceivedEventArgs e)
     {

@@ -196,9 +196,8 @@ namespace TeldaLor
                 int starty = 10;
                 int winFormWidth = Globales.mp_ancho_hoja_ticket - x - y;
                 int height = Convert.ToInt32(Math.Floor(fuentefinal.GetHeight(e.Graphics)).ToString("####0"));
-                int lengthphone = 33;
+                int caracteres_linea = 33;
                 int posy = starty;
-                int posx = y;
                 int j = 0;
 
                 StringFormat format = new StringFormat();
@@ -211,18 +210,18 @@ namespace TeldaLor
                 posy += height;
                 if (Globales.mp_giro == "RESTAURANT" && Globales.mp_efectivo == "0.00")
                 {
-                    e.Graphics.DrawString(function.centratexto("****PREIMPRESIÓN****\n\n", lengthphone), fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                    e.Graphics.DrawString(function.centratexto("****PREIMPRESIÓN****\n\n", caracteres_linea), fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                     posy += height;
                 }
                 int contenedorsuperior = 1;
-                if (Globales.mp_empresa.Length > lengthphone)
-                    contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)Globales.mp_empresa.Length / (double)lengthphone).ToString());
-                e.Graphics.DrawString(function.dividetexto(Globales.mp_empresa, lengthphone) + "\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
+                if (Globales.mp_empresa.Length > caracteres_linea)
+                    contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)Globales.mp_empresa.Length / (double)caracteres_linea).ToString());
+                e.Graphics.DrawString(function.dividetexto(Globales.mp_empresa, caracteres_linea) + "\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
                 posy += (height * contenedorsuperior);
                 contenedorsuperior = 1;
-                if (Globales.mp_propietario.Length > lengthphone)
-                    contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)Globales.mp_propietario.Length / (double)lengthphone).ToString());
-                e.Graphics.DrawString(function.dividetexto(Globales.mp_propietario, lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
+                if (Globales.mp_propietario.Length > caracteres_linea)
+                    contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)Globales.mp_propietario.Length / (double)caracteres_linea).ToString());
+                e.Graphics.DrawString(function.dividetexto(Globales.mp_propietario, caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
                 posy += (height * contenedorsuperior);
                 if (Globales.mp_imprime_direccion)
                 {
@@ -260,7 +259,7 @@ namespace TeldaLor
                     e.Graphics.DrawString("RFC:" + Globales.mp_rfc + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), format3);
                     posy += height;
                 }
-                e.Graphics.DrawString(function.rellenaespaciosizq(function.fechacorta(Globales.mp_fecha) + " " + DateTime.Now.ToString("hh:mm:ss"), lengthphone) + "\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                e.Graphics.DrawString(function.rellenaespaciosizq(function.fechacorta(Globales.mp_fecha) + " " + DateTime.Now.ToString("hh:mm:ss"), caracteres_linea) + "\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                 posy += height;
                 try
                 {
@@ -274,9 +273,9 @@ namespace TeldaLor
                 {
                     string cliente = "Cliente: " + Globales.mp_clavecliente + "-" + Globales.mp_nombre;
                     contenedorsuperior = 1;
-                    if (cliente.Length > lengthphone)
-                        cliente = cliente.Substring(0, lengthphone);
-                    e.Graphics.DrawString(function.dividetextoizq(cliente, lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                    if (cliente.Length > caracteres_linea)
+                        cliente = cliente.Substring(0, caracteres_linea);
+                    e.Graphics.DrawString(function.dividetextoizq(cliente, caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                     posy += height;
                 }
                 if (Globales.mp_giro == "RESTAURANT")
@@ -285,9 +284,9 @@ namespace TeldaLor
                     posy += height;
                     string mesero = "Mesero: " + cb_meseros.Text;
                     contenedorsuperior = 1;
-                    if (mesero.Length > lengthphone)
-                        contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)mesero.Length / (double)lengthphone).ToString());
-                    e.Graphics.DrawString(function.dividetextoizq(mesero, lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
+                    if (mesero.Length > caracteres_linea)
+                        contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)mesero.Length / (double)caracteres_linea).ToString());
+                    e.Graphics.DrawString(function.dividetextoizq(mesero, caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
                     posy += (height * contenedorsuperior);
                 }
                 e.Graphics.DrawString("======================================\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
@@ -341,8 +340,8 @@ namespace TeldaLor
                     string cantidad = row.Cells["cantidad"].Value.ToString();
                     string precio = row.Cells["precio"].Value.ToString();
                     string importe = row.Cells["importe"].Value.ToString();
-                    if (concepto.Length > lengthphone)
-                        concepto = concepto.Substring(0, lengthphone);
+                    if (concepto.Length > caracteres_linea)
+                        concepto = concepto.Substring(0, caracteres_linea);
                     if (Globales.mp_giro != "RESTAURANT" || Convert.ToDouble(precio) != (double)0)
                     {
                         e.Graphics.DrawString(clave + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
@@ -355,56 +354,52 @@ namespace TeldaLor
                 }
                 if (Globales.mp_imprime_iva)
                 {
-                    e.Graphics.DrawString(function.rellenaespaciosizq("SUBTOTAL: $" + (Convert.ToDouble(t_total_pagar.Text) - m_total_iva).ToString("###,###,###,##0.00"), lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                    e.Graphics.DrawString(function.rellenaespaciosizq("SUBTOTAL: $" + (Convert.ToDouble(t_total_pagar.Text) - m_total_iva).ToString("###,###,###,##0.00"), caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                     posy += height;
-                    e.Graphics.DrawString(function.rellenaespaciosizq("IVA: $" + Convert.ToDouble(m_total_iva).ToString("###,###,###,##0.00"), lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                    e.Graphics.DrawString(function.rellenaespaciosizq("IVA: $" + Convert.ToDouble(m_total_iva).ToString("###,###,###,##0.00"), caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                     posy += height;
                 }
                 //el total
-                e.Graphics.DrawString(function.rellenaespaciosizq("TOTAL: $" + Convert.ToDouble(t_total_pagar.Text).ToString("###,###,###,##0.00"), lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                e.Graphics.DrawString(function.rellenaespaciosizq("TOTAL: $" + Convert.ToDouble(t_total_pagar.Text).ToString("###,###,###,##0.00"), caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                 posy += height;
                 if (Globales.mp_formapago == "CREDITO" && Convert.ToDouble(Globales.mp_abono) > (double)0)
                 {
-                    e.Graphics.DrawString(function.rellenaespaciosizq("ABONO: $" + Convert.ToDouble(Globales.mp_abono).ToString("###,###,###,##0.00"), lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                    e.Graphics.DrawString(function.rellenaespaciosizq("ABONO: $" + Convert.ToDouble(Globales.mp_abono).ToString("###,###,###,##0.00"), caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                     posy += height;
-                    e.Graphics.DrawString(function.rellenaespaciosizq("SALDO A PAGAR: $" + (Convert.ToDouble(t_total_pagar.Text) - Convert.ToDouble(Globales.mp_abono)).ToString("###,###,###,##0.00"), lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                    e.Graphics.DrawString(function.rellenaespaciosizq("SALDO A PAGAR: $" + (Convert.ToDouble(t_total_pagar.Text) - Convert.ToDouble(Globales.mp_abono)).ToString("###,###,###,##0.00"), caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                     posy += height;
                 }
                 else
                 {
-                    e.Graphics.DrawString(function.rellenaespaciosizq("PAGO: $" + Convert.ToDouble(Globales.mp_efectivo).ToString("###,###,###,##0.00"), lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                    e.Graphics.DrawString(function.rellenaespaciosizq("PAGO: $" + Convert.ToDouble(Globales.mp_efectivo).ToString("###,###,###,##0.00"), caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                     posy += height;
-                    e.Graphics.DrawString(function.rellenaespaciosizq("CAMBIO: $" + Convert.ToDouble(Globales.mp_cambio).ToString("###,###,###,##0.00"), lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
+                    e.Graphics.DrawString(function.rellenaespaciosizq("CAMBIO: $" + Convert.ToDouble(Globales.mp_cambio).ToString("###,###,###,##0.00"), caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height), new StringFormat());
                     posy += height;
                 }
                 //el numero en letra
                 string numero = Metodos.LetrasNumero(t_total_pagar.Text, false);
 
-                string divide1 = "";
-                string divide2 = "";
-                string divide3 = "";
-
                 contenedorsuperior = 1;
-                if (numero.Length > lengthphone)
-                    contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)numero.Length / (double)lengthphone).ToString());
+                if (numero.Length > caracteres_linea)
+                    contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)numero.Length / (double)caracteres_linea).ToString());
 
-                e.Graphics.DrawString(function.dividetexto(numero, lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
+                e.Graphics.DrawString(function.dividetexto(numero, caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
                 posy += (height * contenedorsuperior);
                 posy += height; ;
                 if (Globales.mp_observacion1.Trim() != "")
                 {
                     contenedorsuperior = 1;
-                    if (Globales.mp_observacion1.Length > lengthphone)
-                        contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)Globales.mp_observacion1.Length / (double)lengthphone).ToString());
-                    e.Graphics.DrawString(function.dividetextoizq(Globales.mp_observacion1, lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
+                    if (Globales.mp_observacion1.Length > caracteres_linea)
+                        contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)Globales.mp_observacion1.Length / (double)caracteres_linea).ToString());
+                    e.Graphics.DrawString(function.dividetextoizq(Globales.mp_observacion1, caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
                     posy += (height * contenedorsuperior);
                 }
                 if (Globales.mp_observacion2.Trim() != "")
                 {
                     contenedorsuperior = 1;
-                    if (Globales.mp_observacion2.Length > lengthphone)
-                        contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)Globales.mp_observacion2.Length / (double)lengthphone).ToString());
-                    e.Graphics.DrawString(function.dividetextoizq(Globales.mp_observacion2, lengthphone) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
+                    if (Globales.mp_observacion2.Length > caracteres_linea)
+                        contenedorsuperior = Convert.ToInt32(Math.Ceiling((double)Globales.mp_observacion2.Length / (double)caracteres_linea).ToString());
+                    e.Graphics.DrawString(function.dividetextoizq(Globales.mp_observacion2, caracteres_linea) + "\n\n", fuentefinal, Brushes.Black, new Rectangle(x, posy, winFormWidth, height * contenedorsuperior), new StringFormat());
                     posy += (height * contenedorsuperior);
                 }
                 for (j = 0; j < Globales.mp_avance; ++j)

@@ -21,17 +21,14 @@ namespace TeldaLor
             Double m_ieps = 0;
             bool m_esconcentrelinea = false;
             bool m_porpieza = false;
-            bool m_concentralineapreciogrid = true;
             StringBuilder m_stringbuildergravado = new StringBuilder();
             StringBuilder m_stringbuildercaducidad = new StringBuilder();
             StringBuilder m_caducidad = new StringBuilder();
             StringBuilder m_stringbuilderfactorieps = new StringBuilder();
             Double m_iva = 0;
             Double m_ivacomp = 0;
-            Double preciodatagriadsiva = 0;
-            Double m_cantidadproducto = 0;
-            Double m_preciolista = 0;
-            Double m_precioconiva = 0;
+            Double m_precio_base = 0;
+            Double m_cantidad_agregar = 0;
             Double m_preciosiniva = 0;
             Double m_preciosiivad = 0;
 
@@ -85,22 +82,21 @@ namespace TeldaLor
                 }
                 else
                 {
-                    m_concentralineapreciogrid = false;
                     break;
                 }
             }
 
 
-            // From here on, m_preciolista holds the quantity being added, not a price.
-            m_preciolista = Convert.ToDouble(t_cantidad.Text);
-            preciodatagriadsiva = dt.Rows[0]["precio"].ToString() != "" ? Convert.ToDouble(dt.Rows[0]["precio"].ToString()) : 0;
+            // Start from the typed quantity and the article's list price.
+            m_cantidad_agregar = Convert.ToDouble(t_cantidad.Text);
+            m_precio_base = dt.Rows[0]["precio"].ToString() != "" ? Convert.ToDouble(dt.Rows[0]["precio"].ToString()) : 0;
             m_preciosiivad = dt.Rows[0]["precio"].ToString() != "" ? Convert.ToDouble(dt.Rows[0]["precio"].ToString()) : 0;
             // When a box code was scanned and the box size is positive, the quantity counts
             // pieces. Example: 2 boxes of 12 gives 24. The code is then swapped for the product
             // code, so every later grid match and insert uses the product code.
             if ((m_codigo == dt.Rows[0]["codigocaja"].ToString()) && (Convert.ToDouble(dt.Rows[0]["cantidadcaja"].ToString() != "" ? dt.Rows[0]["cantidadcaja"].ToString() : "0") > 0))
             {
-                m_preciolista = Convert.ToDouble(t_cantidad.Text) * Convert.ToDouble(dt.Rows[0]["cantidadcaja"].ToString());
+                m_cantidad_agregar = Convert.ToDouble(t_cantidad.Text) * Convert.ToDouble(dt.Rows[0]["cantidadcaja"].ToString());
                 m_codigo = dt.Rows[0]["codigo"].ToString();
             }
             else
@@ -112,7 +108,7 @@ namespace TeldaLor
                 {
                     if (MessageBox.Show("Desea vender este producto por pieza?\nPrecio: $" + function.format_double(dt.Rows[0]["preciopieza"].ToString()), "Por pieza?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        preciodatagriadsiva = Convert.ToDouble(dt.Rows[0]["preciopieza"].ToString());
+                        m_precio_base = Convert.ToDouble(dt.Rows[0]["preciopieza"].ToString());
                         m_preciosiivad = dt.Rows[0]["preciopieza"].ToString() != "" ? Convert.ToDouble(dt.Rows[0]["preciopieza"].ToString()) : 0;
                         m_porpieza = true;
                     }
@@ -132,9 +128,9 @@ namespace TeldaLor
             // Wholesale pricing applies once the earlier quantity plus the new quantity reaches
             // cantidadmayoreo. Example: threshold 10, 7 already on the sale, 3 added gives 10 ≤
             // 10, so it applies. It does not apply to a per-piece choice made above.
-            if (!m_porpieza && (Convert.ToDouble(dt.Rows[0]["preciomayoreo"].ToString() != "" ? dt.Rows[0]["preciomayoreo"].ToString() : "0") > 0) && (Convert.ToDouble(dt.Rows[0]["cantidadmayoreo"].ToString() != "" ? dt.Rows[0]["cantidadmayoreo"].ToString() : "0") > 0) && (Convert.ToDouble(dt.Rows[0]["cantidadmayoreo"].ToString() != "" ? dt.Rows[0]["cantidadmayoreo"].ToString() : "0") <= (cantidadprevia + m_preciolista)))
+            if (!m_porpieza && (Convert.ToDouble(dt.Rows[0]["preciomayoreo"].ToString() != "" ? dt.Rows[0]["preciomayoreo"].ToString() : "0") > 0) && (Convert.ToDouble(dt.Rows[0]["cantidadmayoreo"].ToString() != "" ? dt.Rows[0]["cantidadmayoreo"].ToString() : "0") > 0) && (Convert.ToDouble(dt.Rows[0]["cantidadmayoreo"].ToString() != "" ? dt.Rows[0]["cantidadmayoreo"].ToString() : "0") <= (cantidadprevia + m_cantidad_agregar)))
             {
-                preciodatagriadsiva = dt.Rows[0]["preciomayoreo"].ToString() != "" ? Convert.ToDouble(dt.Rows[0]["preciomayoreo"].ToString()) : 0;
+                m_precio_base = dt.Rows[0]["preciomayoreo"].ToString() != "" ? Convert.ToDouble(dt.Rows[0]["preciomayoreo"].ToString()) : 0;
                 m_preciosiivad = dt.Rows[0]["preciomayoreo"].ToString() != "" ? Convert.ToDouble(dt.Rows[0]["preciomayoreo"].ToString()) : 0;
 
                 // Reprices the rows already on the sale at the wholesale price, so that every line
@@ -143,7 +139,7 @@ namespace TeldaLor
                 {
                     if (dgv_articulos.Rows[i].Cells["codigo"].Value.ToString() == m_codigo)
                     {
-                        dgv_articulos.Rows[i].Cells["precio"].Value = Convert.ToDouble((!Globales.mp_inva_incluido && dt.Rows[0]["gravado"].ToString() == "True") ? preciodatagriadsiva * ((Convert.ToDouble(Globales.mp_iva) / 100.0) + 1.0) : preciodatagriadsiva).ToString("####0.00");
+                        dgv_articulos.Rows[i].Cells["precio"].Value = Convert.ToDouble((!Globales.mp_inva_incluido && dt.Rows[0]["gravado"].ToString() == "True") ? m_precio_base * ((Convert.ToDouble(Globales.mp_iva) / 100.0) + 1.0) : m_precio_base).ToString("####0.00");
                         // Amount = quantity × price − (quantity × price / 100 × discount %).
                         // Example: 4 × 25 = 100, and a 10% discount leaves 90.
                         dgv_articulos.Rows[i].Cells["importe"].Value = function.format_double(((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString())) - ((Convert.ToDouble(dgv_articulos.Rows[i].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[i].Cells["precio"].Value.ToString())) / 100 * Convert.ToDouble(dgv_articulos.Rows[i].Cells["descuento"].Value.ToString()))).ToString());
@@ -175,7 +171,7 @@ namespace TeldaLor
             {
                 if (m_stringbuildergravado.ToString() == "Si")
                 {
-                    m_preciografico = preciodatagriadsiva;
+                    m_preciografico = m_precio_base;
 
                     if (m_stringbuilderfactorieps.ToString() == "T")
                     {
@@ -205,8 +201,8 @@ namespace TeldaLor
                 }
                 else
                 {
-                    m_preciografico = preciodatagriadsiva;
-                    m_preciosiniva = preciodatagriadsiva;
+                    m_preciografico = m_precio_base;
+                    m_preciosiniva = m_precio_base;
                     m_iva = 0;
                     m_ivacomp = 0;
                 }
@@ -216,11 +212,11 @@ namespace TeldaLor
                 if (m_stringbuildergravado.ToString() == "Si")
                 {
                     // Adds VAT to the list price. Example: 100 at 16% gives 100 × 1.16 = 116.
-                    m_preciografico = preciodatagriadsiva * ((Convert.ToDouble(Globales.mp_iva) / 100.0) + 1.0);
+                    m_preciografico = m_precio_base * ((Convert.ToDouble(Globales.mp_iva) / 100.0) + 1.0);
                 }
                 else
                 {
-                    m_preciografico = preciodatagriadsiva;
+                    m_preciografico = m_precio_base;
                 }
             }
             m_stringbuildercaducidad.Append(dt.Rows[0]["caducidad"].ToString() == "True" ? "Si" : "No");
@@ -297,7 +293,7 @@ namespace TeldaLor
                     if (renglon >= 0)
                     {
                         // New quantity = quantity being added + quantity counted from the grid.
-                        dgv_articulos.Rows[renglon].Cells["cantidad"].Value = function.format_double((m_preciolista + Convert.ToDouble(m_cantidaddataGridView)).ToString());
+                        dgv_articulos.Rows[renglon].Cells["cantidad"].Value = function.format_double((m_cantidad_agregar + Convert.ToDouble(m_cantidaddataGridView)).ToString());
                         dgv_articulos.Rows[renglon].Cells["importe"].Value = function.format_double(((Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["precio"].Value.ToString())) - ((Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["precio"].Value.ToString())) / 100 * Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["descuento"].Value.ToString()))).ToString());
                         if (m_porpieza)
                         {
@@ -322,10 +318,10 @@ namespace TeldaLor
                     }
                     else
                     {
-                        m_importe = (m_preciolista * Convert.ToDouble(m_preciografico)) - ((m_preciolista * Convert.ToDouble(m_preciografico)) / 100 * Convert.ToDouble(m_descuento));
+                        m_importe = (m_cantidad_agregar * Convert.ToDouble(m_preciografico)) - ((m_cantidad_agregar * Convert.ToDouble(m_preciografico)) / 100 * Convert.ToDouble(m_descuento));
                         // The column order in this call has to match the column order of
                         // dgv_articulos.
-                        dgv_articulos.Rows.Add(m_codigo, dt.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_preciolista)), function.format_double(m_preciografico.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_stringbuildergravado.ToString(), function.format_double(m_preciosiivad.ToString()), m_caducidad.ToString(), function.format_double(m_costopromedio.ToString()), m_ieps, m_stringbuilderfactorieps.ToString(), 1.000000000000000);
+                        dgv_articulos.Rows.Add(m_codigo, dt.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_cantidad_agregar)), function.format_double(m_preciografico.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_stringbuildergravado.ToString(), function.format_double(m_preciosiivad.ToString()), m_caducidad.ToString(), function.format_double(m_costopromedio.ToString()), m_ieps, m_stringbuilderfactorieps.ToString(), 1.000000000000000);
 
                         // The row just added is always the last one, and its inventory factor is
                         // set after the insert.
@@ -424,7 +420,7 @@ namespace TeldaLor
 
                         if (renglon >= 0)
                         {
-                            dgv_articulos.Rows[renglon].Cells["cantidad"].Value = function.format_double((m_preciolista + Convert.ToDouble(m_cantidaddataGridView)).ToString());
+                            dgv_articulos.Rows[renglon].Cells["cantidad"].Value = function.format_double((m_cantidad_agregar + Convert.ToDouble(m_cantidaddataGridView)).ToString());
                             dgv_articulos.Rows[renglon].Cells["importe"].Value = function.format_double(((Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["precio"].Value.ToString())) - ((Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["precio"].Value.ToString())) / 100 * Convert.ToDouble(dgv_articulos.Rows[renglon].Cells["descuento"].Value.ToString()))).ToString());
 
                             if (m_porpieza)
@@ -445,8 +441,8 @@ namespace TeldaLor
                         }
                         else
                         {
-                            m_importe = (m_preciolista * Convert.ToDouble(m_preciografico)) - ((m_preciolista * Convert.ToDouble(m_preciografico)) / 100 * Convert.ToDouble(m_descuento));
-                            dgv_articulos.Rows.Add(m_codigo, dt.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_preciolista)), function.format_double(m_preciografico.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_stringbuildergravado.ToString(), function.format_double(m_preciosiivad.ToString()), m_caducidad.ToString(), function.format_double(m_costopromedio.ToString()), m_ieps, m_stringbuilderfactorieps.ToString(), 1.000000000000000);
+                            m_importe = (m_cantidad_agregar * Convert.ToDouble(m_preciografico)) - ((m_cantidad_agregar * Convert.ToDouble(m_preciografico)) / 100 * Convert.ToDouble(m_descuento));
+                            dgv_articulos.Rows.Add(m_codigo, dt.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_cantidad_agregar)), function.format_double(m_preciografico.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_stringbuildergravado.ToString(), function.format_double(m_preciosiivad.ToString()), m_caducidad.ToString(), function.format_double(m_costopromedio.ToString()), m_ieps, m_stringbuilderfactorieps.ToString(), 1.000000000000000);
 
                             renglon = dgv_articulos.Rows.Count - 1;
 
@@ -527,8 +523,8 @@ namespace TeldaLor
             {
                 if (m_stringbuildercaducidad.ToString() == "No" || (m_stringbuildercaducidad.ToString() == "Si" && m_caducidad.ToString() != ""))
                 {
-                    m_importe = (m_preciolista * Convert.ToDouble(m_preciografico)) - ((m_preciolista * Convert.ToDouble(m_preciografico)) / 100 * Convert.ToDouble(m_descuento));
-                    dgv_articulos.Rows.Add(m_codigo, dt.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_preciolista)), function.format_double(m_preciografico.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_stringbuildergravado.ToString(), function.format_double(m_preciosiivad.ToString()), m_caducidad.ToString(), function.format_double(m_costopromedio.ToString()), m_ieps, m_stringbuilderfactorieps, (1.000000000000000));
+                    m_importe = (m_cantidad_agregar * Convert.ToDouble(m_preciografico)) - ((m_cantidad_agregar * Convert.ToDouble(m_preciografico)) / 100 * Convert.ToDouble(m_descuento));
+                    dgv_articulos.Rows.Add(m_codigo, dt.Rows[0]["descripcion"].ToString(), function.format_double_cantidad(Convert.ToString(m_cantidad_agregar)), function.format_double(m_preciografico.ToString()), m_descuento, function.format_double(m_importe.ToString()), m_stringbuildergravado.ToString(), function.format_double(m_preciosiivad.ToString()), m_caducidad.ToString(), function.format_double(m_costopromedio.ToString()), m_ieps, m_stringbuilderfactorieps, (1.000000000000000));
 
                     int renglon = dgv_articulos.Rows.Count - 1;
 

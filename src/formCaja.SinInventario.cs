@@ -9,7 +9,6 @@ namespace TeldaLor {
 			double m_cantidad_anterior=0;
 			double m_cantidad=0;
 			double m_importe=0;
-			double m_importe_descuento=0;
 			double m_descuento=0;
 			double m_existencia=0;
 			double m_costo_promedio=0;
@@ -17,16 +16,13 @@ namespace TeldaLor {
 			double m_ieps=0;
 			bool m_concentrar=false;
 			bool m_bandera=false;
-			bool m_existencia_suficiente=true;
 			StringBuilder m_gravada=new StringBuilder();
 			StringBuilder m_caduca=new StringBuilder();
 			StringBuilder m_fechacaducidad=new StringBuilder();
-			StringBuilder m_autoriza=new StringBuilder();
 			StringBuilder m_factorieps=new StringBuilder();
 			double m_preciosiniva=0;
 			double m_piva=0;
 			double m_pieps=0;
-			double m_cantidadconvertida=0;
 			double m_preciofinal=0;
 			double m_cantidad_agregar=0;
 			double m_factor_inventario=0;
@@ -58,7 +54,6 @@ namespace TeldaLor {
 				if((m_factor_complemento*Convert.ToDouble(t_cantidad.Text))+m_cantidad_anterior<=m_existencia_complemento) {
 					// no envia mensaje
 				} else {
-					m_existencia_suficiente=false;
 					break;
 				}
 			}

@@ -516,8 +516,8 @@ namespace TeldaLor
         {
             // Allows only one decimal point in the quantity.
             Boolean b1 = false;
-            foreach (char carcater in t_cantidad.Text)
-                if (carcater == '.')
+            foreach (char caracter in t_cantidad.Text)
+                if (caracter == '.')
                     b1 = true;
             if (!b1)
                 t_cantidad.Text += ".";
@@ -544,7 +544,7 @@ namespace TeldaLor
 
         private void b_buscar_Click(object sender, EventArgs e)
         {
-            String book = "";
+            String filtro = "";
             if (Globales.mp_giro == "RESTAURANT")
             {
                 if (cb_mesas.Text != "" && cb_meseros.Text != "" && cb_personas.Text != "")
@@ -554,24 +554,24 @@ namespace TeldaLor
                         // grupos is indexed by the combo's SelectedIndex, so its order must match
                         // the combo items. Single quotes are doubled because the text is pasted
                         // straight into SQL.
-                        book = "WHERE grupo = '" + grupos[cb_grupo.SelectedIndex].Replace("'", "''") + "'";
+                        filtro = "WHERE grupo = '" + grupos[cb_grupo.SelectedIndex].Replace("'", "''") + "'";
                         if (t_descripcion.Text != "")
-                            book += " AND descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%'";
+                            filtro += " AND descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%'";
                     }
                     else
                     {
                         if (t_descripcion.Text != "")
-                            book = "WHERE descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%'";
+                            filtro = "WHERE descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%'";
                         else
                             try
                             {
-                                book = "WHERE grupo = '" + grupos[1].Replace("'", "''") + "'";
+                                filtro = "WHERE grupo = '" + grupos[1].Replace("'", "''") + "'";
                             }
-                            catch (Exception me)
-                            { book = ""; }
+                            catch (Exception)
+                            { filtro = ""; }
                     }
                     formCajaBuscarList2 f = new formCajaBuscarList2();
-                    f.m_condicion = book;
+                    f.m_condicion = filtro;
                     f.m_descripcion = t_descripcion.Text;
                     f.ShowDialog();
                     // Whatever code the search dialog returns, even an empty one, replaces the
@@ -610,24 +610,24 @@ namespace TeldaLor
             {
                 if (cb_grupo.Text != "Todos")
                 {
-                    book = "WHERE grupo = '" + grupos[cb_grupo.SelectedIndex].Replace("'", "''") + "'";
+                    filtro = "WHERE grupo = '" + grupos[cb_grupo.SelectedIndex].Replace("'", "''") + "'";
                     if (t_descripcion.Text != "")
-                        book += " AND descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%'";
+                        filtro += " AND descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%'";
                 }
                 else
                 {
                     if (t_descripcion.Text != "")
-                        book = "WHERE descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%'";
+                        filtro = "WHERE descripcion LIKE '%" + t_descripcion.Text.Replace("'", "''") + "%'";
                     else
                         try
                         {
-                            book = "WHERE grupo = '" + grupos[1].Replace("'", "''") + "'";
+                            filtro = "WHERE grupo = '" + grupos[1].Replace("'", "''") + "'";
                         }
-                        catch (Exception me)
-                        { book = ""; }
+                        catch (Exception)
+                        { filtro = ""; }
                 }
                 formCajaBuscarList2 f = new formCajaBuscarList2();
-                f.m_condicion = book;
+                f.m_condicion = filtro;
                 f.m_descripcion = t_descripcion.Text;
                 f.ShowDialog();
                 t_codigo.Text = f.m_codigo;
@@ -654,7 +654,7 @@ namespace TeldaLor
         /// when a ticket was printed, the grid is empty, or the merge dialog was closed without
         /// charging.
         /// </summary>
-        public Int32 verificar_cosolidaciones()
+        public Int32 verificar_consolidaciones()
         {
             Boolean b_seguir_con_cobro = true;
             foreach (DataGridViewRow row in dgv_articulos.Rows)

@@ -16,17 +16,13 @@ namespace TeldaLor {
             double m_precio = 0;
             double m_descuento = 0;
             double m_importe = 0;
-            double m_precio_mayoreo = 0;
             double m_costo_promedio = 0;
             double m_impuestoieps = 0;
             bool m_repetido = false; // para agrupar el producto en el grid
-            bool m_iguanur = true;
             System.Text.StringBuilder m_iva = new System.Text.StringBuilder();
             System.Text.StringBuilder m_preciomayoreo = new System.Text.StringBuilder();
             System.Text.StringBuilder m_fechacad = new System.Text.StringBuilder();
             System.Text.StringBuilder m_ieps = new System.Text.StringBuilder();
-            double m_precio_mayoreo_final = 0;
-            double m_costo_promedio_final = 0;
             double m_importe_final = 0;
             double m_inputCantidad = 0;
             double m_precio_f = 1;
@@ -55,7 +51,6 @@ namespace TeldaLor {
                         {
                             m_importe_final = System.Convert.ToDouble(m_fila_articulo["preciopieza"].ToString());
                             m_precio = m_fila_articulo["preciopieza"].ToString() != "" ? System.Convert.ToDouble(m_fila_articulo["preciopieza"].ToString()) : 0;
-                            m_iguanur = true;
                         }
             }
 

@@ -33,8 +33,6 @@ namespace TeldaLor
                 // are sized from it, so one row is one text line of the 9-point font.
                 Int32 m_fuente = Convert.ToInt32(Math.Floor(printFont.GetHeight(e.Graphics)).ToString("####0"));
                 Int32 m_contador = m_top;// tamaño del margen superior
-                Int32 m_margensuperior = m_right;//margen superior
-                Int32 m_margeninferior = 0;// margen inferior
 
                 StringFormat centrar = new StringFormat();
                 centrar.Alignment = StringAlignment.Center;
@@ -541,39 +539,35 @@ namespace TeldaLor
                 // The total is written out in words. The box height grows by one line for every 28
                 // characters of text, up to four lines; text longer than 84 characters gets four
                 // lines.
-                string m_cantidadconlentra = Metodos.LetrasNumero(t_total_pagar.Text, false);
+                string m_cantidadconletra = Metodos.LetrasNumero(t_total_pagar.Text, false);
 
-                string m_cantidadconlentraux1 = "";
-                string m_cantidadconlentraux2 = "";
-                string m_cantidadconlentraux3 = "";
-                
-                if (m_cantidadconlentra.Length > 84)
+                if (m_cantidadconletra.Length > 84)
                 {
                     Rectangle m_letra = new Rectangle(m_left, m_contador, m_ancho, m_fuente * 4);
-                    e.Graphics.DrawString(m_cantidadconlentra, printFont, Brushes.Black, m_letra, izquierda);
+                    e.Graphics.DrawString(m_cantidadconletra, printFont, Brushes.Black, m_letra, izquierda);
                     m_contador += m_fuente * 4;
 
                 }
                 else
                 {
-                    if (m_cantidadconlentra.Length > 56)
+                    if (m_cantidadconletra.Length > 56)
                     {
                         Rectangle m_letra = new Rectangle(m_left, m_contador, m_ancho, m_fuente * 3);
-                        e.Graphics.DrawString(m_cantidadconlentra, printFont, Brushes.Black, m_letra, izquierda);
+                        e.Graphics.DrawString(m_cantidadconletra, printFont, Brushes.Black, m_letra, izquierda);
                         m_contador += m_fuente * 3;
                     }
                     else
                     {
-                        if (m_cantidadconlentra.Length > 28)
+                        if (m_cantidadconletra.Length > 28)
                         {
                             Rectangle m_letra = new Rectangle(m_left, m_contador, m_ancho, m_fuente * 2);
-                            e.Graphics.DrawString(m_cantidadconlentra, printFont, Brushes.Black, m_letra, izquierda);
+                            e.Graphics.DrawString(m_cantidadconletra, printFont, Brushes.Black, m_letra, izquierda);
                             m_contador += m_fuente * 2;
                         }
                         else
                         {
                             Rectangle m_letra = new Rectangle(m_left, m_contador, m_ancho, m_fuente);
-                            e.Graphics.DrawString(m_cantidadconlentra, printFont, Brushes.Black, m_letra, izquierda);
+                            e.Graphics.DrawString(m_cantidadconletra, printFont, Brushes.Black, m_letra, izquierda);
                             m_contador += m_fuente;
                         }
                     }
@@ -659,14 +653,14 @@ namespace TeldaLor
         /// </summary>
         public string centrar_texto(string m_texto)
         {
-            int m_measura = 0;
+            int m_espacios = 0;
             string m_tmpcadena = "";
 
             if (m_texto.Length < 40)
             {
-                m_measura = (40 - m_texto.Length) / 2;
+                m_espacios = (40 - m_texto.Length) / 2;
 
-                for (int y = 0; y < m_measura; y++)
+                for (int y = 0; y < m_espacios; y++)
                 {
                     m_tmpcadena += " ";
                 }

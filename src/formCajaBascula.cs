@@ -585,7 +585,7 @@ namespace TeldaLor
                 informacionbascula = spPuerto.ReadExisting();
                 // This handler runs on the serial port's thread, so the text update is passed to
                 // the UI thread. informacionbascula is the field that hands the reading over.
-                this.Invoke(new EventHandler(ponteTextoBascula));
+                this.Invoke(new EventHandler(poneTextoBascula));
                 m_bytesleidos = 0;
             }
         }
@@ -604,7 +604,7 @@ namespace TeldaLor
             }
         }
 
-        private void ponteTextoBascula(object s, System.EventArgs e)
+        private void poneTextoBascula(object s, System.EventArgs e)
         {
             string xinformacionbascula = informacionbascula;
             // "kg" is tested before "g" because every "kg" reading also contains "g". For example

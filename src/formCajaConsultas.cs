@@ -428,16 +428,16 @@ namespace TeldaLor
             f_m.m_parametros[7] = new ReportParameter("Observaciones", m_fila.Cells["observaciones"].Value.ToString());
             f_m.m_parametros[8] = new ReportParameter("Telefono", Globales.mp_telefono != "" ? "Teléfono: " + Globales.mp_telefono : "");
             f_m.m_parametros[9] = new ReportParameter("RutaLogo", Globales.m_logo != null ? "file:///" + Globales.m_rutaLogo : "");
-            string m_p;
-            m_p = "";
+            string m_cedulas;
+            m_cedulas = "";
             // With both numbers set, the result reads "Cédula profesional: A, Cédula de
             // especialidad: B".
-            m_p = Globales.mp_cedulaprofesional != "" ? "Cédula profesional: " + Globales.mp_cedulaprofesional : "";
-            if (m_p != "")
-                m_p += ", ";
-            m_p += Globales.mp_cedulaespecialidad != "" ? "Cédula de especialidad: " + Globales.mp_cedulaespecialidad : "";
+            m_cedulas = Globales.mp_cedulaprofesional != "" ? "Cédula profesional: " + Globales.mp_cedulaprofesional : "";
+            if (m_cedulas != "")
+                m_cedulas += ", ";
+            m_cedulas += Globales.mp_cedulaespecialidad != "" ? "Cédula de especialidad: " + Globales.mp_cedulaespecialidad : "";
 
-            f_m.m_parametros[10] = new ReportParameter("CedulaProfesional", m_p);
+            f_m.m_parametros[10] = new ReportParameter("CedulaProfesional", m_cedulas);
 
             // The viewer opens non-modally, so this form stays usable while the report is shown.
             f_m.Show();    

@@ -96,7 +96,7 @@ namespace TeldaLor
             // rectangle. ancho is the starting top offset of 10.
             int ancho = 10, izq = Globales.mp_ancho_hoja_ticket - x - y;
             int renglon = 15;
-            int arriba = ancho, derecha = y, totaljump = 0;
+            int arriba = ancho, derecha = y;
 
             //ALINEACION DEL TEXTO
             System.Drawing.StringFormat alinearcenter = new System.Drawing.StringFormat();
@@ -231,9 +231,6 @@ namespace TeldaLor
             //DATOS FINALES
             //centavos a letra
             string lineatotal = Metodos.LetrasNumero(Convert.ToDouble(m_cajacomplemento.Rows[0]["total"].ToString()).ToString("###,###,###,##0.00"), false);
-            string lineatotalletras = "";
-            string lineatotalletras2 = "";
-            string lineatotalletras3 = "";
 
             // The amount in words gets one row per 28 characters, up to four. Example: 60
             // characters gives 3 rows. Anything over 84 characters gets 4 rows.
@@ -322,7 +319,7 @@ namespace TeldaLor
             // Row height is the font height in page units, floored to a whole number so every
             // rectangle starts on an integer y.
             int renglon = System.Convert.ToInt32(Math.Floor(fuente.GetHeight(e.Graphics)).ToString("####0"));
-            int arriba = ancho, derecha = y,totaljump=0;
+            int arriba = ancho, derecha = y;
 
             //ALINEACION DEL TEXTO
             System.Drawing.StringFormat alinearcenter = new System.Drawing.StringFormat();
@@ -505,9 +502,6 @@ namespace TeldaLor
 
             //centavos a letra
             string lineatotal = Metodos.LetrasNumero(Convert.ToDouble(m_cajacomplemento.Rows[0]["total"].ToString()).ToString("###,###,###,##0.00"),false);
-            string lineatotalletras = "";
-            string lineatotalletras2 = "";
-            string lineatotalletras3 = "";
             
             // Same 28-character thresholds as largopapel, so the measured and drawn heights agree.
             if (lineatotal.Length > 84)
@@ -623,7 +617,7 @@ namespace TeldaLor
             // Characters per line in text mode: 42 on 250-wide paper, 32 on any other width.
             // Truncation and wrapping below both use it.
             int maxletras = Globales.mp_ancho_hoja_ticket != 250 ? 32 : 42;
-            int arriba = ancho, derecha = y, totaljump = 0;
+            int arriba = ancho, derecha = y;
 
             //ALINEACION DEL TEXTO
             System.Drawing.StringFormat alinearcenter = new System.Drawing.StringFormat();
@@ -771,9 +765,6 @@ namespace TeldaLor
 
             //centavos a letra
             string lineatotal = Metodos.LetrasNumero(Convert.ToDouble(m_cajacomplemento.Rows[0]["total"].ToString()).ToString("###,###,###,##0.00"), false);
-            string lineatotalletras = "";
-            string lineatotalletras2 = "";
-            string lineatotalletras3 = "";
 
             salto = 1;
             if (lineatotal.Length > maxletras)
@@ -1211,7 +1202,7 @@ namespace TeldaLor
             int renglon = System.Convert.ToInt32(Math.Floor(fuente.GetHeight(e.Graphics)).ToString("####0"));
             // The custom-font layout always wraps at 33 characters, whatever the paper width.
             int maxletras = 33;
-            int arriba = ancho, derecha = y, totaljump = 0;
+            int arriba = ancho, derecha = y;
 
             //ALINEACION DEL TEXTO
             System.Drawing.StringFormat alinearcenter = new System.Drawing.StringFormat();
@@ -1334,22 +1325,21 @@ namespace TeldaLor
                     if (m_datos.Rows[0]["od_esf"].ToString() != "" && m_datos.Rows[0]["od_cil"].ToString() != "" && m_datos.Rows[0]["od_eje"].ToString() != "" && m_datos.Rows[0]["oi_esf"].ToString() != "" && m_datos.Rows[0]["oi_cil"].ToString() != "" && m_datos.Rows[0]["oi_eje"].ToString() != "")
                     {
                         System.Drawing.Rectangle rectdato = new System.Drawing.Rectangle(x, arriba, izq, renglon);
-                        // maxletras - maxletras + 9 is always 9. A 9-character label plus four
-                        // 6-character columns fills 9 + 24 = 33 characters, the value of
-                        // maxletras.
-                        e.Graphics.DrawString(function.rellenaespaciosder("", maxletras - maxletras+9)+function.rellenaespaciosizq("esf", 6)+function.rellenaespaciosizq("cil", 6) + function.rellenaespaciosizq("eje", 6) + function.rellenaespaciosizq("add", 6) +"\n", fuente, System.Drawing.Brushes.Black, rectdato, new System.Drawing.StringFormat());
+                        // A 9-character label plus four 6-character columns fills 9 + 24 = 33
+                        // characters, the value of maxletras.
+                        e.Graphics.DrawString(function.rellenaespaciosder("", 9)+function.rellenaespaciosizq("esf", 6)+function.rellenaespaciosizq("cil", 6) + function.rellenaespaciosizq("eje", 6) + function.rellenaespaciosizq("add", 6) +"\n", fuente, System.Drawing.Brushes.Black, rectdato, new System.Drawing.StringFormat());
                         arriba += renglon;
                     }
                     if (m_datos.Rows[0]["od_esf"].ToString() != "" && m_datos.Rows[0]["od_cil"].ToString() != "" && m_datos.Rows[0]["od_eje"].ToString() != "" && m_datos.Rows[0]["od_add"].ToString() != "")
                     {
                         System.Drawing.Rectangle rectdato = new System.Drawing.Rectangle(x, arriba, izq, renglon);
-                        e.Graphics.DrawString(function.rellenaespaciosder("ojo der.", maxletras - maxletras + 9) + function.rellenaespaciosizq(m_datos.Rows[0]["od_esf"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["od_cil"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["od_eje"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["od_add"].ToString(), 6) + "\n", fuente, System.Drawing.Brushes.Black, rectdato, new System.Drawing.StringFormat());
+                        e.Graphics.DrawString(function.rellenaespaciosder("ojo der.", 9) + function.rellenaespaciosizq(m_datos.Rows[0]["od_esf"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["od_cil"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["od_eje"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["od_add"].ToString(), 6) + "\n", fuente, System.Drawing.Brushes.Black, rectdato, new System.Drawing.StringFormat());
                         arriba += renglon;
                     }
                     if (m_datos.Rows[0]["oi_esf"].ToString() != "" && m_datos.Rows[0]["oi_cil"].ToString() != "" && m_datos.Rows[0]["oi_eje"].ToString() != "" && m_datos.Rows[0]["oi_add"].ToString() != "")
                     {
                         System.Drawing.Rectangle rectdato = new System.Drawing.Rectangle(x, arriba, izq, renglon);
-                        e.Graphics.DrawString(function.rellenaespaciosder("ojo izq.", maxletras - maxletras + 9) + function.rellenaespaciosizq(m_datos.Rows[0]["oi_esf"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["oi_cil"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["oi_eje"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["oi_add"].ToString(), 6) + "\n", fuente, System.Drawing.Brushes.Black, rectdato, new System.Drawing.StringFormat());
+                        e.Graphics.DrawString(function.rellenaespaciosder("ojo izq.", 9) + function.rellenaespaciosizq(m_datos.Rows[0]["oi_esf"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["oi_cil"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["oi_eje"].ToString(), 6) + function.rellenaespaciosizq(m_datos.Rows[0]["oi_add"].ToString(), 6) + "\n", fuente, System.Drawing.Brushes.Black, rectdato, new System.Drawing.StringFormat());
                         arriba += renglon;
                     }
                     if (m_datos.Rows[0]["observaciones1"].ToString().Length > 0)
@@ -1429,9 +1419,6 @@ namespace TeldaLor
 
             //centavos a letra
             string lineatotal = Metodos.LetrasNumero(Convert.ToDouble(m_cajacomplemento.Rows[0]["total"].ToString()).ToString("###,###,###,##0.00"), false);
-            string lineatotalletras = "";
-            string lineatotalletras2 = "";
-            string lineatotalletras3 = "";
 
             salto = 1;
             if (lineatotal.Length > maxletras)

@@ -21,7 +21,7 @@ namespace TeldaLor
             string m_factor_ieps;
             double iva = 0, val_ieps = 0, importe_ieps = 0;
 
-            double PreciodeLista_ = 0;
+            double cantidad_complemento = 0;
             double factor_inventario = 1;
             // CONSULTAMOS SI HAY QUE MOSTRAR COMPLEMENTOS
             m_consulta = "SELECT * FROM complementos WHERE codigo='" + (m_codigo ?? "").Replace("'", "''") + "'";
@@ -46,7 +46,7 @@ namespace TeldaLor
                     {
                         t_cantidad.Text = "1";
                     }
-                    PreciodeLista_ = Convert.ToDouble(Row["cantidad"].ToString()) * Convert.ToDouble(t_cantidad.Text);
+                    cantidad_complemento = Convert.ToDouble(Row["cantidad"].ToString()) * Convert.ToDouble(t_cantidad.Text);
 
                     m_preciolista = 0; m_importe_pieza = 0;
                     m_pieza = false; modifica = false; m_cantidad = 0;
@@ -54,7 +54,7 @@ namespace TeldaLor
                     if (m_articulo == table2.Rows[0]["codigocaja"].ToString() 
                         && Convert.ToDouble(table2.Rows[0]["cantidadcaja"].ToString() != "" ? table2.Rows[0]["cantidadcaja"].ToString() : "0") > 0)
                     {
-                        PreciodeLista_ = Convert.ToDouble(Row["cantidad"].ToString()) * Convert.ToDouble(t_cantidad.Text) * Convert.ToDouble(table2.Rows[0]["cantidadcaja"].ToString());
+                        cantidad_complemento = Convert.ToDouble(Row["cantidad"].ToString()) * Convert.ToDouble(t_cantidad.Text) * Convert.ToDouble(table2.Rows[0]["cantidadcaja"].ToString());
                         m_articulo = table2.Rows[0]["codigo"].ToString();
                     }
                     else
@@ -177,7 +177,7 @@ namespace TeldaLor
                         t_cantidad.Text = "1";
                     }
 
-                    if ((PreciodeLista_ + Convert.ToDouble(m_cantidad)) * (m_pieza ? 1 / Convert.ToDouble(table2.Rows[0]["piezas"].ToString()) : 1) <= Convert.ToDouble(m_existencia))
+                    if ((cantidad_complemento + Convert.ToDouble(m_cantidad)) * (m_pieza ? 1 / Convert.ToDouble(table2.Rows[0]["piezas"].ToString()) : 1) <= Convert.ToDouble(m_existencia))
                     {
                         if (modifica)
                         {
@@ -195,7 +195,7 @@ namespace TeldaLor
                                 }
                                 if (m_renglon >= 0)
                                 {
-                                    dgv_articulos.Rows[m_renglon].Cells["cantidad"].Value = function.format_double((PreciodeLista_ + Convert.ToDouble(m_cantidad)).ToString());
+                                    dgv_articulos.Rows[m_renglon].Cells["cantidad"].Value = function.format_double((cantidad_complemento + Convert.ToDouble(m_cantidad)).ToString());
                                     dgv_articulos.Rows[m_renglon].Cells["importe"].Value = 
                                         function.format_double((Convert.ToDouble(dgv_articulos.Rows[m_renglon].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[m_renglon].Cells["precio"].Value.ToString())
                                         - Convert.ToDouble(dgv_articulos.Rows[m_renglon].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[m_renglon].Cells["precio"].Value.ToString()) / 100 
@@ -222,10 +222,10 @@ namespace TeldaLor
                                 }
                                 else
                                 {
-                                    m_importe = PreciodeLista_ * Convert.ToDouble(m_preciolista) - (PreciodeLista_ * Convert.ToDouble(m_preciolista)) / 100 * Convert.ToDouble(m_descuento);
+                                    m_importe = cantidad_complemento * Convert.ToDouble(m_preciolista) - (cantidad_complemento * Convert.ToDouble(m_preciolista)) / 100 * Convert.ToDouble(m_descuento);
 
                                     dgv_articulos.Rows.Add(m_articulo, table2.Rows[0]["descripcion"].ToString(),
-                                        function.format_double_cantidad(Convert.ToString(PreciodeLista_)),
+                                        function.format_double_cantidad(Convert.ToString(cantidad_complemento)),
                                         function.format_double(m_preciolista.ToString()),
                                         m_descuento, function.format_double(m_importe.ToString()), m_gravado,
                                         function.format_double(m_importe_pieza.ToString()), f_caduca.ToString(),
@@ -323,7 +323,7 @@ namespace TeldaLor
                                     }
                                     if (m_renglon >= 0)
                                     {
-                                        dgv_articulos.Rows[m_renglon].Cells["cantidad"].Value = function.format_double((PreciodeLista_ + Convert.ToDouble(m_cantidad)).ToString());
+                                        dgv_articulos.Rows[m_renglon].Cells["cantidad"].Value = function.format_double((cantidad_complemento + Convert.ToDouble(m_cantidad)).ToString());
                                         dgv_articulos.Rows[m_renglon].Cells["importe"].Value =
                                             function.format_double((Convert.ToDouble(dgv_articulos.Rows[m_renglon].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[m_renglon].Cells["precio"].Value.ToString())
                                             - Convert.ToDouble(dgv_articulos.Rows[m_renglon].Cells["cantidad"].Value.ToString()) * Convert.ToDouble(dgv_articulos.Rows[m_renglon].Cells["precio"].Value.ToString()) / 100
@@ -350,10 +350,10 @@ namespace TeldaLor
                                     }
                                     else
                                     {
-                                        m_importe = PreciodeLista_ * Convert.ToDouble(m_preciolista) - (PreciodeLista_ * Convert.ToDouble(m_preciolista)) / 100 * Convert.ToDouble(m_descuento);
+                                        m_importe = cantidad_complemento * Convert.ToDouble(m_preciolista) - (cantidad_complemento * Convert.ToDouble(m_preciolista)) / 100 * Convert.ToDouble(m_descuento);
 
                                         dgv_articulos.Rows.Add(m_articulo, table2.Rows[0]["descripcion"].ToString(),
-                                            function.format_double_cantidad(Convert.ToString(PreciodeLista_)),
+                                            function.format_double_cantidad(Convert.ToString(cantidad_complemento)),
                                             function.format_double(m_preciolista.ToString()),
                                             m_descuento, function.format_double(m_importe.ToString()), m_gravado,
                                             function.format_double(m_importe_pieza.ToString()), f_caduca.ToString(),
@@ -448,10 +448,10 @@ namespace TeldaLor
                         {
                             if (m_caducidad == "No" || (m_caducidad == "Si" && f_caduca != null))
                             {
-                                m_importe = PreciodeLista_ * Convert.ToDouble(m_preciolista) - (PreciodeLista_ * Convert.ToDouble(m_preciolista)) / 100 * Convert.ToDouble(m_descuento);
+                                m_importe = cantidad_complemento * Convert.ToDouble(m_preciolista) - (cantidad_complemento * Convert.ToDouble(m_preciolista)) / 100 * Convert.ToDouble(m_descuento);
 
                                 dgv_articulos.Rows.Add(m_articulo, table2.Rows[0]["descripcion"].ToString(),
-                                    function.format_double_cantidad(Convert.ToString(PreciodeLista_)),
+                                    function.format_double_cantidad(Convert.ToString(cantidad_complemento)),
                                     function.format_double(m_preciolista.ToString()),
                                     m_descuento, function.format_double(m_importe.ToString()), m_gravado,
                                     function.format_double(m_importe_pieza.ToString()), f_caduca.ToString(),
