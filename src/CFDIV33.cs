@@ -590,7 +590,6 @@ namespace TeldaLor
                 // leave a seal that does not match the XML.
                 m_cadenaoriginal = GeneraCadenaOriginal();
 
-                OpenSSLkey k2 = new OpenSSLkey();
                 m_sello = "";
                 m_sello = function.GenerarSello33(m_cadenaoriginal);
 

@@ -211,8 +211,6 @@ namespace TeldaLor
                         dt_aux.Columns.Add("importe", typeof(System.String));
                     }
 
-                    DataView dv_aux = new DataView(dt_aux);
-
                     this.reportViewer1.LocalReport.ReportEmbeddedResource = "TeldaLor." + m_reporte + ".rdlc";
                     // "DataSetart" is the second dataset name the closing layouts expect, next to
                     // "DataSet1" added after the switch.

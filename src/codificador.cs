@@ -92,7 +92,6 @@ namespace TeldaLor
             OleDbCommand comando = new OleDbCommand();
             comando.Connection = conexion;
             comando.CommandText = select;
-            System.Data.DataTable MiTabla = new System.Data.DataTable();
             OleDbDataAdapter miadaptador = new OleDbDataAdapter();
             miadaptador.SelectCommand = comando;
 
@@ -114,14 +113,14 @@ namespace TeldaLor
         /// Runs one statement outside any transaction. There is no catch here, so errors reach the
         /// caller instead of a message box.
         /// </summary>
-        public static void Peticion(string Acccion)
+        public static void Peticion(string sentencia)
         {
             OleDbConnection conexion = new OleDbConnection();
             conexion.ConnectionString = dir;
             OleDbCommand comando = new OleDbCommand();
             conexion.Open();
             comando.Connection = conexion;
-            comando.CommandText = Acccion;
+            comando.CommandText = sentencia;
             comando.ExecuteNonQuery();
             conexion.Close();
         }
@@ -148,7 +147,6 @@ namespace TeldaLor
             conexion.ConnectionString = dir;
             OleDbCommand comando = new OleDbCommand();
             comando.Connection = conexion;
-            System.Data.DataTable MiTabla = new System.Data.DataTable();
             OleDbDataAdapter miadaptador = new OleDbDataAdapter();
 
             try
@@ -199,7 +197,6 @@ namespace TeldaLor
             OleDbCommand comando = new OleDbCommand();
             comando.Connection = conexion;
             comando.CommandText = select;
-            System.Data.DataTable MiTabla = new System.Data.DataTable();
             OleDbDataAdapter miadaptador = new OleDbDataAdapter();
             miadaptador.SelectCommand = comando;
 
@@ -215,14 +212,14 @@ namespace TeldaLor
                 return null;
             }
         }
-        public static void Peticion(string Acccion)
+        public static void Peticion(string sentencia)
         {
             OleDbConnection conexion = new OleDbConnection();
             conexion.ConnectionString = dir;
             OleDbCommand comando = new OleDbCommand();
             conexion.Open();
             comando.Connection = conexion;
-            comando.CommandText = Acccion;
+            comando.CommandText = sentencia;
 
 
             comando.ExecuteNonQuery();
@@ -243,7 +240,6 @@ namespace TeldaLor
             conexion.ConnectionString = dir;
             OleDbCommand comando = new OleDbCommand();
             comando.Connection = conexion;
-            System.Data.DataTable MiTabla = new System.Data.DataTable();
             OleDbDataAdapter miadaptador = new OleDbDataAdapter();
 
             try

@@ -159,19 +159,19 @@ namespace TeldaLor
                 {
                     if (!mp_transaccion.EjecutaCommandTransaction("UPDATE " + m_tablaprincipal + " SET bloqueado = true WHERE folio = " + GridCompras.Rows[GridCompras.CurrentRow.Index].Cells[0].Value.ToString())) return;
                     if (!mp_transaccion.CommitTransaction()) return;
-                    formEntradasDatos mp_ventana1 = new formEntradasDatos();
-                    mp_ventana1.mp_folio = GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["folio"].Value.ToString();
-                    mp_ventana1.mp_fecha = function.fechacorta(GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["fecha"].Value.ToString());
-                    mp_ventana1.mp_referencia = GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["concepto"].Value.ToString();
-                    mp_ventana1.m_tabladetalles = m_tabladetalles;
-                    mp_ventana1.m_tablaprincipal = m_tablaprincipal;
-                    mp_ventana1.m_tipooperacion = m_tipooperacion;
-                    mp_ventana1.m_descripcionsingular = m_descripcionsingular;
-                    mp_ventana1.mp_clave = GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["clave"].Value.ToString();
-                    if (GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["impresa"].Value.ToString() == "True") mp_ventana1.m_permitemodificar = false;
-                    else mp_ventana1.m_permitemodificar = true;
-                    mp_ventana1.mp_modifica = true;
-                    mp_ventana1.ShowDialog();
+                    formEntradasDatos ventana = new formEntradasDatos();
+                    ventana.mp_folio = GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["folio"].Value.ToString();
+                    ventana.mp_fecha = function.fechacorta(GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["fecha"].Value.ToString());
+                    ventana.mp_referencia = GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["concepto"].Value.ToString();
+                    ventana.m_tabladetalles = m_tabladetalles;
+                    ventana.m_tablaprincipal = m_tablaprincipal;
+                    ventana.m_tipooperacion = m_tipooperacion;
+                    ventana.m_descripcionsingular = m_descripcionsingular;
+                    ventana.mp_clave = GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["clave"].Value.ToString();
+                    if (GridCompras.Rows[GridCompras.CurrentRow.Index].Cells["impresa"].Value.ToString() == "True") ventana.m_permitemodificar = false;
+                    else ventana.m_permitemodificar = true;
+                    ventana.mp_modifica = true;
+                    ventana.ShowDialog();
                     actualizagrilla();
                 }
                 else
@@ -258,15 +258,15 @@ namespace TeldaLor
                 if (!mp_transaccion.EjecutaCommandTransaction("UPDATE folios SET " + m_descripcionsingular + " = " + mp_folio)) return;
                 if (mp_transaccion.CommitTransaction())
                 {
-                    formEntradasDatos mp_ventana1 = new formEntradasDatos();
-                    mp_ventana1.mp_folio = mp_folio;
-                    mp_ventana1.mp_fecha = System.Convert.ToDateTime(Globales.mp_fecha).ToString("dd/MM/yyyy");
-                    mp_ventana1.m_tabladetalles = m_tabladetalles;
-                    mp_ventana1.m_tablaprincipal = m_tablaprincipal;
-                    mp_ventana1.m_tipooperacion = m_tipooperacion;
-                    mp_ventana1.m_permitemodificar = true;
-                    mp_ventana1.m_descripcionsingular = m_descripcionsingular;
-                    mp_ventana1.ShowDialog();
+                    formEntradasDatos ventana = new formEntradasDatos();
+                    ventana.mp_folio = mp_folio;
+                    ventana.mp_fecha = System.Convert.ToDateTime(Globales.mp_fecha).ToString("dd/MM/yyyy");
+                    ventana.m_tabladetalles = m_tabladetalles;
+                    ventana.m_tablaprincipal = m_tablaprincipal;
+                    ventana.m_tipooperacion = m_tipooperacion;
+                    ventana.m_permitemodificar = true;
+                    ventana.m_descripcionsingular = m_descripcionsingular;
+                    ventana.ShowDialog();
                     actualizagrilla();
                 }
                 else return;
@@ -657,15 +657,15 @@ namespace TeldaLor
         }
         void b_importarexportar_Click(object sender, EventArgs e)
         {
-            formEntradasExportarImportar mp_ventana1;
+            formEntradasExportarImportar ventana;
             if (m_tipooperacion == Globales.m_salidas)
             {
-                mp_ventana1 = new formEntradasExportarImportar();
-                mp_ventana1.m_exportar = true;
-                mp_ventana1.ShowDialog();
-                if (mp_ventana1.DialogResult == DialogResult.OK)
+                ventana = new formEntradasExportarImportar();
+                ventana.m_exportar = true;
+                ventana.ShowDialog();
+                if (ventana.DialogResult == DialogResult.OK)
                 {
-                    if (exportar(mp_ventana1.m_fecha_inicial, mp_ventana1.m_fecha_final, mp_ventana1.m_ruta))                            
+                    if (exportar(ventana.m_fecha_inicial, ventana.m_fecha_final, ventana.m_ruta))                            
                     {
                         MessageBox.Show("La operación se completó con éxito.", Globales.titulo_mensaje);
                         actualizagrilla();
@@ -675,11 +675,11 @@ namespace TeldaLor
             }
             else
             {
-                mp_ventana1 = new formEntradasExportarImportar();
-                mp_ventana1.ShowDialog();
-                if (mp_ventana1.DialogResult == DialogResult.OK)
+                ventana = new formEntradasExportarImportar();
+                ventana.ShowDialog();
+                if (ventana.DialogResult == DialogResult.OK)
                 {
-                    if (importar(mp_ventana1.m_fecha_inicial, mp_ventana1.m_fecha_final, mp_ventana1.m_ruta))
+                    if (importar(ventana.m_fecha_inicial, ventana.m_fecha_final, ventana.m_ruta))
                     {
                         MessageBox.Show("La operación se completó con éxito.", Globales.titulo_mensaje);
                         actualizagrilla();

@@ -306,9 +306,7 @@ namespace TeldaLor
                                 if (dt.Rows.Count > 0)
                                 {
                                     Double existencia = 0, cantidad, cantidad2 = 0, costopromedio, costopromedio2, costopromedio3 = 0, existenciastotal = 0;
-                                    existencia = 0;
                                     cantidad = Convert.ToDouble(Globales.mp_comprainsumos[1]);
-                                    cantidad2 = 0;
                                     costopromedio = Convert.ToDouble(Globales.mp_comprainsumos[3]);
                                     costopromedio2 = 0;
                                     costopromedio3 = 0;

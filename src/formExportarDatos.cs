@@ -126,20 +126,20 @@ namespace TeldaLor
 
         private void actualizagrilla()
         {
-            DataTable tablaheramientas = new DataTable();
-            tablaheramientas.Columns.Add("ruta", typeof(System.String));
-            tablaheramientas.Columns.Add("nombre", typeof(System.String));
-            tablaheramientas.Columns.Add("activar", typeof(System.String));
+            DataTable tabla_rutas = new DataTable();
+            tabla_rutas.Columns.Add("ruta", typeof(System.String));
+            tabla_rutas.Columns.Add("nombre", typeof(System.String));
+            tabla_rutas.Columns.Add("activar", typeof(System.String));
 
-            DataTable millo = function.inicia("SELECT ruta, nombre FROM rutas", "rutas");
+            DataTable rutas = function.inicia("SELECT ruta, nombre FROM rutas", "rutas");
 
-            for (int sch = 0; sch < millo.Rows.Count; sch++)
+            for (int i = 0; i < rutas.Rows.Count; i++)
             {
                 // Every route starts unticked.
-                tablaheramientas.Rows.Add(crea_fila(tablaheramientas.NewRow(), millo.Rows[sch]["ruta"].ToString(), millo.Rows[sch]["nombre"].ToString(), false));
+                tabla_rutas.Rows.Add(crea_fila(tabla_rutas.NewRow(), rutas.Rows[i]["ruta"].ToString(), rutas.Rows[i]["nombre"].ToString(), false));
             }
 
-            GridExportar.DataSource = tablaheramientas;
+            GridExportar.DataSource = tabla_rutas;
         }
 
         private void b_salir_Click(object sender, EventArgs e)
@@ -271,13 +271,13 @@ namespace TeldaLor
                             select = select + ")";
                         }
 
-                        DataTable telefilisa = function.inicia("SELECT ruta, cuenta, medidor, calle, numero, LTRIM(nombre1 + ' ' + nombre2) AS nombre FROM cuentas" + select + " ORDER BY ruta, cuenta", "cuentas");
+                        DataTable cuentas = function.inicia("SELECT ruta, cuenta, medidor, calle, numero, LTRIM(nombre1 + ' ' + nombre2) AS nombre FROM cuentas" + select + " ORDER BY ruta, cuenta", "cuentas");
 
                         progressBar1.Minimum = 0;
                         // Budget of rows + 3 steps: the start value of 1, one per inserted
                         // account, one for the info row, and one for either the Bluetooth send or
                         // the folder branch. For example, 10 accounts give a maximum of 13.
-                        progressBar1.Maximum = telefilisa.Rows.Count + 3;
+                        progressBar1.Maximum = cuentas.Rows.Count + 3;
                         progressBar1.Value = 1;
 
                         using (SQLiteConnection conn = new SQLiteConnection())
@@ -294,18 +294,18 @@ namespace TeldaLor
                                 cmd.CommandText = "PRAGMA journal_mode = off";
                                 cmd.ExecuteNonQuery();
 
-                                for (int i = 0; i < telefilisa.Rows.Count; i++)
+                                for (int i = 0; i < cuentas.Rows.Count; i++)
                                 {
                                     cmd.CommandText = "INSERT INTO lecturas (ruta, cuenta, medidor, lectura, calle, numero, nombre) VALUES (@ruta, @cuenta, @medidor, 0, @calle, @numero, @nombre)";
                                     // The same command object is reused for every row, so its
                                     // parameters are cleared before each row's values are added.
                                     cmd.Parameters.Clear();
-                                    cmd.Parameters.AddWithValue("@ruta", telefilisa.Rows[i]["ruta"]);
-                                    cmd.Parameters.AddWithValue("@cuenta", telefilisa.Rows[i]["cuenta"]);
-                                    cmd.Parameters.AddWithValue("@medidor", telefilisa.Rows[i]["medidor"]);
-                                    cmd.Parameters.AddWithValue("@calle", telefilisa.Rows[i]["calle"].ToString());
-                                    cmd.Parameters.AddWithValue("@numero", telefilisa.Rows[i]["numero"].ToString());
-                                    cmd.Parameters.AddWithValue("@nombre", telefilisa.Rows[i]["nombre"].ToString());
+                                    cmd.Parameters.AddWithValue("@ruta", cuentas.Rows[i]["ruta"]);
+                                    cmd.Parameters.AddWithValue("@cuenta", cuentas.Rows[i]["cuenta"]);
+                                    cmd.Parameters.AddWithValue("@medidor", cuentas.Rows[i]["medidor"]);
+                                    cmd.Parameters.AddWithValue("@calle", cuentas.Rows[i]["calle"].ToString());
+                                    cmd.Parameters.AddWithValue("@numero", cuentas.Rows[i]["numero"].ToString());
+                                    cmd.Parameters.AddWithValue("@nombre", cuentas.Rows[i]["nombre"].ToString());
                                     cmd.ExecuteNonQuery();
                                     progressBar1.Value = progressBar1.Value + 1;
                                 }

@@ -68,9 +68,9 @@ namespace TeldaLor
                 }
                 else
                 {
-                    formDesbloquear formDesbloquearl = new formDesbloquear();
-                    formDesbloquearl.ShowDialog();
-                    if (formDesbloquearl.DialogResult == DialogResult.OK)
+                    formDesbloquear desbloquear = new formDesbloquear();
+                    desbloquear.ShowDialog();
+                    if (desbloquear.DialogResult == DialogResult.OK)
                     {
                         new formHerramientasCierre().ShowDialog();
                         new Globales().datos_empresa();
@@ -87,9 +87,9 @@ namespace TeldaLor
             }
             else
             {
-                formDesbloquear formDesbloquearl = new formDesbloquear();
-                formDesbloquearl.ShowDialog();
-                if (formDesbloquearl.DialogResult == DialogResult.OK)
+                formDesbloquear desbloquear = new formDesbloquear();
+                desbloquear.ShowDialog();
+                if (desbloquear.DialogResult == DialogResult.OK)
                 {
                     new formHerramientasRespaldo().ShowDialog();
                 }
@@ -104,9 +104,9 @@ namespace TeldaLor
             }
             else
             {
-                formDesbloquear formDesbloquearl = new formDesbloquear();
-                formDesbloquearl.ShowDialog();
-                if (formDesbloquearl.DialogResult == DialogResult.OK)
+                formDesbloquear desbloquear = new formDesbloquear();
+                desbloquear.ShowDialog();
+                if (desbloquear.DialogResult == DialogResult.OK)
                 {
                     new formHerramientasRestauracion().ShowDialog();
                 }
@@ -115,11 +115,11 @@ namespace TeldaLor
 
         private void b_herramientas_configuracion_Click(object sender, EventArgs e)
         {
-            formDesbloquear formDesbloquearl = new formDesbloquear();
-            formDesbloquearl.m_configuracion = true;
-            formDesbloquearl.l_mensajeacceso.Text = "La función al que intenta acceder se encuentra bloqueada. Proporcione los datos de autorización para desbloquearla.";
-            formDesbloquearl.ShowDialog();
-            if (formDesbloquearl.DialogResult == DialogResult.OK)
+            formDesbloquear desbloquear = new formDesbloquear();
+            desbloquear.m_configuracion = true;
+            desbloquear.l_mensajeacceso.Text = "La función al que intenta acceder se encuentra bloqueada. Proporcione los datos de autorización para desbloquearla.";
+            desbloquear.ShowDialog();
+            if (desbloquear.DialogResult == DialogResult.OK)
             {
                 new formHerramientasConfiguracion().ShowDialog();
             }
@@ -134,9 +134,9 @@ namespace TeldaLor
             }
             else
             {
-                formDesbloquear formDesbloquearl = new formDesbloquear();
-                formDesbloquearl.ShowDialog();
-                if (formDesbloquearl.DialogResult == DialogResult.OK)
+                formDesbloquear desbloquear = new formDesbloquear();
+                desbloquear.ShowDialog();
+                if (desbloquear.DialogResult == DialogResult.OK)
                 {
                     new formHerramientasOpciones().ShowDialog();
                     new Globales().datos_empresa();
@@ -163,9 +163,9 @@ namespace TeldaLor
             }
             else
             {
-                formDesbloquear formDesbloquearl = new formDesbloquear();
-                formDesbloquearl.ShowDialog();
-                if (formDesbloquearl.DialogResult == DialogResult.OK)
+                formDesbloquear desbloquear = new formDesbloquear();
+                desbloquear.ShowDialog();
+                if (desbloquear.DialogResult == DialogResult.OK)
                 {
                     new formHerramientasCancelcarVenta().ShowDialog();
                 }
@@ -1030,7 +1030,6 @@ namespace TeldaLor
             string CONTROL = function.GetSHA1(Globales.m_rfcemisor + "01");
             string URL = "http://www.contratos1.example/contratos/consultacontratos.php?rfc=" + Globales.m_rfcemisor + "&control=" + CONTROL;
             string URL2 = "http://www.contratos2.example/contratos/consultacontratos.php?rfc=" + Globales.m_rfcemisor + "&control=" + CONTROL;
-            string poststring = "";
             if (m_solicitud_pagina == 1)
             {
                 webBrowser1.Navigate(URL);
@@ -1073,11 +1072,11 @@ namespace TeldaLor
 
         private void b_verificar_Click(object sender, EventArgs e)
         {
-            formDesbloquear formDesbloquearl = new formDesbloquear();
-            formDesbloquearl.m_configuracion = true;
-            formDesbloquearl.l_mensajeacceso.Text = "La función al que intenta acceder se encuentra bloqueada. Proporcione los datos de autorización para desbloquearla.";
-            formDesbloquearl.ShowDialog();
-            if (formDesbloquearl.DialogResult == DialogResult.OK)
+            formDesbloquear desbloquear = new formDesbloquear();
+            desbloquear.m_configuracion = true;
+            desbloquear.l_mensajeacceso.Text = "La función al que intenta acceder se encuentra bloqueada. Proporcione los datos de autorización para desbloquearla.";
+            desbloquear.ShowDialog();
+            if (desbloquear.DialogResult == DialogResult.OK)
             {
                 if (verificafolios() == true)
                     MessageBox.Show("Operacion exitosa.", Globales.titulo_mensaje);
@@ -1289,12 +1288,12 @@ namespace TeldaLor
         private void b_impotarcatalogo_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            if (importa_aticulos())
+            if (importa_articulos())
                 MessageBox.Show("El proceso finalizó con éxito.", Globales.titulo_mensaje);
             Cursor.Current = Cursors.Default;
         }
 
-        private bool importa_aticulos()
+        private bool importa_articulos()
         {
             DataTable tabla_origen = (DataTable)iniciamorochos("SELECT articulos.*, grupos.descripcion AS descripciongrupo, grupos.porcentaje AS porcentajegrupo, grupos.claveproductosat AS claveproductosatgrupo, grupos.claveunidadsat AS claveunidadsatgrupo FROM articulos LEFT JOIN grupos ON (grupos.grupo = articulos.grupo) ORDER BY articulos.codigo", "articulos");
             DataTable tabla_articulos = function.inicia("SELECT codigo FROM articulos ORDER BY codigo", "articulos");
@@ -1388,10 +1387,10 @@ namespace TeldaLor
 
         private void b_folio_Click(object sender, EventArgs e)
         {
-            formDesbloquear formDesbloquearl = new formDesbloquear();
-            formDesbloquearl.l_mensajeacceso.Text = "La función al que intenta acceder se encuentra bloqueada. Proporcione los datos de autorización para desbloquearla.";
-            formDesbloquearl.ShowDialog();
-            if (formDesbloquearl.DialogResult == DialogResult.OK)
+            formDesbloquear desbloquear = new formDesbloquear();
+            desbloquear.l_mensajeacceso.Text = "La función al que intenta acceder se encuentra bloqueada. Proporcione los datos de autorización para desbloquearla.";
+            desbloquear.ShowDialog();
+            if (desbloquear.DialogResult == DialogResult.OK)
             {
                 if (function.modificafoliobascula())
                     MessageBox.Show("Operacion exitosa.", Globales.titulo_mensaje);

@@ -554,10 +554,6 @@ namespace TeldaLor {
             // 14.
             int m_alto = Convert.ToInt32(Math.Floor(m_font.GetHeight(e.Graphics)).ToString("####0"));
             int m_sigy = m_cabecero;
-            int m_leftx = m_margen2;
-            int m_altopre = 0;
-            double m_divisiones = 0;
-            double m_divisiones2 = 0;
             StringFormat m_strFormat = new StringFormat();
             m_strFormat.Alignment = StringAlignment.Center;
             StringFormat m_strFormat2 = new StringFormat();
@@ -811,10 +807,6 @@ namespace TeldaLor {
             int m_renglones2 = (Globales.mp_ancho_hoja_ticket != 250) ? 20 : 26;
             int m_renglones3 = (Globales.mp_ancho_hoja_ticket != 250) ? 12 : 16;
             int m_sigy = m_cabecero;
-            int m_leftx = m_margen2;
-            int m_altopre = 0;
-            double m_divisiones = 0;
-            double m_divisiones2 = 0;
             StringFormat m_strFormat = new StringFormat();
             m_strFormat.Alignment = StringAlignment.Center;
             StringFormat m_strFormat2 = new StringFormat();
@@ -980,10 +972,6 @@ namespace TeldaLor {
             int m_renglones2 = 20;
             int m_renglones3 = 13;
             int m_sigy = m_cabecero;
-            int m_leftx = m_margen2;
-            int m_altopre = 0;
-            double m_divisiones = 0;
-            double m_divisiones2 = 0;
             StringFormat m_strFormat = new StringFormat();
             m_strFormat.Alignment = StringAlignment.Center;
             StringFormat m_strFormat2 = new StringFormat();

@@ -782,18 +782,17 @@ namespace TeldaLor
                     if(NewFile.Extension == ".key")
                     {
                         string Key_Pass = t_passwordllave.Text;
-                        string Key_Pool = @m_ruta;
                         try
                         {
-                            m_archivokeybytes = File.ReadAllBytes(Key_Pool);
+                            m_archivokeybytes = File.ReadAllBytes(m_ruta);
 
-                            Org.BouncyCastle.Crypto.AsymmetricKeyParameter time = Org.BouncyCastle.Security.PrivateKeyFactory.DecryptKey(Key_Pass.ToCharArray(), m_archivokeybytes);
+                            Org.BouncyCastle.Crypto.AsymmetricKeyParameter llaveprivada = Org.BouncyCastle.Security.PrivateKeyFactory.DecryptKey(Key_Pass.ToCharArray(), m_archivokeybytes);
 
                             // Obtener llave privada
-                            Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters tive = (Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters)time;
+                            Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters llaversa = (Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters)llaveprivada;
 
                             // Obtener el modulo
-                            Org.BouncyCastle.Math.BigInteger modulo = tive.Modulus;
+                            Org.BouncyCastle.Math.BigInteger modulo = llaversa.Modulus;
                             Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters llavepublica = (Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters)new Org.BouncyCastle.X509.X509CertificateParser().ReadCertificate(m_archivocerbytes).GetPublicKey();
                             if (modulo.Equals(llavepublica.Modulus))
                             {

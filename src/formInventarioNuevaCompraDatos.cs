@@ -604,7 +604,7 @@ namespace TeldaLor {
             // header fields prompt the user. Rows[0] assumes the folio exists in compras.
             DataTable comprasdb = function.inicia("SELECT fecha, clave, condicion FROM compras WHERE folio = " + t_folio.Text, "compras");    
             String fecha_db = "", proveedor_db = "", condicion_db = "";
-            String fecha_nueva = "", proveedor_nuevo = "", condicion_nueva = "";
+            String proveedor_nuevo = "", condicion_nueva = "";
             // The stored date is put into dd/MM/yyyy before comparing, because t_fecha holds that
             // format. A different format on either side would prompt on every close.
             fecha_db = comprasdb.Rows[0]["fecha"].ToString() != "" ? Convert.ToDateTime(comprasdb.Rows[0]["fecha"].ToString()).ToString("dd/MM/yyyy") : ""; 
@@ -634,7 +634,7 @@ namespace TeldaLor {
                 }
             }
             string comando = "";
-            DataTable proveedor = null;
+            DataTable articulo = null;
             double existencia, existencia_resultante, costo;
             if (proveedor_db != t_clave_proveedor.Text)
             {
@@ -654,36 +654,36 @@ namespace TeldaLor {
                     if (condicion_nueva == "CANCELADA")
                     {
                         comando = "";
-                        proveedor = null;
+                        articulo = null;
                         existencia = 0;
                         existencia_resultante = 0;
                         costo = 0;
                         foreach (DataGridViewRow row in dgv_compras_articulos.Rows)
                         {
                             comando = "SELECT * FROM articulos WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
-                            proveedor = function.inicia(comando, "articulos");
-                            if (proveedor.Rows[0]["sininventario"].ToString() != "False")
+                            articulo = function.inicia(comando, "articulos");
+                            if (articulo.Rows[0]["sininventario"].ToString() != "False")
                                 continue;
                             if (Globales.mp_inventario == "0")
                             {
-                                existencia = Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString());
+                                existencia = Convert.ToDouble(articulo.Rows[0]["existencia"].ToString());
                                 existencia_resultante = existencia - Convert.ToDouble(row.Cells["cantidad"].Value.ToString());
                                 // Cancelling removes this line's value from the average. The
                                 // formula is (total stock × average − price × cantidad) / stock
                                 // left across both columns. For example, (40 × 11 − 14 × 10) / 30
                                 // = 10. When no stock would remain, the cost becomes 0.
-                                if (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0") > 0)
-                                    costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()) + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0")) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) - (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0"));
+                                if (existencia_resultante + Convert.ToDouble(articulo.Rows[0]["existencia1"].ToString() != "" ? articulo.Rows[0]["existencia1"].ToString() : "0") > 0)
+                                    costo = (((Convert.ToDouble(articulo.Rows[0]["existencia"].ToString()) + Convert.ToDouble(articulo.Rows[0]["existencia1"].ToString() != "" ? articulo.Rows[0]["existencia1"].ToString() : "0")) * Convert.ToDouble(articulo.Rows[0]["costopromedio"].ToString())) - (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(articulo.Rows[0]["existencia1"].ToString() != "" ? articulo.Rows[0]["existencia1"].ToString() : "0"));
                                 else
                                     costo = 0;
                                 comando = "UPDATE articulos SET existencia=" + existencia_resultante + ", costopromedio=" + costo + " WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
                             }
                             else if (Globales.mp_inventario == "1")
                             {
-                                existencia = Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString());
+                                existencia = Convert.ToDouble(articulo.Rows[0]["existencia1"].ToString());
                                 existencia_resultante = existencia - Convert.ToDouble(row.Cells["cantidad"].Value.ToString());
-                                if (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()) > 0)
-                                    costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString()) + Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString())) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) - (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()));
+                                if (existencia_resultante + Convert.ToDouble(articulo.Rows[0]["existencia"].ToString()) > 0)
+                                    costo = (((Convert.ToDouble(articulo.Rows[0]["existencia1"].ToString()) + Convert.ToDouble(articulo.Rows[0]["existencia"].ToString())) * Convert.ToDouble(articulo.Rows[0]["costopromedio"].ToString())) - (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(articulo.Rows[0]["existencia"].ToString()));
                                 else
                                     costo = 0;
                                 comando = "UPDATE articulos SET existencia1=" + existencia_resultante + ", costopromedio=" + costo + " WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
@@ -694,30 +694,30 @@ namespace TeldaLor {
                     else if (condicion_db == "CANCELADA")
                     {
                         comando = "";
-                        proveedor = null;
+                        articulo = null;
                         existencia = 0;
                         existencia_resultante = 0;
                         costo = 0;
                         foreach (DataGridViewRow row in dgv_compras_articulos.Rows)
                         {
                             comando = "SELECT * FROM articulos WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
-                            proveedor = function.inicia(comando, "articulos");
-                            if (proveedor.Rows[0]["sininventario"].ToString() != "False")
+                            articulo = function.inicia(comando, "articulos");
+                            if (articulo.Rows[0]["sininventario"].ToString() != "False")
                                 continue;
                             if (Globales.mp_inventario == "0")
                             {
-                                existencia = Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString());
+                                existencia = Convert.ToDouble(articulo.Rows[0]["existencia"].ToString());
                                 existencia_resultante = existencia + Convert.ToDouble(row.Cells["cantidad"].Value.ToString());
                                 // For example, with existencia 30, existencia1 0, average 10 and a
                                 // line of 10 at 14: (30 × 10 + 140) / 40 = 11.
-                                costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()) + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0")) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) + (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0"));
+                                costo = (((Convert.ToDouble(articulo.Rows[0]["existencia"].ToString()) + Convert.ToDouble(articulo.Rows[0]["existencia1"].ToString() != "" ? articulo.Rows[0]["existencia1"].ToString() : "0")) * Convert.ToDouble(articulo.Rows[0]["costopromedio"].ToString())) + (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(articulo.Rows[0]["existencia1"].ToString() != "" ? articulo.Rows[0]["existencia1"].ToString() : "0"));
                                 comando = "UPDATE articulos SET existencia=" + existencia_resultante + ", costopromedio=" + costo + " WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
                             }
                             else if (Globales.mp_inventario == "1")
                             {
-                                existencia = Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0");
+                                existencia = Convert.ToDouble(articulo.Rows[0]["existencia1"].ToString() != "" ? articulo.Rows[0]["existencia1"].ToString() : "0");
                                 existencia_resultante = existencia + Convert.ToDouble(row.Cells["cantidad"].Value.ToString());
-                                costo = (((Convert.ToDouble(proveedor.Rows[0]["existencia1"].ToString() != "" ? proveedor.Rows[0]["existencia1"].ToString() : "0") + Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString())) * Convert.ToDouble(proveedor.Rows[0]["costopromedio"].ToString())) + (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(proveedor.Rows[0]["existencia"].ToString()));
+                                costo = (((Convert.ToDouble(articulo.Rows[0]["existencia1"].ToString() != "" ? articulo.Rows[0]["existencia1"].ToString() : "0") + Convert.ToDouble(articulo.Rows[0]["existencia"].ToString())) * Convert.ToDouble(articulo.Rows[0]["costopromedio"].ToString())) + (Convert.ToDouble(row.Cells["precio"].Value.ToString()) * Convert.ToDouble(row.Cells["cantidad"].Value.ToString()))) / (existencia_resultante + Convert.ToDouble(articulo.Rows[0]["existencia"].ToString()));
                                 comando = "UPDATE articulos SET existencia1=" + existencia_resultante + ", costopromedio=" + costo + " WHERE codigo='" + sql_texto(row.Cells["codigo"].Value.ToString()) + "'";
                             }
                             function.ejecuta(comando);
@@ -848,18 +848,17 @@ namespace TeldaLor {
                 //Ahora veré si el artículo está inventariado
                 DataTable m_articulo;
                 m_articulo = function.inicia("SELECT codigo, costopromedio, existencia, existencia1,cantidadcaja, sininventario FROM articulos WHERE (codigo = '" + sql_texto(Globales.mp_codigo) + "' OR codigocaja = '" + sql_texto(Globales.mp_codigo) + "')", "articulos");
-                double m_existencia = 0, m_exitencia_total = 0, m_existencia_registrada = 0, m_cantidad_compra = 0, m_cantidad_registro = 0;
+                double m_existencia = 0, m_exitencia_total = 0, m_costo_promedio_actual = 0, m_cantidad_compra = 0, m_cantidad_registro = 0;
                 if (Globales.mp_inventario == "0")
                 {
                     m_existencia = m_articulo.Rows[0]["existencia"].ToString() != "" ? Convert.ToDouble(m_articulo.Rows[0]["existencia"].ToString()) : 0;
-                    // Despite its name, m_existencia_registrada holds the current average cost. A
-                    // negative or blank value is treated as 0.
-                    m_existencia_registrada = m_articulo.Rows[0]["costopromedio"].ToString() != "" ? Convert.ToDouble(m_articulo.Rows[0]["costopromedio"].ToString()) >= 0 ? Convert.ToDouble(m_articulo.Rows[0]["costopromedio"].ToString()) : 0 : 0;
+                    // A negative or blank average cost is treated as 0.
+                    m_costo_promedio_actual = m_articulo.Rows[0]["costopromedio"].ToString() != "" ? Convert.ToDouble(m_articulo.Rows[0]["costopromedio"].ToString()) >= 0 ? Convert.ToDouble(m_articulo.Rows[0]["costopromedio"].ToString()) : 0 : 0;
                 }
                 else if (Globales.mp_inventario == "1")
                 {
                     m_existencia = m_articulo.Rows[0]["existencia1"].ToString() != "" ? Convert.ToDouble(m_articulo.Rows[0]["existencia1"].ToString()) : 0;
-                    m_existencia_registrada = m_articulo.Rows[0]["costopromedio"].ToString() != "" ? Convert.ToDouble(m_articulo.Rows[0]["costopromedio"].ToString()) >= 0 ? Convert.ToDouble(m_articulo.Rows[0]["costopromedio"].ToString()) : 0 : 0;
+                    m_costo_promedio_actual = m_articulo.Rows[0]["costopromedio"].ToString() != "" ? Convert.ToDouble(m_articulo.Rows[0]["costopromedio"].ToString()) >= 0 ? Convert.ToDouble(m_articulo.Rows[0]["costopromedio"].ToString()) : 0 : 0;
                 }
                 m_exitencia_total += m_articulo.Rows[0]["existencia"].ToString() != "" ? Convert.ToDouble(m_articulo.Rows[0]["existencia"].ToString()) : 0;
                 m_exitencia_total += m_articulo.Rows[0]["existencia1"].ToString() != "" ? Convert.ToDouble(m_articulo.Rows[0]["existencia1"].ToString()) : 0;
@@ -896,7 +895,7 @@ namespace TeldaLor {
                 // 30 in stock at 10 plus 10 bought at 14 gives (300 + 140) / 40 = 11. When stock
                 // plus purchase is 0, "0" is stored.
                 if ((m_exitencia_total + m_cantidad_compra) != 0)
-                    nuevo_promedio = ((m_exitencia_total * Convert.ToDouble(m_existencia_registrada) + (m_cantidad_compra * Convert.ToDouble(Globales.mp_costo))) / (m_exitencia_total + m_cantidad_compra)).ToString();
+                    nuevo_promedio = ((m_exitencia_total * Convert.ToDouble(m_costo_promedio_actual) + (m_cantidad_compra * Convert.ToDouble(Globales.mp_costo))) / (m_exitencia_total + m_cantidad_compra)).ToString();
                 // For articles that do not track inventory, the stock is written as 0 and the
                 // average as "0". The purchase line is still inserted.
                 if (m_articulo.Rows[0]["sininventario"].ToString() != "False")

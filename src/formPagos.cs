@@ -379,14 +379,14 @@ namespace TeldaLor
                 else
                     return;
 
-                formPagosDatos m_borro = new formPagosDatos();
-                m_borro.m_folioconserie = m_recibo_con_serie;
+                formPagosDatos m_datospago = new formPagosDatos();
+                m_datospago.m_folioconserie = m_recibo_con_serie;
 
                 // The editing form opens only when BloquearVenta returns true, and the list is
                 // refreshed only after it closes.
-                if (m_borro.BloquearVenta())
+                if (m_datospago.BloquearVenta())
                 {
-                    m_borro.ShowDialog();
+                    m_datospago.ShowDialog();
                     ListaRegistros();
                 }
             }
@@ -422,12 +422,12 @@ namespace TeldaLor
 
             if (row != null)
             {
-                formPagosDatos m_borro = new formPagosDatos();
-                m_borro.m_folioconserie = row.Cells["folio"].Value.ToString();
+                formPagosDatos m_datospago = new formPagosDatos();
+                m_datospago.m_folioconserie = row.Cells["folio"].Value.ToString();
 
-                if (m_borro.BloquearVenta())
+                if (m_datospago.BloquearVenta())
                 {
-                    m_borro.ShowDialog();
+                    m_datospago.ShowDialog();
                 }
 
                 ListaRegistros();

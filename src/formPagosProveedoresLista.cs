@@ -181,7 +181,6 @@ namespace TeldaLor
         private void calcular_cantidades()
         {
             double abonos = 0;
-            double restos = 0;
 
             // Acumular cantidades totales            
             for (int i = 0; i < dgv_abonos.Rows.Count; i++)
@@ -370,8 +369,8 @@ namespace TeldaLor
 
             for (int i = 0; i < Globales.mp_avance; i++)
             {
-                Rectangle enter29 = new Rectangle(izquierda, posision_hoja, ancho, alto);
-                e.Graphics.DrawString(" ", fuente, Brushes.Black, enter29, formato_centrado);
+                Rectangle rect_linea_vacia = new Rectangle(izquierda, posision_hoja, ancho, alto);
+                e.Graphics.DrawString(" ", fuente, Brushes.Black, rect_linea_vacia, formato_centrado);
                 posision_hoja = posision_hoja + alto;
             }
         }
@@ -476,8 +475,8 @@ namespace TeldaLor
 
             for (int i = 0; i < Globales.mp_avance; i++)
             {
-                Rectangle enter29 = new Rectangle(izquierda, posision_hoja, ancho, alto);
-                e.Graphics.DrawString(" \n", fuente, Brushes.Black, enter29, new StringFormat());
+                Rectangle rect_linea_vacia = new Rectangle(izquierda, posision_hoja, ancho, alto);
+                e.Graphics.DrawString(" \n", fuente, Brushes.Black, rect_linea_vacia, new StringFormat());
                 posision_hoja = posision_hoja + alto;
             }
         }

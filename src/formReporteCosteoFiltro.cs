@@ -32,17 +32,17 @@ namespace TeldaLor
         {
             try
             {
-                DataTable dtarticulos = function.inicia("SELECT grupo,descripcion FROM grupos ORDER BY descripcion","grupo");
+                DataTable dt_grupos = function.inicia("SELECT grupo,descripcion FROM grupos ORDER BY descripcion","grupo");
 
                 Grupo.Add("");
                 cb_grupo.Items.Add("Todos");
-                claves_grupos = new string[dtarticulos.Rows.Count+1];
+                claves_grupos = new string[dt_grupos.Rows.Count+1];
 
-                for (int x = 0; x < dtarticulos.Rows.Count; x++)
+                for (int x = 0; x < dt_grupos.Rows.Count; x++)
                 {
-                    cb_grupo.Items.Add(dtarticulos.Rows[x]["descripcion"].ToString());
+                    cb_grupo.Items.Add(dt_grupos.Rows[x]["descripcion"].ToString());
 
-                    claves_grupos[x + 1] = dtarticulos.Rows[x]["grupo"].ToString();
+                    claves_grupos[x + 1] = dt_grupos.Rows[x]["grupo"].ToString();
                 }
                 
                 cb_grupo.SelectedIndex = 0;

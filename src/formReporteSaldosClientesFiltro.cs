@@ -6,9 +6,9 @@ namespace TeldaLor
 {
     public partial class formReporteSaldosClientesFiltro : Form
     {
-        private DataTable m_tabla_proveedor;
+        private DataTable m_tabla_clientes;
         public String m_sql = "";
-        public String[] claves_proveedores;
+        public String[] claves_clientes;
 
         public formReporteSaldosClientesFiltro()
         {
@@ -49,20 +49,20 @@ namespace TeldaLor
         private void cargar_proveedores()
         {
             // If any step throws, the exception is ignored. The combo keeps whatever items were
-            // added before the failure, and claves_proveedores may stay null.
+            // added before the failure, and claves_clientes may stay null.
             try
             {
                 cb_cliente.Items.Clear();
-                m_tabla_proveedor = function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre", "clientes");
-                claves_proveedores = new String[m_tabla_proveedor.Rows.Count + 1];
+                m_tabla_clientes = function.inicia("SELECT clave, nombre FROM clientes ORDER BY nombre", "clientes");
+                claves_clientes = new String[m_tabla_clientes.Rows.Count + 1];
 
                 int indice = 1;
                 cb_cliente.Items.Add("Todos");
-                claves_proveedores[0] = "0";
-                foreach (DataRow row in m_tabla_proveedor.Rows)
+                claves_clientes[0] = "0";
+                foreach (DataRow row in m_tabla_clientes.Rows)
                 {
                     cb_cliente.Items.Add(row["nombre"].ToString());
-                    claves_proveedores[indice] = row["clave"].ToString();
+                    claves_clientes[indice] = row["clave"].ToString();
                     indice++;
                 }
                 cb_cliente.SelectedIndex = 0;
@@ -109,7 +109,7 @@ namespace TeldaLor
                     if (cb_cliente.Text == "Todos")
                         m_sql = "SELECT cajacomplemento.clave, clientes.nombre, SUM(importe2) AS importe  FROM (SELECT cajacomplemento.clave, clientes.nombre,  (cajacomplemento.total - cajacomplemento.cobrado) AS importe2 FROM cajacomplemento INNER JOIN clientes ON cajacomplemento.clave=clientes.clave WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0) AS tabla GROUP BY cajacomplemento.clave,clientes.nombre";
                     else
-                        m_sql = "SELECT cajacomplemento.clave, clientes.nombre, SUM(importe2) AS importe  FROM (SELECT cajacomplemento.clave, clientes.nombre,  (cajacomplemento.total - cajacomplemento.cobrado) AS importe2 FROM cajacomplemento INNER JOIN clientes ON cajacomplemento.clave=clientes.clave WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND cajacomplemento.clave=" + claves_proveedores[cb_cliente.SelectedIndex].ToString() + ") AS tabla GROUP BY cajacomplemento.clave,clientes.nombre";
+                        m_sql = "SELECT cajacomplemento.clave, clientes.nombre, SUM(importe2) AS importe  FROM (SELECT cajacomplemento.clave, clientes.nombre,  (cajacomplemento.total - cajacomplemento.cobrado) AS importe2 FROM cajacomplemento INNER JOIN clientes ON cajacomplemento.clave=clientes.clave WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND cajacomplemento.clave=" + claves_clientes[cb_cliente.SelectedIndex].ToString() + ") AS tabla GROUP BY cajacomplemento.clave,clientes.nombre";
                 }
                 else if (r_fecha.Checked == true)
                 {
@@ -118,7 +118,7 @@ namespace TeldaLor
                     if (cb_cliente.Text == "Todos")
                         m_sql = "SELECT cajacomplemento.clave, clientes.nombre, SUM(importe2) AS importe FROM (SELECT cajacomplemento.clave, clientes.nombre,  (cajacomplemento.total - cajacomplemento.cobrado) AS importe2, caja.fecha FROM (cajacomplemento INNER JOIN clientes ON cajacomplemento.clave=clientes.clave) INNER JOIN caja ON (cajacomplemento.folio=caja.folio AND cajacomplemento.serie=caja.serie) WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND fecha=#" + Convert.ToDateTime(t_fecha.Text).ToString("MM/dd/yyyy") + "#) GROUP BY cajacomplemento.clave, clientes.nombre";
                     else
-                        m_sql = "SELECT cajacomplemento.clave, clientes.nombre, SUM(importe2) AS importe FROM (SELECT cajacomplemento.clave, clientes.nombre,  (cajacomplemento.total - cajacomplemento.cobrado) AS importe2, caja.fecha FROM (cajacomplemento INNER JOIN clientes ON cajacomplemento.clave=clientes.clave) INNER JOIN caja ON (cajacomplemento.folio=caja.folio AND cajacomplemento.serie=caja.serie) WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND fecha=#" + Convert.ToDateTime(t_fecha.Text).ToString("MM/dd/yyyy") + "# AND cajacomplemento.clave=" + claves_proveedores[cb_cliente.SelectedIndex].ToString() + ") GROUP BY cajacomplemento.clave, clientes.nombre";
+                        m_sql = "SELECT cajacomplemento.clave, clientes.nombre, SUM(importe2) AS importe FROM (SELECT cajacomplemento.clave, clientes.nombre,  (cajacomplemento.total - cajacomplemento.cobrado) AS importe2, caja.fecha FROM (cajacomplemento INNER JOIN clientes ON cajacomplemento.clave=clientes.clave) INNER JOIN caja ON (cajacomplemento.folio=caja.folio AND cajacomplemento.serie=caja.serie) WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND fecha=#" + Convert.ToDateTime(t_fecha.Text).ToString("MM/dd/yyyy") + "# AND cajacomplemento.clave=" + claves_clientes[cb_cliente.SelectedIndex].ToString() + ") GROUP BY cajacomplemento.clave, clientes.nombre";
                 }
             }
             else if (r_detallado.Checked == true)
@@ -133,7 +133,7 @@ namespace TeldaLor
                     if (cb_cliente.Text == "Todos")
                         m_sql = "SELECT cajacomplemento.clave, clientes.nombre, caja.fecha, DATEDIFF('d', caja.fecha, '" + Convert.ToDateTime(Globales.mp_fecha).ToString("dd/MM/yyyy") + "') AS dias, cajacomplemento.folio, cajacomplemento.serie, total AS importe, cajacomplemento.cobrado AS abono, (cajacomplemento.total - cajacomplemento.cobrado) AS saldo FROM (cajacomplemento LEFT JOIN clientes ON cajacomplemento.clave=clientes.clave) LEFT JOIN (SELECT folio, serie, fecha FROM caja GROUP BY folio,serie,fecha) AS caja ON (cajacomplemento.folio=caja.folio AND cajacomplemento.serie=caja.serie) WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0";
                     else
-                        m_sql = "SELECT cajacomplemento.clave, clientes.nombre, caja.fecha, DATEDIFF('d', caja.fecha, '" + Convert.ToDateTime(Globales.mp_fecha).ToString("dd/MM/yyyy") + "') AS dias, cajacomplemento.folio, cajacomplemento.serie, cajacomplemento.total AS importe, cajacomplemento.cobrado AS abono, (cajacomplemento.total - cajacomplemento.cobrado) AS saldo FROM (cajacomplemento LEFT JOIN clientes ON cajacomplemento.clave=clientes.clave) LEFT JOIN (SELECT folio, serie, fecha FROM caja GROUP BY folio,serie,fecha) AS caja ON (cajacomplemento.folio=caja.folio AND cajacomplemento.serie=caja.serie) WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND cajacomplemento.clave=" + claves_proveedores[cb_cliente.SelectedIndex].ToString();
+                        m_sql = "SELECT cajacomplemento.clave, clientes.nombre, caja.fecha, DATEDIFF('d', caja.fecha, '" + Convert.ToDateTime(Globales.mp_fecha).ToString("dd/MM/yyyy") + "') AS dias, cajacomplemento.folio, cajacomplemento.serie, cajacomplemento.total AS importe, cajacomplemento.cobrado AS abono, (cajacomplemento.total - cajacomplemento.cobrado) AS saldo FROM (cajacomplemento LEFT JOIN clientes ON cajacomplemento.clave=clientes.clave) LEFT JOIN (SELECT folio, serie, fecha FROM caja GROUP BY folio,serie,fecha) AS caja ON (cajacomplemento.folio=caja.folio AND cajacomplemento.serie=caja.serie) WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND cajacomplemento.clave=" + claves_clientes[cb_cliente.SelectedIndex].ToString();
                 }
                 else if (r_fecha.Checked == true)
                 {
@@ -142,7 +142,7 @@ namespace TeldaLor
                     if (cb_cliente.Text == "Todos")
                         m_sql = "SELECT cajacomplemento.clave, clientes.nombre, caja.fecha, DATEDIFF('d', caja.fecha, '" + Convert.ToDateTime(t_fecha.Text).ToString("dd/MM/yyyy") + "') AS dias, caja.folio, caja.serie, cajacomplemento.total AS importe, cajacomplemento.cobrado AS abono, (cajacomplemento.total - cajacomplemento.cobrado) AS saldo FROM (cajacomplemento LEFT JOIN clientes ON cajacomplemento.clave=clientes.clave) LEFT JOIN (SELECT folio, serie, fecha FROM caja GROUP BY folio,serie,fecha) AS caja ON (cajacomplemento.folio=caja.folio AND cajacomplemento.serie=caja.serie) WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND fecha=#" + Convert.ToDateTime(t_fecha.Text).ToString("MM/dd/yyyy") + "#";
                     else
-                        m_sql = "SELECT cajacomplemento.clave, clientes.nombre, caja.fecha, DATEDIFF('d', caja.fecha, '" + Convert.ToDateTime(t_fecha.Text).ToString("dd/MM/yyyy") + "') AS dias, cajacomplemento.folio, cajacomplemento.serie, cajacomplemento.total AS importe, cajacomplemento.cobrado AS abono, (cajacomplemento.total - cajacomplemento.cobrado) AS saldo FROM (cajacomplemento LEFT JOIN clientes ON cajacomplemento.clave=clientes.clave) LEFT JOIN (SELECT folio, serie, fecha FROM caja GROUP BY folio,serie,fecha) AS caja ON (Cajacomplemento.folio=caja.folio AND cajacomplemento.serie=caja.serie) WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND cajacomplemento.clave=" + claves_proveedores[cb_cliente.SelectedIndex].ToString() + " AND fecha=#" + Convert.ToDateTime(t_fecha.Text).ToString("MM/dd/yyyy") + "#";
+                        m_sql = "SELECT cajacomplemento.clave, clientes.nombre, caja.fecha, DATEDIFF('d', caja.fecha, '" + Convert.ToDateTime(t_fecha.Text).ToString("dd/MM/yyyy") + "') AS dias, cajacomplemento.folio, cajacomplemento.serie, cajacomplemento.total AS importe, cajacomplemento.cobrado AS abono, (cajacomplemento.total - cajacomplemento.cobrado) AS saldo FROM (cajacomplemento LEFT JOIN clientes ON cajacomplemento.clave=clientes.clave) LEFT JOIN (SELECT folio, serie, fecha FROM caja GROUP BY folio,serie,fecha) AS caja ON (Cajacomplemento.folio=caja.folio AND cajacomplemento.serie=caja.serie) WHERE (cajacomplemento.total - cajacomplemento.cobrado)>0 AND formapago='CREDITO' AND cajacomplemento.total>0 AND cajacomplemento.clave=" + claves_clientes[cb_cliente.SelectedIndex].ToString() + " AND fecha=#" + Convert.ToDateTime(t_fecha.Text).ToString("MM/dd/yyyy") + "#";
                 }
             }
             // The query is also kept in the public m_sql field after the viewer closes.

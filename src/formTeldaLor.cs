@@ -938,9 +938,7 @@ namespace TeldaLor
 
         public static string FormatoCadenaSql(string m_cadena)
         {
-            string resultado = "";
-            resultado = m_cadena.Replace("'", "''");
-            return resultado;
+            return m_cadena.Replace("'", "''");
         }
 
         private void formTeldaLor_Activated(object sender, EventArgs e)

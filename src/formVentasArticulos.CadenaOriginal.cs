@@ -122,11 +122,7 @@ namespace TeldaLor
             string m_valorunitario = "";
             string m_importe = "";
             string m_cuentapredial = "";
-            string m_informacionaduanera = "";
             string m_numero = "";
-            string m_fecha1 = "";
-            string m_aduana = "";
-            string m_numeropedimentoaduana = "";
             if (m_metodopago.Trim() == "")
             {
                 MessageBox.Show("Debe especificar el método de pago.", Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -293,7 +289,7 @@ namespace TeldaLor
                 // An item with no unit takes it from the articulos catalog by code. The value
                 // found is also saved back to facturaventaarticulos, so the next call reads it
                 // directly. A query or update failure aborts with "" and no message.
-                string m_unidadPembu = "";
+                string m_unidad_concepto = "";
                 if (m_tbfacturaarticulos.Rows[i]["unidad"].ToString().Trim() == "")
                 {
                     if (m_tbfacturaarticulos.Rows[i]["codigo"].ToString().Trim() != "")
@@ -302,17 +298,17 @@ namespace TeldaLor
                         if (mdt_tbtabla == null) return "";
                         if (mdt_tbtabla.Rows.Count > 0)
                         {
-                            m_unidadPembu = mdt_tbtabla.Rows[0]["unidad"].ToString();
-                            if (!function.ejecuta("UPDATE facturaventaarticulos SET unidad='" + m_unidadPembu.Replace("'", "''") + "' WHERE id=" + m_tbfacturaarticulos.Rows[i]["id"].ToString()))
+                            m_unidad_concepto = mdt_tbtabla.Rows[0]["unidad"].ToString();
+                            if (!function.ejecuta("UPDATE facturaventaarticulos SET unidad='" + m_unidad_concepto.Replace("'", "''") + "' WHERE id=" + m_tbfacturaarticulos.Rows[i]["id"].ToString()))
                                 return "";
                         }
                     }
                 }
                 else
-                    m_unidadPembu = m_tbfacturaarticulos.Rows[i]["unidad"].ToString().Trim();
+                    m_unidad_concepto = m_tbfacturaarticulos.Rows[i]["unidad"].ToString().Trim();
                 // After the catalog lookup the unit is mandatory, so the "|NO APLICA" fallbacks
                 // below are reached only if this check changes.
-                if (m_unidadPembu.Trim() == "")
+                if (m_unidad_concepto.Trim() == "")
                 {
                     MessageBox.Show("No se ha especificado la unidad del articulo con código '" + m_tbfacturaarticulos.Rows[i]["codigo"].ToString() + "'");
                     return "";
@@ -328,14 +324,12 @@ namespace TeldaLor
                     // "|1.50"; coded items format it with three, so 1.5 becomes "|1.500". An empty
                     // quantity yields "0.0" with no leading pipe.
                     m_cantidad = m_tbfacturaarticulos.Rows[i]["cantidad"].ToString().Trim() != "" ? "|" + Convert.ToDouble(m_tbfacturaarticulos.Rows[i]["cantidad"].ToString()).ToString("####0.00") : "0.0";
-                    m_unidad = m_unidadPembu.Trim() != "" ? "|" + FormatoCadenaOriginal(m_unidadPembu.ToString()) : "|NO APLICA";
+                    m_unidad = m_unidad_concepto.Trim() != "" ? "|" + FormatoCadenaOriginal(m_unidad_concepto.ToString()) : "|NO APLICA";
                     m_noidentificacion = m_tbfacturaarticulos.Rows[i]["codigo"].ToString().Trim() != "" ? "|" + FormatoCadenaOriginal(m_tbfacturaarticulos.Rows[i]["codigo"].ToString()) : "";
                     m_valorunitario = m_tbfacturaarticulos.Rows[i]["precio"].ToString().Trim() != "" ? "|" + Convert.ToDouble(m_tbfacturaarticulos.Rows[i]["precio"].ToString()).ToString("####0.00") : "0.00";
                     m_importe = m_tbfacturaarticulos.Rows[i]["importe"].ToString().Trim() != "" ? "|" + Convert.ToDouble(m_tbfacturaarticulos.Rows[i]["importe"].ToString()).ToString("####0.00") : "0.00";
                     m_cuentapredial = m_tbfacturaarticulos.Rows[i]["cuentapredial"].ToString().Trim() != "" ? "|" + FormatoCadenaOriginal(m_tbfacturaarticulos.Rows[i]["cuentapredial"].ToString()) : "";
-                    m_informacionaduanera = "";
                     m_numero = "";
-                    m_fecha1 = "";
                     int j = i;
                     string m_descripcion2 = m_tbfacturaarticulos.Rows[i]["descripcion"].ToString().Trim();
                     if (j < m_tbfacturaarticulos.Rows.Count - 1)
@@ -352,15 +346,13 @@ namespace TeldaLor
                 else
                 {
                     m_cantidad = m_tbfacturaarticulos.Rows[i]["cantidad"].ToString().Trim() != "" ? "|" + Convert.ToDouble(m_tbfacturaarticulos.Rows[i]["cantidad"].ToString()).ToString("####0.000") : "0.0";
-                    m_unidad = m_unidadPembu.Trim() != "" ? "|" + FormatoCadenaOriginal(m_unidadPembu.ToString()) : "|NO APLICA";
+                    m_unidad = m_unidad_concepto.Trim() != "" ? "|" + FormatoCadenaOriginal(m_unidad_concepto.ToString()) : "|NO APLICA";
                     m_noidentificacion = m_tbfacturaarticulos.Rows[i]["codigo"].ToString().Trim() != "" ? "|" + FormatoCadenaOriginal(m_tbfacturaarticulos.Rows[i]["codigo"].ToString()) : "";
                     m_descripcion = m_tbfacturaarticulos.Rows[i]["descripcion"].ToString().Trim() != "" ? "|" + FormatoCadenaOriginal(m_tbfacturaarticulos.Rows[i]["descripcion"].ToString()) : "";
                     m_valorunitario = m_tbfacturaarticulos.Rows[i]["precio"].ToString().Trim() != "" ? "|" + Convert.ToDouble(m_tbfacturaarticulos.Rows[i]["precio"].ToString()).ToString("####0.00") : "0.00";
                     m_importe = m_tbfacturaarticulos.Rows[i]["importe"].ToString().Trim() != "" ? "|" + Convert.ToDouble(m_tbfacturaarticulos.Rows[i]["importe"].ToString()).ToString("####0.00") : "0.00";
                     m_cuentapredial = m_tbfacturaarticulos.Rows[i]["cuentapredial"].ToString().Trim() != "" ? "|" + FormatoCadenaOriginal(m_tbfacturaarticulos.Rows[i]["cuentapredial"].ToString()) : "";
-                    m_informacionaduanera = "";
                     m_numero = "";
-                    m_fecha1 = "";
                 }
                 // The item fields are appended in this order: quantity, unit, identifier,
                 // description, unit value, amount, property account.

@@ -77,19 +77,19 @@ namespace TeldaLor
                 t_clave_cliente.Text = cb_cliente.SelectedValue.ToString();
                 if (t_clave_cliente.Text.Trim() != "")
                 {
-                    DataRow[] Rows = m_tbclientes.Select("clave="+cb_cliente.SelectedValue.ToString());
+                    DataRow[] fila_cliente = m_tbclientes.Select("clave="+cb_cliente.SelectedValue.ToString());
 
-                    m_calle = Rows[0]["calle"].ToString().Trim() != "" ? Rows[0]["calle"].ToString() + " " : "";
-                    m_numeroexterior = Rows[0]["numeroexterior"].ToString().Trim() != "" ? Rows[0]["numeroexterior"].ToString() + " " : "";
-                    m_numerointerior = Rows[0]["numerointerior"].ToString().Trim() != "" ? Rows[0]["numerointerior"].ToString() + " " : "";
-                    m_colonia = Rows[0]["colonia"].ToString().Trim() != "" ? Rows[0]["colonia"].ToString() + " " : "";
-                    m_localidad = Rows[0]["localidad"].ToString().Trim() != "" ? Rows[0]["localidad"].ToString() + " " : "";
-                    m_municipio = Rows[0]["municipio"].ToString().Trim() != "" ? Rows[0]["municipio"].ToString() + " " : "";
-                    m_estado = Rows[0]["estado"].ToString().Trim() != "" ? Rows[0]["estado"].ToString() : "" ;
-                    m_cp = Rows[0]["cp"].ToString().Trim() != "" ? " " + Rows[0]["cp"].ToString() : "";
+                    m_calle = fila_cliente[0]["calle"].ToString().Trim() != "" ? fila_cliente[0]["calle"].ToString() + " " : "";
+                    m_numeroexterior = fila_cliente[0]["numeroexterior"].ToString().Trim() != "" ? fila_cliente[0]["numeroexterior"].ToString() + " " : "";
+                    m_numerointerior = fila_cliente[0]["numerointerior"].ToString().Trim() != "" ? fila_cliente[0]["numerointerior"].ToString() + " " : "";
+                    m_colonia = fila_cliente[0]["colonia"].ToString().Trim() != "" ? fila_cliente[0]["colonia"].ToString() + " " : "";
+                    m_localidad = fila_cliente[0]["localidad"].ToString().Trim() != "" ? fila_cliente[0]["localidad"].ToString() + " " : "";
+                    m_municipio = fila_cliente[0]["municipio"].ToString().Trim() != "" ? fila_cliente[0]["municipio"].ToString() + " " : "";
+                    m_estado = fila_cliente[0]["estado"].ToString().Trim() != "" ? fila_cliente[0]["estado"].ToString() : "" ;
+                    m_cp = fila_cliente[0]["cp"].ToString().Trim() != "" ? " " + fila_cliente[0]["cp"].ToString() : "";
 
                     t_direccion.Text = m_calle + m_numeroexterior + m_numerointerior + m_colonia + m_localidad + m_municipio + m_estado;
-                    t_rfc.Text = Rows[0]["rfc"].ToString();
+                    t_rfc.Text = fila_cliente[0]["rfc"].ToString();
                 }
             }
         }
@@ -235,26 +235,26 @@ namespace TeldaLor
         public bool BloquearVenta()
         {
             bool regreso = false;
-            DataTable Rows = function.inicia("SELECT * from " + m_tablaprincipal + " where folio='" + m_folioconserie + "'", "facturasventa");
-            if (Rows != null)
+            DataTable tabla_venta = function.inicia("SELECT * from " + m_tablaprincipal + " where folio='" + m_folioconserie + "'", "facturasventa");
+            if (tabla_venta != null)
             {
-                if (Rows.Rows.Count > 0)
+                if (tabla_venta.Rows.Count > 0)
                 {
 
-                    m_folioconserie = Rows.Rows[0]["folio"].ToString();
+                    m_folioconserie = tabla_venta.Rows[0]["folio"].ToString();
                     m_folio = function.RecuperaFolio(m_folioconserie);
                     m_serie = function.RecuperaSerie(m_folioconserie);
-                    if (m_tipoventa == Globales.m_facturas) m_fecha = Rows.Rows[0]["fecha"].ToString().Trim() != "" ? Convert.ToDateTime(Rows.Rows[0]["fecha"].ToString()).ToString("dd/MM/yyyy HH:mm:ss") : "";
-                    else m_fecha = Rows.Rows[0]["fecha"].ToString().Trim() != "" ? Convert.ToDateTime(Rows.Rows[0]["fecha"].ToString()).ToShortDateString() : "" ;
+                    if (m_tipoventa == Globales.m_facturas) m_fecha = tabla_venta.Rows[0]["fecha"].ToString().Trim() != "" ? Convert.ToDateTime(tabla_venta.Rows[0]["fecha"].ToString()).ToString("dd/MM/yyyy HH:mm:ss") : "";
+                    else m_fecha = tabla_venta.Rows[0]["fecha"].ToString().Trim() != "" ? Convert.ToDateTime(tabla_venta.Rows[0]["fecha"].ToString()).ToShortDateString() : "" ;
                     if (m_fecha != "") t_fecha.Text = m_fecha;
-                    m_clave = Rows.Rows[0]["clave"].ToString() != "" ? Rows.Rows[0]["clave"].ToString() : "0";
-                    m_ivaventa = Rows.Rows[0]["iva"].ToString();
-                    m_cancelada = Rows.Rows[0]["cancelada"].ToString() == "True" ? true : false;
-                    m_impresa = Rows.Rows[0]["impresa"].ToString();
-                    m_observaciones1 = Rows.Rows[0]["observaciones"].ToString();
-                    m_observaciones2 = Rows.Rows[0]["observaciones2"].ToString();
-                    m_condicion = Rows.Rows[0]["condicion"].ToString();
-                    m_formapago = Rows.Rows[0]["formapago"].ToString();
+                    m_clave = tabla_venta.Rows[0]["clave"].ToString() != "" ? tabla_venta.Rows[0]["clave"].ToString() : "0";
+                    m_ivaventa = tabla_venta.Rows[0]["iva"].ToString();
+                    m_cancelada = tabla_venta.Rows[0]["cancelada"].ToString() == "True" ? true : false;
+                    m_impresa = tabla_venta.Rows[0]["impresa"].ToString();
+                    m_observaciones1 = tabla_venta.Rows[0]["observaciones"].ToString();
+                    m_observaciones2 = tabla_venta.Rows[0]["observaciones2"].ToString();
+                    m_condicion = tabla_venta.Rows[0]["condicion"].ToString();
+                    m_formapago = tabla_venta.Rows[0]["formapago"].ToString();
                     // corrección de la forma de pago
                     if (m_formapago.ToLower().Trim() == "tarjeta")
                     {
@@ -269,18 +269,18 @@ namespace TeldaLor
                         m_formapago = "No Identificado";
                     }
 
-                    m_cfdi = Rows.Rows[0]["cfdi"].ToString().Trim();
-                    m_cuentapago = Rows.Rows[0]["cuentapago"].ToString();
-                    m_porcentajeriva = Rows.Rows[0]["porcentajeretencioniva"].ToString();
-                    m_porcentajerisr = Rows.Rows[0]["porcentajeretencionisr"].ToString();
-                    m_facturaxml = Rows.Rows[0]["facturaxml"].ToString();
-                    m_soappac = Rows.Rows[0]["soappac"].ToString();
-                    m_moneda = Rows.Rows[0]["moneda"].ToString() != "" ? Rows.Rows[0]["moneda"].ToString() : "MXN";
-                    m_tipocambio = Rows.Rows[0]["tipocambio"].ToString() != "" ? Rows.Rows[0]["tipocambio"].ToString() : "1";
-                    m_bloqueado = Rows.Rows[0]["bloqueado"].ToString();
-                    m_metodopago = Rows.Rows[0]["MetodoPago"].ToString();
+                    m_cfdi = tabla_venta.Rows[0]["cfdi"].ToString().Trim();
+                    m_cuentapago = tabla_venta.Rows[0]["cuentapago"].ToString();
+                    m_porcentajeriva = tabla_venta.Rows[0]["porcentajeretencioniva"].ToString();
+                    m_porcentajerisr = tabla_venta.Rows[0]["porcentajeretencionisr"].ToString();
+                    m_facturaxml = tabla_venta.Rows[0]["facturaxml"].ToString();
+                    m_soappac = tabla_venta.Rows[0]["soappac"].ToString();
+                    m_moneda = tabla_venta.Rows[0]["moneda"].ToString() != "" ? tabla_venta.Rows[0]["moneda"].ToString() : "MXN";
+                    m_tipocambio = tabla_venta.Rows[0]["tipocambio"].ToString() != "" ? tabla_venta.Rows[0]["tipocambio"].ToString() : "1";
+                    m_bloqueado = tabla_venta.Rows[0]["bloqueado"].ToString();
+                    m_metodopago = tabla_venta.Rows[0]["MetodoPago"].ToString();
                     if (m_metodopago == "") m_metodopago = "PUE";
-                    m_usocfdi = Rows.Rows[0]["UsoCFDI"].ToString();
+                    m_usocfdi = tabla_venta.Rows[0]["UsoCFDI"].ToString();
                     if (m_usocfdi == "") m_usocfdi = "P01";
 
                     if (m_impresa == "True" || m_cancelada)

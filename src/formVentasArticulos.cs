@@ -648,7 +648,7 @@ namespace TeldaLor
             double m_iva = 0;
             double m_ieps = 0;
             double m_ieps_total = 0;
-            double m_descuento = 0;
+            double m_subtotal_bruto = 0;
             double ivagen = 0;  
             double m_ieps_item = 0;
             double m_tretencioniva = 0;
@@ -713,14 +713,13 @@ namespace TeldaLor
                 // ISR withholding does not depend on gravado, so untaxed lines flagged "True" are
                 // withheld too. It applies to the base including excise tax.
                 if(fila.Cells["retencionisr"].Value.ToString() == "True") m_tretencionisr = m_tretencionisr + Convert.ToDouble((m_ieps_item * (m_porcentajeisr *.01)).ToString("####0.00"));
-                // Despite its name, m_descuento accumulates the gross subtotal before discounts,
-                // and it is shown as the subtotal.
-                m_descuento = m_descuento + m_subtotalsinieps;
+                // The gross subtotal before discounts, shown as the subtotal.
+                m_subtotal_bruto = m_subtotal_bruto + m_subtotalsinieps;
             }
             // Total = gross − discounts + excise tax + VAT − withholdings. Example: 100 − 0 + 8 +
             // 17.28 − 0 − 0 = 125.28.
-            double m_total = (m_descuento - m_totaldescuento + m_ieps_total + m_iva - m_tretencioniva - m_tretencionisr);
-            t_subtotal.Text = m_descuento.ToString("#####,0.00");
+            double m_total = (m_subtotal_bruto - m_totaldescuento + m_ieps_total + m_iva - m_tretencioniva - m_tretencionisr);
+            t_subtotal.Text = m_subtotal_bruto.ToString("#####,0.00");
             // The discount total is the only figure formatted without thousands separators.
             t_totaldescuento.Text = m_totaldescuento.ToString("####0.00");
             t_totalieps.Text = m_ieps_total.ToString("#####,0.00");

@@ -52,10 +52,10 @@ namespace TeldaLor
                 // For "0307" the amount is computed, not typed: the first payment on a sale is
                 // half the total, the second is 30%, and the third is the remaining balance. With
                 // a total of 1000.00 that gives 500.00, then 300.00, then whatever is still owed.
-                String Stm = "SELECT total, cobrado, (total-cobrado) AS saldo FROM cajacomplemento WHERE folio='" + EscaparSql(m_folio) + "' AND serie='" + EscaparSql(m_serie) + "'";
-                var tabla = function.inicia(Stm, "agregar");
-                Stm = "SELECT fecha FROM cobranza WHERE folio='" + EscaparSql(m_folio) + "' AND serie='" + EscaparSql(m_serie) + "'";
-                var tablaCobranza = function.inicia(Stm, "agregar");
+                String sql = "SELECT total, cobrado, (total-cobrado) AS saldo FROM cajacomplemento WHERE folio='" + EscaparSql(m_folio) + "' AND serie='" + EscaparSql(m_serie) + "'";
+                var tabla = function.inicia(sql, "agregar");
+                sql = "SELECT fecha FROM cobranza WHERE folio='" + EscaparSql(m_folio) + "' AND serie='" + EscaparSql(m_serie) + "'";
+                var tablaCobranza = function.inicia(sql, "agregar");
                 double monto = 0;
                 // If the sale has no row here, or already has three or more payments, the amount
                 // stays 0.00.

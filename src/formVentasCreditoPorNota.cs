@@ -228,7 +228,7 @@ namespace TeldaLor
         }
         private void calcular_cantidades()
         {
-            double m_importe = 0; double m_abonado = 0;
+            double m_importe = 0;
             for (int i = 0; i < this.dgv_abonos.Rows.Count; i++)
             {
                 m_importe += Convert.ToDouble(this.dgv_abonos.Rows[i].Cells["importe"].Value.ToString());
@@ -393,12 +393,12 @@ namespace TeldaLor
         private void printMatriz40_PrintPage(object sender, PrintPageEventArgs e)
         {
             Font font = new Font("Lucida Console", 9f);
-            int num1 = 0;
-            int num2 = 0;
-            int num3 = 10;
-            int num4 = Globales.mp_ancho_hoja_ticket - num1 - num2;
-            int num5 = Convert.ToInt32(Math.Floor((double)font.GetHeight(e.Graphics)).ToString("####0"));
-            int y = num3;
+            int margen_izq = 0;
+            int margen_der = 0;
+            int margen_sup = 10;
+            int ancho = Globales.mp_ancho_hoja_ticket - margen_izq - margen_der;
+            int alto_linea = Convert.ToInt32(Math.Floor((double)font.GetHeight(e.Graphics)).ToString("####0"));
+            int y = margen_sup;
             StringFormat stringFormat1 = new StringFormat();
             stringFormat1.Alignment = StringAlignment.Center;
             StringFormat stringFormat2 = new StringFormat();
@@ -407,102 +407,101 @@ namespace TeldaLor
             stringFormat3.Alignment = StringAlignment.Near;
             if (Globales.mp_empresa.Length > 40)
             {
-                Rectangle layoutRectangle = new Rectangle(num1, y, num4, num5 * 2);
+                Rectangle layoutRectangle = new Rectangle(margen_izq, y, ancho, alto_linea * 2);
                 e.Graphics.DrawString(Globales.mp_empresa, font, Brushes.Black, (RectangleF)layoutRectangle, stringFormat1);
-                y += num5 * 2;
+                y += alto_linea * 2;
             }
             else
             {
-                Rectangle layoutRectangle = new Rectangle(num1, y, num4, num5);
+                Rectangle layoutRectangle = new Rectangle(margen_izq, y, ancho, alto_linea);
                 e.Graphics.DrawString(Globales.mp_empresa, font, Brushes.Black, (RectangleF)layoutRectangle, stringFormat1);
-                y += num5;
+                y += alto_linea;
             }
             if (Globales.mp_propietario.Length > 40)
             {
-                Rectangle layoutRectangle = new Rectangle(num1, y, num4, num5 * 2);
+                Rectangle layoutRectangle = new Rectangle(margen_izq, y, ancho, alto_linea * 2);
                 e.Graphics.DrawString(Globales.mp_propietario, font, Brushes.Black, (RectangleF)layoutRectangle, stringFormat1);
-                y += num5 * 2;
+                y += alto_linea * 2;
             }
             else
             {
-                Rectangle layoutRectangle = new Rectangle(num1, y, num4, num5);
+                Rectangle layoutRectangle = new Rectangle(margen_izq, y, ancho, alto_linea);
                 e.Graphics.DrawString(Globales.mp_propietario, font, Brushes.Black, (RectangleF)layoutRectangle, stringFormat1);
-                y += num5;
+                y += alto_linea;
             }
-            Rectangle layoutRectangle1 = new Rectangle(num1, y, num4, num5);
+            Rectangle layoutRectangle1 = new Rectangle(margen_izq, y, ancho, alto_linea);
             e.Graphics.DrawString(DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss"), font, Brushes.Black, (RectangleF)layoutRectangle1, stringFormat2);
-            int num8 = y + num5;
-            Rectangle layoutRectangle2 = new Rectangle(num1, num8, num4, num5);
+            int y_cliente = y + alto_linea;
+            Rectangle layoutRectangle2 = new Rectangle(margen_izq, y_cliente, ancho, alto_linea);
             string s1 = "Cliente: " + this.t_clave.Text + "-" + this.t_nombre.Text;
             if (s1.Length > 40)
                 s1 = s1.Substring(0, 40);
             e.Graphics.DrawString(s1, font, Brushes.Black, (RectangleF)layoutRectangle2, stringFormat3);
-            int num9 = num8 + num5;
-            Rectangle layoutRectangle3 = new Rectangle(num1, num9, num4, num5);
+            int y_folio = y_cliente + alto_linea;
+            Rectangle layoutRectangle3 = new Rectangle(margen_izq, y_folio, ancho, alto_linea);
             e.Graphics.DrawString("Abonos del folio:" + this.cb_folios.Text, font, Brushes.Black, (RectangleF)layoutRectangle3, stringFormat3);
-            int num10 = num9 + num5;
-            Rectangle layoutRectangle4 = new Rectangle(num1, num10, num4, num5);
+            int y_separador = y_folio + alto_linea;
+            Rectangle layoutRectangle4 = new Rectangle(margen_izq, y_separador, ancho, alto_linea);
             e.Graphics.DrawString("=========================================", font, Brushes.Black, (RectangleF)layoutRectangle4, stringFormat1);
-            int num11 = num10 + num5;
+            int y_abono = y_separador + alto_linea;
             foreach (DataRow row in (InternalDataCollectionBase)this.m_abonos.Rows)
             {
                 string s2 = row["fecha"].ToString();
                 string s3 = row["turno"].ToString();
                 string s4 = row["importe"].ToString();
                 string s5 = row["caja"].ToString();
-                Rectangle layoutRectangle5 = new Rectangle(num1, num11, num4, num5);
+                Rectangle layoutRectangle5 = new Rectangle(margen_izq, y_abono, ancho, alto_linea);
                 e.Graphics.DrawString("Fecha: " + Convert.ToDateTime(s2).ToString("dd/MM/yyyy") + "   Caja: " + s5, font, Brushes.Black, (RectangleF)layoutRectangle5, stringFormat3);
-                int num12 = num11 + num5;
-                Rectangle layoutRectangle6 = new Rectangle(num1, num12, num4, num5);
+                int y_turno = y_abono + alto_linea;
+                Rectangle layoutRectangle6 = new Rectangle(margen_izq, y_turno, ancho, alto_linea);
                 e.Graphics.DrawString("Turno: " + s3 + "  Importe: $" + Convert.ToDouble(s4).ToString("####0.00"), font, Brushes.Black, (RectangleF)layoutRectangle6, stringFormat3);
-                num11 = num12 + num5;
+                y_abono = y_turno + alto_linea;
             }
-            int num13 = num11 + num5;
-            int num14;
-            if (num4 != 180)
+            int y_importe = y_abono + alto_linea;
+            int y_saldo;
+            if (ancho != 180)
             {
-                Rectangle layoutRectangle5 = new Rectangle(num1, num13, 80, num5);
+                Rectangle layoutRectangle5 = new Rectangle(margen_izq, y_importe, 80, alto_linea);
                 e.Graphics.DrawString("Importe:", font, Brushes.Black, (RectangleF)layoutRectangle5, stringFormat3);
-                Rectangle layoutRectangle6 = new Rectangle(num1 + 80, num13, 120, num5);
+                Rectangle layoutRectangle6 = new Rectangle(margen_izq + 80, y_importe, 120, alto_linea);
                 e.Graphics.DrawString("$" + Convert.ToDouble(t_importe.Text).ToString("####0.00"), font, Brushes.Black, (RectangleF)layoutRectangle6, stringFormat2);
-                int num12 = num13 + num5;
-                Rectangle layoutRectangle7 = new Rectangle(num1, num12, 80, num5);
+                int y_abonado = y_importe + alto_linea;
+                Rectangle layoutRectangle7 = new Rectangle(margen_izq, y_abonado, 80, alto_linea);
                 e.Graphics.DrawString("Abonado:", font, Brushes.Black, (RectangleF)layoutRectangle7, stringFormat3);
-                Rectangle layoutRectangle8 = new Rectangle(num1 + 80, num12, 120, num5);
+                Rectangle layoutRectangle8 = new Rectangle(margen_izq + 80, y_abonado, 120, alto_linea);
                 e.Graphics.DrawString("$" + Convert.ToDouble(t_cobrado.Text).ToString("####0.00"), font, Brushes.Black, (RectangleF)layoutRectangle8, stringFormat2);
-                num14 = num12 + num5;
-                Rectangle layoutRectangle9 = new Rectangle(num1, num14, 80, num5);
+                y_saldo = y_abonado + alto_linea;
+                Rectangle layoutRectangle9 = new Rectangle(margen_izq, y_saldo, 80, alto_linea);
                 e.Graphics.DrawString("Saldo:", font, Brushes.Black, (RectangleF)layoutRectangle9, stringFormat3);
-                Rectangle layoutRectangle10 = new Rectangle(num1 + 80, num14, 120, num5);
+                Rectangle layoutRectangle10 = new Rectangle(margen_izq + 80, y_saldo, 120, alto_linea);
                 e.Graphics.DrawString("$" + Convert.ToDouble(t_saldo.Text).ToString("####0.00"), font, Brushes.Black, (RectangleF)layoutRectangle10, stringFormat2);
             }
             else
             {
-                Rectangle layoutRectangle5 = new Rectangle(num1, num13, 65, num5);
+                Rectangle layoutRectangle5 = new Rectangle(margen_izq, y_importe, 65, alto_linea);
                 e.Graphics.DrawString("Importe:", font, Brushes.Black, (RectangleF)layoutRectangle5, stringFormat3);
-                Rectangle layoutRectangle6 = new Rectangle(num1 + 65, num13, 115, num5);
+                Rectangle layoutRectangle6 = new Rectangle(margen_izq + 65, y_importe, 115, alto_linea);
                 e.Graphics.DrawString("$" + Convert.ToDouble(t_importe.Text).ToString("####0.00"), font, Brushes.Black, (RectangleF)layoutRectangle6, stringFormat2);
-                int num12 = num13 + num5;
-                Rectangle layoutRectangle7 = new Rectangle(num1, num12, 65, num5);
+                int y_abonado = y_importe + alto_linea;
+                Rectangle layoutRectangle7 = new Rectangle(margen_izq, y_abonado, 65, alto_linea);
                 e.Graphics.DrawString("Abonado:", font, Brushes.Black, (RectangleF)layoutRectangle7, stringFormat3);
-                Rectangle layoutRectangle8 = new Rectangle(num1 + 65, num12, 115, num5);
+                Rectangle layoutRectangle8 = new Rectangle(margen_izq + 65, y_abonado, 115, alto_linea);
                 e.Graphics.DrawString("$" + Convert.ToDouble(t_cobrado.Text).ToString("####0.00"), font, Brushes.Black, (RectangleF)layoutRectangle8, stringFormat2);
-                num14 = num12 + num5;
-                Rectangle layoutRectangle9 = new Rectangle(num1, num14, 65, num5);
+                y_saldo = y_abonado + alto_linea;
+                Rectangle layoutRectangle9 = new Rectangle(margen_izq, y_saldo, 65, alto_linea);
                 e.Graphics.DrawString("Saldo:", font, Brushes.Black, (RectangleF)layoutRectangle9, stringFormat3);
-                Rectangle layoutRectangle10 = new Rectangle(num1 + 65, num14, 115, num5);
+                Rectangle layoutRectangle10 = new Rectangle(margen_izq + 65, y_saldo, 115, alto_linea);
                 e.Graphics.DrawString("$" + Convert.ToDouble(t_saldo.Text).ToString("####0.00"), font, Brushes.Black, (RectangleF)layoutRectangle10, stringFormat2);
             }
-            int num15 = num14 + num5;
+            int y_pie = y_saldo + alto_linea;
             for (int index = 0; index < Globales.mp_avance; ++index)
             {
-                Rectangle layoutRectangle5 = new Rectangle(num1, num15, num4, num5);
+                Rectangle layoutRectangle5 = new Rectangle(margen_izq, y_pie, ancho, alto_linea);
                 e.Graphics.DrawString(" ", font, Brushes.Black, (RectangleF)layoutRectangle5, stringFormat1);
-                num15 += num5;
+                y_pie += alto_linea;
             }
-            Rectangle layoutRectangle11 = new Rectangle(num1, num15, num4, num5);
+            Rectangle layoutRectangle11 = new Rectangle(margen_izq, y_pie, ancho, alto_linea);
             e.Graphics.DrawString("TeldaLor-caja.example", new Font("Lucida Console", 7f), Brushes.Black, (RectangleF)layoutRectangle11, stringFormat3);
-            int num16 = num15 + num5;
         }
 
         public string centrar_texto(string m_texto)

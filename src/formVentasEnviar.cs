@@ -22,7 +22,7 @@ namespace TeldaLor
         private string m_servidorsmtp = "";
         private string m_puertosmtp = "";
         private string m_usuariosmtp = "";
-        private string m_passwodsmtp = "";
+        private string m_passwordsmtp = "";
 
         public formVentasEnviar()
         {
@@ -58,13 +58,13 @@ namespace TeldaLor
                         m_servidorsmtp = tbl2.Rows[0]["servidorsmtp"].ToString();
                         m_puertosmtp = tbl2.Rows[0]["puertosmtp"].ToString();
                         m_usuariosmtp = tbl2.Rows[0]["usuariosmtp"].ToString();
-                        m_passwodsmtp = tbl2.Rows[0]["passwordsmtp"].ToString();
+                        m_passwordsmtp = tbl2.Rows[0]["passwordsmtp"].ToString();
                     }
                     else
                     {
                         // datos por default 
                         m_servidorsmtp = "smtp.gmail.com";
-                        m_puertosmtp = "587"; m_usuariosmtp = "cfdi.remitente@correo.example"; m_passwodsmtp = "YOUR_SMTP_PASSWORD";
+                        m_puertosmtp = "587"; m_usuariosmtp = "cfdi.remitente@correo.example"; m_passwordsmtp = "YOUR_SMTP_PASSWORD";
                         MessageBox.Show("Se enviará el archivo en el email por defecto.\nSugerencia: Configurar el email de su empresa.", Globales.titulo_mensaje, MessageBoxButtons.OK, MessageBoxIcon.Warning);                        
                     }
                 }
@@ -90,7 +90,7 @@ namespace TeldaLor
                 {
                     Correos correoenvio = new Correos();
                     correoenvio.mail_emisor = m_usuariosmtp;
-                    correoenvio.password_emisor = m_passwodsmtp;
+                    correoenvio.password_emisor = m_passwordsmtp;
                     correoenvio.nombre_emisor = Globales.mp_propietario;
                     correoenvio.destinatarios.Add(t_destinatario.Text);
                     string texto = "";
@@ -138,7 +138,7 @@ namespace TeldaLor
         {
             bool val = false;
 
-            if (m_servidorsmtp == "" || m_puertosmtp == "" || m_usuariosmtp == "" || m_passwodsmtp == "")
+            if (m_servidorsmtp == "" || m_puertosmtp == "" || m_usuariosmtp == "" || m_passwordsmtp == "")
             { MessageBox.Show("Aun no ha configurado la cuenta de correo que se utilizará para enviar el e-mail.", Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error); }
             else if (t_destinatario.Text == "")
             {
