@@ -15,7 +15,6 @@ namespace TeldaLor
             double m_preciofinal = 0;
             double m_descuento = 0;
             double m_costopromedio;
-            double m_precio_original = 0;
             double m_preciolista = 0;
             double m_ieps = 0;
             bool m_concentrar = false;
@@ -76,7 +75,6 @@ namespace TeldaLor
             // Lines are matched below against the final price (the row's "precio", or the
             // wholesale price when it applies), formatted "###0.00" (12.5 becomes "12.50"). A
             // grid price cell written in any other format never matches.
-            m_precio_original = m_preciofinal;
             m_factorinventario = Convert.ToDouble(m_fila_articulo["factorinventario"].ToString());
 
             // An empty fechacaducidad leaves the date empty, which sends matching down the
@@ -89,7 +87,7 @@ namespace TeldaLor
                 //Productos con Fecha de Caducidad (Productos de Frío)
                 if (f.Cells["codigo"].Value.ToString() == m_codigo && m_fechacaducidad.ToString() != ""
                         && f.Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString()
-                        && f.Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
+                        && f.Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                 {
                     // When merging is on, the quantity of the first line with the same code,
                     // expiry date and price is taken and the search stops there.
@@ -109,7 +107,7 @@ namespace TeldaLor
                     }
                 }
                 else if (f.Cells["codigo"].Value.ToString() == m_codigo
-                          && f.Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
+                          && f.Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                 {
                     // This branch has no break. When merging is on, each later matching line
                     // overwrites the quantity, so the last match wins. When merging is off, the
@@ -147,7 +145,7 @@ namespace TeldaLor
                             if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo && (m_fechacaducidad.ToString() != "")
                                 && dgv_articulos.Rows[f].Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString()
                                  &&
-                                 dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
+                                 dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                             {
                                 m_registro = f;
                                 break;
@@ -168,13 +166,13 @@ namespace TeldaLor
                         {
                             // The new line is priced at the final price with the row's
                             // descuento, using the same amount formula as the grid lines.
-                            m_importe = m_cantidadcompra * Convert.ToDouble(m_precio_original) - m_cantidadcompra * Convert.ToDouble(m_precio_original) / 100 * Convert.ToDouble(m_descuento);
+                            m_importe = m_cantidadcompra * Convert.ToDouble(m_preciofinal) - m_cantidadcompra * Convert.ToDouble(m_preciofinal) / 100 * Convert.ToDouble(m_descuento);
                             // The argument order must match the grid's column order, because
                             // Rows.Add fills columns by position.
                             dgv_articulos.Rows.Add(m_codigo,
                                 m_fila_articulo["descripcion"].ToString(),
                                 function.format_double_cantidad(Convert.ToString(m_cantidadcompra)),
-                                function.format_double(m_precio_original.ToString()),
+                                function.format_double(m_preciofinal.ToString()),
                                 m_descuento,
                                 function.format_double(m_importe.ToString()),
                                 m_tasaiva.ToString(),
@@ -197,7 +195,7 @@ namespace TeldaLor
                         for (int f = 0; f < dgv_articulos.Rows.Count; f++)
                         {
                             if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo &&
-                                dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
+                                dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                             {
                                 m_registro = f;
                                 break;
@@ -211,11 +209,11 @@ namespace TeldaLor
                 {
                     // Without merging, a new line is always added, even when matching lines exist.
                     // Their summed quantity was used only for the stock check.
-                    m_importe = m_cantidadcompra * Convert.ToDouble(m_precio_original) - m_cantidadcompra * Convert.ToDouble(m_precio_original) / 100 * Convert.ToDouble(m_descuento);
+                    m_importe = m_cantidadcompra * Convert.ToDouble(m_preciofinal) - m_cantidadcompra * Convert.ToDouble(m_preciofinal) / 100 * Convert.ToDouble(m_descuento);
                     dgv_articulos.Rows.Add(m_codigo,
                        m_fila_articulo["descripcion"].ToString(),
                        function.format_double_cantidad(Convert.ToString(m_cantidadcompra)),
-                       function.format_double(m_precio_original.ToString()),
+                       function.format_double(m_preciofinal.ToString()),
                        m_descuento,
                        function.format_double(m_importe.ToString()),
                        m_tasaiva.ToString(),
@@ -259,7 +257,6 @@ namespace TeldaLor
             double m_costopromedio;
             double m_preciolista = 0;
             double m_ieps = 0;
-            double m_precio_original = 0;
             bool m_concentrar = false;
             StringBuilder m_tasaiva = new StringBuilder();
             StringBuilder m_cantidad = new StringBuilder();
@@ -303,7 +300,6 @@ namespace TeldaLor
             m_ieps = m_fila_articulo["ieps"].ToString() != "" ? Convert.ToDouble(m_fila_articulo["ieps"].ToString()) : 0;
             m_tasaiva.Append(Convert.ToDouble(m_fila_articulo["iva"].ToString()) > 0 ? "Si" : "No");
             m_tasaieps.Append(m_fila_articulo["factorieps"].ToString());
-            m_precio_original = m_preciofinal;
             m_factorinventario = Convert.ToDouble(m_fila_articulo["factorinventario"].ToString());
 
             m_fechacaducidad.Append(m_fila_articulo["fechacaducidad"].ToString() != "" ? function.fechacorta(m_fila_articulo["fechacaducidad"].ToString()) : "");
@@ -315,7 +311,7 @@ namespace TeldaLor
                 if (f.Cells["codigo"].Value.ToString() == m_codigo
                         && m_fechacaducidad.ToString() != ""
                         && f.Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString()
-                        && f.Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
+                        && f.Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                 {
                     if (Globales.mp_concentrar)
                     {
@@ -331,7 +327,7 @@ namespace TeldaLor
                     }
                 }
                 else if (f.Cells["codigo"].Value.ToString() == m_codigo
-                          && f.Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
+                          && f.Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                 {
                     // There is no break here either. When merging is on, the last matching line's
                     // quantity is kept.
@@ -362,7 +358,7 @@ namespace TeldaLor
                             if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo && (m_fechacaducidad.ToString() != "")
                                 && dgv_articulos.Rows[f].Cells["fecha_caducidad"].Value.ToString() == m_fechacaducidad.ToString()
                                  &&
-                                 dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
+                                 dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                             {
                                 m_registro = f;
                                 break;
@@ -377,11 +373,11 @@ namespace TeldaLor
                         }
                         else
                         {
-                            m_importe = m_cantidadfinal * Convert.ToDouble(m_precio_original) - m_cantidadfinal * Convert.ToDouble(m_precio_original) / 100 * Convert.ToDouble(m_descuento);
+                            m_importe = m_cantidadfinal * Convert.ToDouble(m_preciofinal) - m_cantidadfinal * Convert.ToDouble(m_preciofinal) / 100 * Convert.ToDouble(m_descuento);
                             dgv_articulos.Rows.Add(m_codigo,
                                 m_fila_articulo["descripcion"].ToString(),
                                 function.format_double_cantidad(Convert.ToString(m_cantidadfinal)),
-                                function.format_double(m_precio_original.ToString()),
+                                function.format_double(m_preciofinal.ToString()),
                                 m_descuento,
                                 function.format_double(m_importe.ToString()),
                                 m_tasaiva.ToString(),
@@ -402,7 +398,7 @@ namespace TeldaLor
                         for (int f = 0; f < dgv_articulos.Rows.Count; f++)
                         {
                             if (dgv_articulos.Rows[f].Cells["codigo"].Value.ToString() == m_codigo &&
-                                dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_precio_original.ToString("###0.00"))
+                                dgv_articulos.Rows[f].Cells["precio"].Value.ToString() == m_preciofinal.ToString("###0.00"))
                             {
                                 m_registro = f;
                                 break;
@@ -415,11 +411,11 @@ namespace TeldaLor
                 else
                 {
                     // Without merging, each call adds its own line.
-                    m_importe = m_cantidadfinal * Convert.ToDouble(m_precio_original) - m_cantidadfinal * Convert.ToDouble(m_precio_original) / 100 * Convert.ToDouble(m_descuento);
+                    m_importe = m_cantidadfinal * Convert.ToDouble(m_preciofinal) - m_cantidadfinal * Convert.ToDouble(m_preciofinal) / 100 * Convert.ToDouble(m_descuento);
                     dgv_articulos.Rows.Add(m_codigo,
                        m_fila_articulo["descripcion"].ToString(),
                        function.format_double_cantidad(Convert.ToString(m_cantidadfinal)),
-                       function.format_double(m_precio_original.ToString()),
+                       function.format_double(m_preciofinal.ToString()),
                        m_descuento,
                        function.format_double(m_importe.ToString()),
                        m_tasaiva.ToString(),
