@@ -559,14 +559,15 @@ namespace TeldaLor
                     if (Indices.Contains(l_fila))
                     {
                         l_indice = Indices.IndexOf(l_fila);
-                        l_tb1 = function.inicia("SELECT * FROM codigoproveedor WHERE codigoproveedor = '" + texto_sql(CodigosProveedor[l_indice]) + "' AND proveedor = " + (m_proveedor != "" ? m_proveedor : "0"), "existecodigo");
+                        string l_proveedor = m_proveedor != "" ? m_proveedor : "0";
+                        l_tb1 = function.inicia("SELECT * FROM codigoproveedor WHERE codigoproveedor = '" + texto_sql(CodigosProveedor[l_indice]) + "' AND proveedor = " + l_proveedor, "existecodigo");
                         if (l_tb1.Rows.Count > 0)
                         {
-                            function.ejecuta("UPDATE codigoproveedor SET codigo = '" + texto_sql(Codigos[l_indice]) + "' WHERE codigoproveedor = '" + texto_sql(CodigosProveedor[l_indice]) + "' AND proveedor = " + (m_proveedor != "" ? m_proveedor : "0"));
+                            function.ejecuta("UPDATE codigoproveedor SET codigo = '" + texto_sql(Codigos[l_indice]) + "' WHERE codigoproveedor = '" + texto_sql(CodigosProveedor[l_indice]) + "' AND proveedor = " + l_proveedor);
                         }
                         else
                         {
-                            function.ejecuta("INSERT INTO codigoproveedor (proveedor, codigoproveedor, codigo) VALUES (" + (m_proveedor != "" ? m_proveedor : "0") + ", '" + texto_sql(CodigosProveedor[l_indice]) + "', '" + texto_sql(Codigos[l_indice]) + "')");
+                            function.ejecuta("INSERT INTO codigoproveedor (proveedor, codigoproveedor, codigo) VALUES (" + l_proveedor + ", '" + texto_sql(CodigosProveedor[l_indice]) + "', '" + texto_sql(Codigos[l_indice]) + "')");
                         }
                     }
                 }
