@@ -80,8 +80,8 @@ namespace TeldaLor
             // An empty fechacaducidad leaves the date empty, which sends matching down the
             // code-and-price-only path.
             m_fechacaducidad.Append(m_fila_articulo["fechacaducidad"].ToString() != "" ? function.fechacorta(m_fila_articulo["fechacaducidad"].ToString()) : "");
-            // Finds how much of this item is already on matching lines. That amount is used for
-            // the stock check and, when merging, as the base quantity of the merged line.
+            // Finds how much of this item is already on matching lines. When merging, that amount
+            // is the base quantity of the merged line.
             foreach (DataGridViewRow f in dgv_articulos.Rows)
             {
                 //Productos con Fecha de Caducidad (Productos de Frío)
@@ -125,10 +125,10 @@ namespace TeldaLor
 
                 }
             }
-            // Stock check. For example, with existencia 10, 4 units already on matching lines and
-            // 7 being bought, 11 > 10 and the sale is refused. An empty existencia reads as 0,
-            // which refuses any positive quantity.
-            if ((m_cantidadcompra + Convert.ToDouble(m_cantidad_enarticulos)) <= Convert.ToDouble(m_existencia))
+            // Stock check, over every line of this code whatever its price or date. For example,
+            // with existencia 10, 4 units already in the grid and 7 being bought, 11 > 10 and the
+            // sale is refused. An empty existencia reads as 0, which refuses any positive quantity.
+            if ((m_cantidadcompra + m_cantidad_en_venta) <= Convert.ToDouble(m_existencia))
             {
                 int m_registro;
                 if (m_concentrar)
@@ -208,7 +208,6 @@ namespace TeldaLor
                 else
                 {
                     // Without merging, a new line is always added, even when matching lines exist.
-                    // Their summed quantity was used only for the stock check.
                     m_importe = m_cantidadcompra * Convert.ToDouble(m_preciofinal) - m_cantidadcompra * Convert.ToDouble(m_preciofinal) / 100 * Convert.ToDouble(m_descuento);
                     dgv_articulos.Rows.Add(m_codigo,
                        m_fila_articulo["descripcion"].ToString(),

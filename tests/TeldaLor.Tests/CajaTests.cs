@@ -530,10 +530,13 @@ namespace TeldaLor.Tests
             Vende("A001", "3", Ok);
             Vende("A001", "2");
             Vende("A001", "1", Ok);
+            // A scale ticket of the same article at another price counts the 2 already on the sale.
+            Sql("INSERT INTO cajabascula (folio, codigo, descripcion, cantidad, precio, preciolista, iva, ieps, factorinventario, fechasistema) VALUES (1, 'A001', 'ARROZ', 1, 20, 20, 0, 0, 1, '" + Hoy + "')");
+            Dialogos(() => { caja.t_codigo.Text = "00000001"; caja.validar_codigo(true); }, Ok);
             Vende("S004", "5");
             Globales.mp_venta_sin_existencia = true;
             Vende("A001", "1");
-            Assert.Equal(Enumerable.Repeat("La existencia es menor a la cantidad que desea vender", 2), avisos);
+            Assert.Equal(Enumerable.Repeat("La existencia es menor a la cantidad que desea vender", 3), avisos);
             Assert.Equal("126.50", Total);
             Cobra(Efectivo("126.50"), Ok);
             Assert.Equal(-1, Num("SELECT existencia FROM articulos WHERE codigo='A001'"));
