@@ -187,6 +187,8 @@ namespace TeldaLor.Tests
             for (int i = 0; i < formas.Length; i++)
                 Venta(i + 1, "", formas[i], Hoy, "A1", 1, importes[i]);
             Sql("UPDATE caja SET canceladofecha = '" + Hoy + "', canceladoturno = 1 WHERE folio = 7");
+            // A credit sale and a cancelled one at 10% off count what they charged, as the sales do.
+            Sql("UPDATE caja SET descuento = 10 WHERE folio IN (2, 7)");
             Sql("UPDATE caja SET caja = 2 WHERE folio = 8");
             Sql("UPDATE caja SET turno = 2 WHERE folio = 9");
             Sql("INSERT INTO cobranza (folio, serie, fecha, importe, caja, turno, formapago) VALUES (1, '', '" + Hoy + "', 40, 1, 1, 'EFECTIVO'), (2, '', '" + Hoy + "', 99, 1, 1, 'TARJETA CREDITO')");
@@ -199,7 +201,7 @@ namespace TeldaLor.Tests
             var f = Abre<formHerramientasCierre>();
             string[] cajas = { "t_caja_inicial", "t_ventas", "t_ventascredito", "t_ventastarjetacredito", "t_ventastarjetadebito", "t_ventascheque",
                 "t_ventastransferencia", "t_cobranza", "t_pagos", "t_egresos", "t_cancelacion", "t_total", "t_caja_final" };
-            Assert.Equal("500.00|188.00|30.00|20.00|15.00|10.00|5.00|40.00|25.00|12.00|8.00|608.00|603.00", string.Join("|", cajas.Select(c => C<TextBox>(f, c).Text)));
+            Assert.Equal("500.00|184.20|27.00|20.00|15.00|10.00|5.00|40.00|25.00|12.00|7.20|607.20|603.00", string.Join("|", cajas.Select(c => C<TextBox>(f, c).Text)));
             Credenciales(f);
             Dialogos(() => Clic(f, "b_aceptar"), null);
             Assert.Equal("No es posible cerrar turno, las mesas 3, 7 aún estan ocupadas", avisos.Single());
@@ -208,7 +210,7 @@ namespace TeldaLor.Tests
             f = Abre<formHerramientasCierre>();
             Credenciales(f);
             Dialogos(() => Clic(f, "b_aceptar"), null, DialogResult.OK, DialogResult.OK, DialogResult.Cancel);
-            Assert.Equal("188|12|603|True", Filas("SELECT ventas, egresos, cajafinal, cerrado FROM resumenturno"));
+            Assert.Equal("184.2|12|603|True", Filas("SELECT ventas, egresos, cajafinal, cerrado FROM resumenturno"));
             Assert.Equal(Hoy + "|2", Filas("SELECT fecha1, turno1 FROM turno"));
         }
 
