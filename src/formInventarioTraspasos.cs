@@ -159,7 +159,7 @@ namespace TeldaLor
                 long inv1 = 0, inv2 = 0;
                 double cant1 = 0;
              
-                DataTable tabla = function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + Globales.mp_traspasos[3] + "'", "articulos");
+                DataTable tabla = function.inicia_parametros("SELECT existencia, existencia1 FROM articulos WHERE codigo = ?", "articulos", Globales.mp_traspasos[3]);
 
                 inv1 = tabla.Rows[0]["existencia"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia"].ToString()) : 0;
                 inv2 = tabla.Rows[0]["existencia1"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia1"].ToString()) : 0;
@@ -173,8 +173,8 @@ namespace TeldaLor
                         cant1 = Convert.ToDouble(datagrid.Rows[datagrid.CurrentRow.Index].Cells["cantidad"].Value.ToString()) - Convert.ToDouble(Globales.mp_traspasos[5]);
                         if (inv1 + cant1 >= 0)
                         {
-                            function.ejecuta("UPDATE traspasos SET cantidad= " + Globales.mp_traspasos[5] + ", usuario = '" + Globales.mp_usuario + "', fechasistema = '" + DateTime.Now + "' WHERE almacen1 = " + tipo_inv1 + " AND almacen2 = " + tipo_inv2 + " AND fecha = #" + function.fecha_normal(Globales.mp_traspasos[2]) + "# AND codigo = '" + Globales.mp_traspasos[3] + "' AND cantidad = " + datagrid.Rows[datagrid.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "");
-                            function.ejecuta("UPDATE articulos SET existencia= existencia + (" + cant1 + "), existencia1 = existencia1 - ("+ cant1 + ") WHERE codigo = '" + Globales.mp_traspasos[3] + "'");
+                            function.ejecuta_parametros("UPDATE traspasos SET cantidad= ?, usuario = ?, fechasistema = '" + DateTime.Now + "' WHERE almacen1 = " + tipo_inv1 + " AND almacen2 = " + tipo_inv2 + " AND fecha = #" + function.fecha_normal(Globales.mp_traspasos[2]) + "# AND codigo = ? AND cantidad = " + datagrid.Rows[datagrid.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", Globales.mp_traspasos[5], Globales.mp_usuario, Globales.mp_traspasos[3]);
+                            function.ejecuta_parametros("UPDATE articulos SET existencia= existencia + (" + cant1 + "), existencia1 = existencia1 - ("+ cant1 + ") WHERE codigo = ?", Globales.mp_traspasos[3]);
                         }
                         else
                         {
@@ -187,8 +187,8 @@ namespace TeldaLor
                         cant1 = Convert.ToDouble(datagrid.Rows[datagrid.CurrentRow.Index].Cells["cantidad"].Value.ToString()) - Convert.ToDouble(Globales.mp_traspasos[5]);
                         if (inv2 + cant1 >= 0)
                         {
-                            function.ejecuta("UPDATE traspasos SET cantidad= " + Globales.mp_traspasos[5] + ", usuario = '" + Globales.mp_usuario + "', fechasistema = '" + DateTime.Now + "' WHERE almacen1 = " + tipo_inv1 + " AND almacen2 = " + tipo_inv2 + " AND fecha = #" + function.fecha_normal(Globales.mp_traspasos[2]) + "# AND codigo = '" + Globales.mp_traspasos[3] + "' AND cantidad = " + datagrid.Rows[datagrid.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "");
-                            function.ejecuta("UPDATE articulos SET existencia= existencia - (" + cant1 + "), existencia1 = existencia1 + (" + cant1 + ") WHERE codigo = '" + Globales.mp_traspasos[3] + "'");
+                            function.ejecuta_parametros("UPDATE traspasos SET cantidad= ?, usuario = ?, fechasistema = '" + DateTime.Now + "' WHERE almacen1 = " + tipo_inv1 + " AND almacen2 = " + tipo_inv2 + " AND fecha = #" + function.fecha_normal(Globales.mp_traspasos[2]) + "# AND codigo = ? AND cantidad = " + datagrid.Rows[datagrid.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", Globales.mp_traspasos[5], Globales.mp_usuario, Globales.mp_traspasos[3]);
+                            function.ejecuta_parametros("UPDATE articulos SET existencia= existencia - (" + cant1 + "), existencia1 = existencia1 + (" + cant1 + ") WHERE codigo = ?", Globales.mp_traspasos[3]);
                         }
                         else
                         {
@@ -275,7 +275,7 @@ namespace TeldaLor
             long inv1 = 0, inv2 = 0;
             if (Globales.mp_traspasos[0] != "")
             {
-                DataTable tabla = function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + Globales.mp_traspasos[3] + "'", "articulos");
+                DataTable tabla = function.inicia_parametros("SELECT existencia, existencia1 FROM articulos WHERE codigo = ?", "articulos", Globales.mp_traspasos[3]);
 
                 inv1 = tabla.Rows[0]["existencia"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia"].ToString()) : 0;
                 inv2 = tabla.Rows[0]["existencia1"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia1"].ToString()) : 0;
@@ -283,11 +283,11 @@ namespace TeldaLor
                 tipo_inv2 = Globales.mp_traspasos[1] == "Punto de venta" ? 0 : 1;
 
                 if ((tipo_inv1 == 1 && Convert.ToInt32(inv2) > 0 && Convert.ToInt32((inv2 - Convert.ToInt64(Globales.mp_traspasos[5]))) >= 0) || (tipo_inv2 == 1 && inv1 > 0 && Convert.ToInt32((inv1 - Convert.ToInt64(Globales.mp_traspasos[5]))) >= 0)){
-                    function.ejecuta("INSERT INTO traspasos(almacen1, almacen2, fecha, codigo, cantidad, usuario, fechasistema) VALUES (" + tipo_inv1 + ", " + tipo_inv2 + ", '" + Globales.mp_traspasos[2] + "', '" + Globales.mp_traspasos[3] + "', " + Globales.mp_traspasos[5] + ", '" + Globales.mp_usuario + "', '" + DateTime.Now + "')");
+                    function.ejecuta_parametros("INSERT INTO traspasos(almacen1, almacen2, fecha, codigo, cantidad, usuario, fechasistema) VALUES (" + tipo_inv1 + ", " + tipo_inv2 + ", '" + Globales.mp_traspasos[2] + "', ?, ?, ?, '" + DateTime.Now + "')", Globales.mp_traspasos[3], Globales.mp_traspasos[5], Globales.mp_usuario);
                     if (tipo_inv1 == 0)
-                        function.ejecuta("UPDATE articulos SET existencia= " + (inv1 - Convert.ToInt64(Globales.mp_traspasos[5])) + ", existencia1 = " + (inv2 + Convert.ToInt64(Globales.mp_traspasos[5])) + " WHERE codigo = '" + Globales.mp_traspasos[3] + "'");
+                        function.ejecuta_parametros("UPDATE articulos SET existencia= " + (inv1 - Convert.ToInt64(Globales.mp_traspasos[5])) + ", existencia1 = " + (inv2 + Convert.ToInt64(Globales.mp_traspasos[5])) + " WHERE codigo = ?", Globales.mp_traspasos[3]);
                     else if (tipo_inv1 == 1)
-                        function.ejecuta("UPDATE articulos SET existencia= " + (inv1 + Convert.ToInt64(Globales.mp_traspasos[5])) + ", existencia1 = " + (inv2 - Convert.ToInt64(Globales.mp_traspasos[5])) + " WHERE codigo = '" + Globales.mp_traspasos[3] + "'");
+                        function.ejecuta_parametros("UPDATE articulos SET existencia= " + (inv1 + Convert.ToInt64(Globales.mp_traspasos[5])) + ", existencia1 = " + (inv2 - Convert.ToInt64(Globales.mp_traspasos[5])) + " WHERE codigo = ?", Globales.mp_traspasos[3]);
 
                 }
                 else
@@ -316,7 +316,7 @@ namespace TeldaLor
 
             if (tabControl1.SelectedIndex == 0)
             {
-                DataTable tabla = function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'", "articulos");
+                DataTable tabla = function.inicia_parametros("SELECT existencia, existencia1 FROM articulos WHERE codigo = ?", "articulos", dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString());
 
                 inv1 = tabla.Rows[0]["existencia"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia"].ToString()) : 0;
                 inv2 = tabla.Rows[0]["existencia1"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia1"].ToString()) : 0;
@@ -333,14 +333,14 @@ namespace TeldaLor
 
                 if (MessageBox.Show("¿Desea eliminar el traspaso?", "¿Borrar registro?", MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.OK)
                 {
-                    DataTable tabla1 = function.inicia("SELECT * FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo='" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString() + "' AND cantidad=" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", "traspasos");
+                    DataTable tabla1 = function.inicia_parametros("SELECT * FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo=? AND cantidad=" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", "traspasos", dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString());
                     if (tabla1.Rows.Count > 0)
                     {
                         if (tipo_inv1 == 0)
-                            function.ejecuta("UPDATE articulos SET existencia= " + (inv1 + tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + ", existencia1 = " + (inv2 - tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + " WHERE codigo = '" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'");
+                            function.ejecuta_parametros("UPDATE articulos SET existencia= " + (inv1 + tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + ", existencia1 = " + (inv2 - tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + " WHERE codigo = ?", dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString());
                         else if (tipo_inv1 == 1)
-                            function.ejecuta("UPDATE articulos SET existencia= " + (inv1 - tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + ", existencia1 = " + (inv2 + tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + " WHERE codigo = '" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'");
-                        function.ejecuta("DELETE FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo='" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString() + "' AND cantidad=" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "");
+                            function.ejecuta_parametros("UPDATE articulos SET existencia= " + (inv1 - tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + ", existencia1 = " + (inv2 + tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + " WHERE codigo = ?", dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString());
+                        function.ejecuta_parametros("DELETE FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo=? AND cantidad=" + dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", dgv_traspasos_hoy.Rows[dgv_traspasos_hoy.CurrentRow.Index].Cells["codigo"].Value.ToString());
                     }
                     else
                     {
@@ -352,7 +352,7 @@ namespace TeldaLor
 
             else if (tabControl1.SelectedIndex == 1)
             {
-                DataTable tabla = function.inicia("SELECT existencia, existencia1 FROM articulos WHERE codigo = '" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'", "articulos");
+                DataTable tabla = function.inicia_parametros("SELECT existencia, existencia1 FROM articulos WHERE codigo = ?", "articulos", dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString());
 
                 inv1 = tabla.Rows[0]["existencia"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia"].ToString()) : 0;
                 inv2 = tabla.Rows[0]["existencia1"].ToString() != "" ? Convert.ToInt64(tabla.Rows[0]["existencia1"].ToString()) : 0;
@@ -369,12 +369,12 @@ namespace TeldaLor
 
                 if (MessageBox.Show("¿Desea eliminar el traspaso?", "¿Borrar registro?", MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.OK)
                 {
-                    DataTable tabla1 = function.inicia("SELECT * FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo='" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "' AND cantidad=" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", "traspasos");
+                    DataTable tabla1 = function.inicia_parametros("SELECT * FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo=? AND cantidad=" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", "traspasos", dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString());
                     if (tipo_inv1 == 0)
-                        function.ejecuta("UPDATE articulos SET existencia= " + (inv1 + tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + ", existencia1 = " + (inv2 - tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + " WHERE codigo = '" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'");
+                        function.ejecuta_parametros("UPDATE articulos SET existencia= " + (inv1 + tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + ", existencia1 = " + (inv2 - tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + " WHERE codigo = ?", dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString());
                     else if (tipo_inv1 == 1)
-                        function.ejecuta("UPDATE articulos SET existencia= " + (inv1 - tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + ", existencia1 = " + (inv2 + tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + " WHERE codigo = '" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "'");
-                    function.ejecuta("DELETE FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo='" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString() + "' AND cantidad=" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "");
+                        function.ejecuta_parametros("UPDATE articulos SET existencia= " + (inv1 - tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + ", existencia1 = " + (inv2 + tabla1.Rows.Count * Convert.ToInt64(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString())) + " WHERE codigo = ?", dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString());
+                    function.ejecuta_parametros("DELETE FROM traspasos WHERE almacen1=" + tipo_inv1 + " AND almacen2=" + tipo_inv2 + " AND fecha=#" + function.fecha_normal(dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["fecha"].Value.ToString()) + "# AND codigo=? AND cantidad=" + dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["cantidad"].Value.ToString() + "", dgv_traspasos_mes.Rows[dgv_traspasos_mes.CurrentRow.Index].Cells["codigo"].Value.ToString());
                     muestra_control(tabControl1.SelectedIndex);
                 }
             }

@@ -401,6 +401,15 @@ namespace TeldaLor.Tests
             Guion(() => Clic(traspasos, "b_eliminar"));
             Assert.Equal("10|0", Fila("SELECT existencia, existencia1 FROM articulos WHERE codigo='A1'"));
             Assert.Equal(0, Num("SELECT COUNT(*) FROM traspasos"));
+
+            // A code with an apostrophe is transferred, edited and deleted as any other.
+            Sql("INSERT INTO articulos (codigo, descripcion, unidad, grupo, existencia, existencia1, sininventario) VALUES ('D''1', 'DULCE', 'PZA', '01', 5, 0, False)");
+            Guion(() => Clic(traspasos, "b_nueva_compra"), En("formInventarioNuevoTraspaso", f => { Escribe(f, "t_codigo", "D'1"); Escribe(f, "t_cantidad", "2"); Clic(f, "b_aceptar"); }));
+            Assert.Equal("3|2", Fila("SELECT existencia, existencia1 FROM articulos WHERE codigo='D''1'"));
+            Guion(() => Clic(traspasos, "b_modificar"), En("formInventarioNuevoTraspaso", f => { Escribe(f, "t_cantidad", "1"); Clic(f, "b_aceptar"); }));
+            Assert.Equal("4|1|1", Fila("SELECT existencia, existencia1, (SELECT cantidad FROM traspasos) FROM articulos WHERE codigo='D''1'"));
+            Guion(() => Clic(traspasos, "b_eliminar"));
+            Assert.Equal("5|0", Fila("SELECT existencia, existencia1 FROM articulos WHERE codigo='D''1'"));
             traspasos.Close();
         }
 
