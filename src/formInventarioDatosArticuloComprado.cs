@@ -65,12 +65,8 @@ namespace TeldaLor
         }
         private void actualiza_articulo()
         {
-            string sql = "UPDATE articulos SET ";
-            sql = sql + (t_costo.Text == "" ? "costo=0" : "costo='" + t_costo.Text + "'");
-            sql = sql + (t_utilidad.Text == "" ? ", porcentaje=0" : ", porcentaje='" + t_utilidad.Text + "'");
-            sql = sql + (t_precio.Text == "" ? ", precio=0" : ", precio='" + t_precio.Text + "'");
-            sql = sql + " WHERE codigo='" + Globales.mp_codigo + "'";
-            function.ejecuta(sql);
+            function.ejecuta_parametros("UPDATE articulos SET costo=?, porcentaje=?, precio=? WHERE codigo=?",
+                t_costo.Text == "" ? "0" : t_costo.Text, t_utilidad.Text == "" ? "0" : t_utilidad.Text, t_precio.Text == "" ? "0" : t_precio.Text, Globales.mp_codigo);
         }
         private void llena_datos(string codigo)
         {
