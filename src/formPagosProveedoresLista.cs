@@ -94,13 +94,13 @@ namespace TeldaLor
                 cb_folios.Items.Clear();
                 if (m_todos == "No")
                 {
-                    sentencia = "SELECT folio, (subtotalsiniva + subtotalconiva) AS total, referencia FROM compras WHERE (subtotalsiniva + subtotalconiva)>abono AND condicion=1 AND clave=" + t_clave.Text;
+                    sentencia = "SELECT folio, (subtotalsiniva + subtotalconiva) AS total, referencia FROM compras WHERE (subtotalsiniva + subtotalconiva)>abono AND condicion=1 AND clave=?";
                 }
                 else
                 {
-                    sentencia = "SELECT folio, (subtotalsiniva + subtotalconiva) AS total, referencia FROM compras WHERE condicion=1 AND clave=" + t_clave.Text;
+                    sentencia = "SELECT folio, (subtotalsiniva + subtotalconiva) AS total, referencia FROM compras WHERE condicion=1 AND clave=?";
                 }
-                m_folios = function.inicia(sentencia, "folios");
+                m_folios = function.inicia_parametros(sentencia, "folios", t_clave.Text);
 
                 string folio = "";
                 string total = "";
@@ -160,9 +160,9 @@ namespace TeldaLor
                 {
                     t_importe.Text = Convert.ToDouble(m_totales[cb_folios.SelectedIndex]).ToString("####0.00");
                     t_referencia.Text = m_referencias[cb_folios.SelectedIndex];
-                    sentencia = "SELECT Id, fecha, turno, importe, caja, formapago FROM pagos WHERE folio=" + cb_folios.Text + " AND clave=" + t_clave.Text;
+                    sentencia = "SELECT Id, fecha, turno, importe, caja, formapago FROM pagos WHERE folio=? AND clave=?";
 
-                    m_abonos = function.inicia(sentencia, "abonos");
+                    m_abonos = function.inicia_parametros(sentencia, "abonos", cb_folios.Text, t_clave.Text);
                     dgv_abonos.DataSource = m_abonos;
 
                     calcular_cantidades();
@@ -234,8 +234,8 @@ namespace TeldaLor
             {
                 //Eliminar el abono
                 string sentencia="";
-                sentencia = "UPDATE compras SET abono= abono - (" + dgv_abonos.Rows[dgv_abonos.CurrentRow.Index].Cells["importe"].Value.ToString() + ") WHERE folio=" + cb_folios.Text;
-                function.inicia(sentencia, "agregar");
+                sentencia = "UPDATE compras SET abono= abono - (" + dgv_abonos.Rows[dgv_abonos.CurrentRow.Index].Cells["importe"].Value.ToString() + ") WHERE folio=?";
+                function.inicia_parametros(sentencia, "agregar", cb_folios.Text);
 
                 //Eliminar de tabla pagos
                 sentencia = "DELETE * FROM pagos WHERE Id=" + dgv_abonos.Rows[dgv_abonos.CurrentRow.Index].Cells["Id"].Value.ToString();
