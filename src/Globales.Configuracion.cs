@@ -8,13 +8,15 @@ namespace TeldaLor
 {
     /// <summary>
     /// Facturación: los valores de las banderas de función y de tipo de documento, las rutas de
-    /// los archivos de trabajo del CFDI y las direcciones del PAC (de la configuración del
-    /// programa, TeldaLor.exe.config).
+    /// los archivos de trabajo del CFDI, y las direcciones del PAC y la clave de ADMIN que crean las
+    /// importaciones (de la configuración del programa, TeldaLor.exe.config).
     /// </summary>
     public partial class Globales
     {
         public static string m_urlserviciopacTimbrar = "";
         public static string m_urlserviciopacTimbrarPrueba = "";
+        public static string m_claveadminimportacion = "";
+        public static string m_claveadminversionanterior = "";
 
         static Globales()
         {
@@ -25,6 +27,8 @@ namespace TeldaLor
             m_urlserviciopacCancelarPrueba = ValorConfiguracion(m_config, "urlserviciopacCancelarPrueba");
             m_pacusuarioFinkok = ValorConfiguracion(m_config, "usuariopac");
             m_pacusuario = m_pacusuarioFinkok;
+            m_claveadminimportacion = ValorConfiguracion(m_config, "claveadminimportacion");
+            m_claveadminversionanterior = ValorConfiguracion(m_config, "claveadminversionanterior");
         }
 
         private static string ValorConfiguracion(KeyValueConfigurationCollection m_config, string m_nombre)

@@ -652,7 +652,7 @@ namespace TeldaLor
                 }
                 string iusuario = "", iclave = "", icaja = "", itipousuario = "";
                 iusuario = "'ADMIN'";
-                iclave = "'CLAVE_ADMINISTRADOR'";
+                iclave = "'" + Globales.m_claveadminimportacion + "'";
                 icaja = "null";
                 itipousuario = "'ADMINISTRADOR'";
                 string isql = "INSERT INTO usuarios(usuario, clave, caja, tipousuario) VALUES(" + iusuario + ", " + iclave + ", " + icaja

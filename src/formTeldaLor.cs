@@ -691,7 +691,7 @@ namespace TeldaLor
                             return;
                         }
                     }
-                    if (!global.EjecutaCommandTransaction("INSERT INTO usuarios(usuario, clave, caja, tipousuario) VALUES('ADMIN', '<CLAVE_ADMIN>', null, 'ADMINISTRADOR')"))
+                    if (!global.EjecutaCommandTransaction("INSERT INTO usuarios(usuario, clave, caja, tipousuario) VALUES('ADMIN', '" + Globales.m_claveadminversionanterior + "', null, 'ADMINISTRADOR')"))
                     {
                         return;
                     }
