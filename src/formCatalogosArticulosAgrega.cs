@@ -706,9 +706,9 @@ namespace TeldaLor
         }
 
         /// <summary>
-        /// Rounds the value in t_precio_neto to whole units. When VAT applies, it splits that
-        /// rounded amount back into VAT and price. Example: 116.40 rounds to 116, VAT = 116 × 16 /
-        /// 116 = 16.00, and the price becomes 100.00.
+        /// Rounds the base in t_precio_neto to whole units. When VAT applies, VAT is taken on that
+        /// rounded base and added to it for the price. Example: 100.40 rounds to 100, VAT = 100 × 16
+        /// / 100 = 16.00, and the price becomes 116.00.
         /// </summary>
         private void b_redondeo_Click(object sender, EventArgs e)
         {
@@ -717,8 +717,8 @@ namespace TeldaLor
                 t_precio_neto.Text = function.format_double(Math.Round(Convert.ToDecimal(t_precio_neto.Text), 0).ToString());
                 if (ch_causaiva.Checked)
                 {
-                    t_iva.Text = function.format_double((Convert.ToDouble(t_precio_neto.Text) * Convert.ToDouble(Globales.mp_iva) / (100 + Convert.ToDouble(Globales.mp_iva))).ToString());
-                    t_precio.Text = function.format_double((Convert.ToDouble(t_precio_neto.Text) - Convert.ToDouble(t_iva.Text)).ToString());
+                    t_iva.Text = function.format_double((Convert.ToDouble(t_precio_neto.Text) * Convert.ToDouble(Globales.mp_iva) / 100).ToString());
+                    t_precio.Text = function.format_double((Convert.ToDouble(t_precio_neto.Text) + Convert.ToDouble(t_iva.Text)).ToString());
                 }
             }
         }
@@ -1329,9 +1329,9 @@ namespace TeldaLor
         }
 
         /// <summary>
-        /// Each scanner line becomes the article code. It is trimmed and passed through the same
-        /// formatting as leaving the field by hand. Blank lines are ignored, and errors from the
-        /// update are swallowed.
+        /// Each scanner line becomes the article code, unless the code is locked (editing an
+        /// article). It is trimmed and passed through the same formatting as leaving the field by
+        /// hand. Blank lines are ignored, and errors from the update are swallowed.
         /// </summary>
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
@@ -1343,6 +1343,7 @@ namespace TeldaLor
                 {
                     try
                     {
+                        if (!t_codigo.Enabled) return;
                         t_codigo.Text = numero_serial.Trim();
                         if (t_codigo.Text.Trim()!="")
                             t_codigo_Leave(sender, e);
