@@ -310,7 +310,7 @@ namespace TeldaLor
                                     string sql = "";
                                     // Undoing a join takes two deletes. This one removes the "->
                                     // destination" marker from this table.
-                                    sql = "DELETE FROM cuentasabiertas WHERE codigo='" + texto_sql(row.Cells["codigo"].Value.ToString()) + "'";
+                                    sql = "DELETE FROM cuentasabiertas WHERE codigo='" + texto_sql(row.Cells["codigo"].Value.ToString()) + "' AND mesa='" + texto_sql(cb_mesas.Text) + "'";
                                     if (!m_transaccion_restaurant.EjecutaCommandTransaction(sql))
                                     {
                                         return;

@@ -371,6 +371,7 @@ namespace TeldaLor.Tests
         public void MesasConMeseroCuentasAbiertasConsolidacionYCobro()
         {
             Restaurante();
+            Sql("INSERT INTO mesas (mesa) VALUES ('3')");
             Globales.mp_concentrar = true;
             AbreCaja();
             Vende("A001", "1", Ok);
@@ -402,6 +403,21 @@ namespace TeldaLor.Tests
             Assert.Empty(Filas("SELECT * FROM cuentasabiertas"));
             Assert.Empty(Filas("SELECT * FROM mesasocupadas"));
             Assert.Equal(97, Num("SELECT existencia FROM articulos WHERE codigo='A001'"));
+
+            // Tables 2 and 3 both send their bill to table 1; undoing table 2's leaves table 3's.
+            Mesa(0, 1);
+            Vende("A001", "1");
+            Mesa(1, 1);
+            Vende("B002", "1");
+            Mesa(2, 1);
+            Vende("B002", "1");
+            Mesa(1);
+            Dialogos(() => Clic(caja, "b_consolidad"), f => Clic(f, "b_aceptar"));
+            Mesa(2);
+            Dialogos(() => Clic(caja, "b_consolidad"), f => Clic(f, "b_aceptar"));
+            Mesa(1);
+            Dialogos(() => Clic(caja, "b_consolidad"), Responde(DialogResult.Yes));
+            Assert.Equal(new[] { "1|3 ->", "3|-> 1" }, Filas("SELECT mesa, codigo FROM cuentasabiertas WHERE cantidad=0 ORDER BY mesa"));
         }
 
         [Fact]
