@@ -734,9 +734,9 @@ namespace TeldaLor
                 m_rich.Text = "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:can=\"http://facturacion.finkok.com/cancel\" xmlns:apps=\"apps.services.soap.core.views\" xmlns:can1=\"http://facturacion.finkok.com/cancellation\"> <soapenv:Header/><soapenv:Body><can:cancel><can:UUIDS><apps:uuids><can1:string>"
                 + m_cfdiActual33.Complemento.TimbreFiscalDigital.UUID +
                 "</can1:string></apps:uuids></can:UUIDS><can:username>"
-                + Globales.m_pacusuarioFinkok +
+                + Globales.m_pacusuario +
                 "</can:username><can:password>"
-                + Globales.m_pacpasswordFinkok +
+                + Globales.m_pacpassword +
                 "</can:password><can:taxpayer_id>"
                 + Globales.m_rfcemisor +
                 "</can:taxpayer_id><can:cer>"
