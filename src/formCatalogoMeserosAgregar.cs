@@ -60,12 +60,12 @@ namespace TeldaLor
 
       private void b_aceptar_Click(object sender,EventArgs e)
       {
-         // Only "Agregar" validates and inserts; any other m_funcion value updates the name of the
-         // row whose mesero matches t_mesero.
+         // Both paths validate. "Agregar" inserts; any other m_funcion value updates the name of
+         // the row whose mesero matches t_mesero.
+         if(campos_validos() == false)
+            return;
          if(m_funcion == "Agregar")
          {
-            if(campos_validos() == false)
-               return;
             // Single quotes are doubled so a name like O'Neil stays one SQL string literal.
             function.inicia("INSERT INTO meseros(mesero,nombre) VALUES('" + 
                               t_mesero.Text.Replace("'","''") + "', '" +

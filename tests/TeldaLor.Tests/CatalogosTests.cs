@@ -228,6 +228,7 @@ namespace TeldaLor.Tests
                 Clic(f, "b_aceptar");
             });
             Assert.Equal(new[] { "A1|ARROZ|25|01", "A2|FRIJOL NEGRO|32.5|01", "L1|LECHE|22|02" }, Filas("SELECT codigo, descripcion, precio, grupo FROM articulos ORDER BY codigo"));
+
         }
 
         [Fact]
@@ -447,6 +448,13 @@ namespace TeldaLor.Tests
                     Clic(f, "b_agregar");
                     Assert.Equal(new[] { "1|PEDRO" }, Filas(C<DataGridView>(f, "dgv_meseros"), "mesero", "nombre"));
                 });
+                // Renaming to an empty name is refused, as adding is.
+                Dialogos(() => Clic(cat, "b_meseros"), f =>
+                {
+                    if (f is formCatalogoMeserosAgregar) { Pon(f, "t_nombre", ""); Clic(f, "b_aceptar"); return; }
+                    Clic(f, "b_modificar");
+                });
+                Assert.Equal(new[] { "El campo nombre no puede ser vacío" }, mensajes);
             }
             Assert.Equal(new[] { "M1|TERRAZA|2" }, Filas("SELECT mesa, descripcion, seccion FROM mesas"));
             Assert.Equal(new[] { "1|PEDRO" }, Filas("SELECT mesero, nombre FROM meseros"));
