@@ -655,7 +655,10 @@ namespace TeldaLor
         private void pb_foto2_Click(object sender, EventArgs e)
         {
             if (Codigo.Contains(m_codigos[1]))
+            {
                 t_descripcion.SelectedIndex = Codigo.IndexOf(m_codigos[1]);
+                agregaproducto();
+            }
         }
 
         private void pb_foto3_Click(object sender, EventArgs e)
@@ -723,7 +726,10 @@ namespace TeldaLor
         private void pb_foto10_Click(object sender, EventArgs e)
         {
             if (Codigo.Contains(m_codigos[9]))
+            {
                 t_descripcion.SelectedIndex = Codigo.IndexOf(m_codigos[9]);
+                agregaproducto();
+            }
         }
 
         private void pb_foto11_Click(object sender, EventArgs e)
